@@ -1,0 +1,79 @@
+using dbCnhSystem;
+using System.Windows.Forms;
+using dbBase;
+using System.Data.Common;
+using BLBase;
+using System.ComponentModel;
+
+namespace blCnhSystem
+{
+    public enum TipoErroAgrupamento { Escolha, Proibitivo }
+    /// <summary>
+    /// S is the "Selecione..." placeholder and comes first, so default(DiasDaSemana) is the
+    /// placeholder rather than a real day.
+    /// </summary>
+    public enum DiasDaSemana
+    {
+        [DescriptionAttribute("Selecione...")]
+        S,
+        [DescriptionAttribute("Segunda")]
+        SE,
+        [DescriptionAttribute("Terça")]
+        TE,
+        [DescriptionAttribute("Quarta")]
+        QR,
+        [DescriptionAttribute("Quinta")]
+        QI,
+        [DescriptionAttribute("Sexta")]
+        SX,
+        [DescriptionAttribute("Sábado")]
+        SA,
+        [DescriptionAttribute("Domingo")]
+        DM,
+        /// <summary>
+        /// Entries from TD onward are groupings of days or holidays rather than single weekdays.
+        /// </summary>
+        [DescriptionAttribute("Todos")]
+        TD,
+        [DescriptionAttribute("Segunda à sexta")]
+        SS,
+        [DescriptionAttribute("Sábado e domingo")]
+        SD,
+        [DescriptionAttribute("Feriados")]
+        FE
+    }
+
+    public enum Situacao_Exame
+    {
+        Aprovado,
+        Reprovado
+    }
+
+    public enum TipoMovimentacoes
+    {
+        Receber,
+        Pagar,
+        Recebido,
+        Pago
+    }
+
+    /// <summary>
+    /// The DescriptionAttribute texts are the Portuguese display labels, some accented, unlike the
+    /// member names.
+    /// </summary>
+    public enum SituacaoProcesso
+    {
+        [DescriptionAttribute("Pendente")]
+        Pendente,
+        [DescriptionAttribute("Não iniciado")]
+        NaoIniciado,
+        [DescriptionAttribute("Iniciado")]
+        Iniciado,
+        [DescriptionAttribute("Concluído")]
+        Concluido,
+        [DescriptionAttribute("Cancelado")]
+        Cancelado,
+        [DescriptionAttribute("Inativo")]
+        Inativo
+    }
+}

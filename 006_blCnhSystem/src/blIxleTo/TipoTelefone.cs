@@ -1,0 +1,18 @@
+using System.ComponentModel;
+
+namespace blIxleTo
+{
+    public enum TipoTelefone {
+        /// <summary>
+        /// SL is the default value and means no phone type has been chosen.
+        /// </summary>
+        [Description("Selecione")]
+        SL,
+        [Description("Residencial")]
+        RS,
+        [Description("Celular")]
+        CL,
+        [Description("Comercial")]
+        CM
+    };
+}

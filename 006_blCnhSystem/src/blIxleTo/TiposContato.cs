@@ -1,0 +1,15 @@
+using System.ComponentModel;
+
+namespace blIxleTo
+{
+    /// <summary>
+    /// TL and EM carry the display labels Telefone and Email.
+    /// </summary>
+    public enum TiposContato
+    {
+        [Description("Telefone")]
+        TL,
+        [Description("Email")]
+        EM
+    }
+}

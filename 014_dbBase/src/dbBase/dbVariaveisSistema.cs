@@ -1,0 +1,7 @@
+namespace dbBase
+{
+    public static class dbVariaveisSistema
+    {
+        static public int idOperador { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace MenuBase
+{
+	public delegate void TryLoginHandler(object sender, TryLoginEventArgs e);
+}
