@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace AgendaExames
 {
-    [Annotations.ExtendedProperties("AGEXMS")]
+    [Util.Annotations.ExtendedProperties("AGEXMS")]
     public partial class frmAgendaExames : BaseForm.frmCadastroBaseNew
     {
         public frmAgendaExames() {

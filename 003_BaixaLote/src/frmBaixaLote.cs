@@ -19,7 +19,7 @@ using CrystalDecisions;
 
 namespace BaixaLote
 {
-    [Annotations.ExtendedProperties("BXLT")]
+    [Util.Annotations.ExtendedProperties("BXLT")]
     public class frmBaixaLote : BaseForm.frmBaseSemRibbon
     {
 

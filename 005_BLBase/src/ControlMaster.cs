@@ -21,9 +21,17 @@ namespace BLBase
             SetTipoObjDB();
         }
 
-        public abstract busMaster ParseSingleRowDataTable(DataRow dr);
+        // Not every control overrides the members below (the DAE controls of dlgDAEControl override
+        // none); each default is what the controls with nothing to do there give.
+        public virtual busMaster ParseSingleRowDataTable(DataRow dr)
+        {
+            throw new NotImplementedException();
+        }
 
-        public abstract busMaster getById(object[] args);
+        public virtual busMaster getById(object[] args)
+        {
+            throw new NotImplementedException();
+        }
 
         /// <summary>
         /// É responsabilidade da classe concreta setar o valor de TipoBean
@@ -40,13 +48,20 @@ namespace BLBase
         /// <summary>
         /// É responsabilidade da classe concreta popular as validações.
         /// </summary>        
-        public abstract void PopulaValidacoes(busMaster obj);
+        public virtual void PopulaValidacoes(busMaster obj)
+        {
+            obj.Validacoes = new List<Validacao>();
+        }
 
         /// <summary>
         /// No PopulaValidacoes deve setar um valor default, e este método deve SEMPRE dar return on erro antes de setar o valor default
         /// tipo: "if obj.codigo == 16, then return;"
         /// </summary>
-        public abstract Boolean isValidDelete(busMaster obj, out string Mensagem);
+        public virtual Boolean isValidDelete(busMaster obj, out string Mensagem)
+        {
+            Mensagem = string.Empty;
+            return true;
+        }
 
         /// <summary>
         /// Returns 0 without writing when validation fails; the errors stay in obj.Validacoes.
@@ -82,7 +97,10 @@ namespace BLBase
             return objAux;
         }
 
-        public abstract List<VerificacacaoReativacao> GetVerificacoesReativacao();
+        public virtual List<VerificacacaoReativacao> GetVerificacoesReativacao()
+        {
+            return new List<VerificacacaoReativacao>();
+        }
 
         /// <summary>
         /// Records with PK 0 are never deleted, and Mensagem comes back empty. The deletion is

@@ -21,7 +21,7 @@ namespace BLBase
         {
             get
             {
-                BaseColor myBaseColor = BaseColor.BLACK;
+                BaseColor myBaseColor = BaseColor.Black;
                 return FontFactory
                     .GetFont("Arial", 8, iTextSharp.text.Font.NORMAL, myBaseColor);
             }
@@ -31,7 +31,7 @@ namespace BLBase
         {
             get
             {
-                BaseColor myBaseColor = BaseColor.BLACK;
+                BaseColor myBaseColor = BaseColor.Black;
                 return FontFactory
                     .GetFont("Arial", 15, iTextSharp.text.Font.BOLD, myBaseColor);
             }
@@ -63,10 +63,10 @@ namespace BLBase
             table.TotalWidth = (float)doc.PageSize.Width;
             table.HorizontalAlignment = Element.ALIGN_CENTER;
             Paragraph phFirstseg = new Paragraph(NomeRelatorio, footer);
-            phFirstseg.Add(Environment.NewLine);
+            phFirstseg.Add(new Chunk(Environment.NewLine, footer));
             // Stamped with the current clock on each page, so a document generated across midnight
             // can show two dates.
-            phFirstseg.Add(DateTime.Now.ToString("dd/MM/yyyy"));
+            phFirstseg.Add(new Chunk(DateTime.Now.ToString("dd/MM/yyyy"), footer));
             PdfPCell clFirstCollumn = new PdfPCell();
 
             clFirstCollumn.Border = 0;

@@ -54,16 +54,16 @@ namespace BLBase
             table.HeaderRows = 5;
             
             PdfPCell cell = new PdfPCell();
-            Paragraph paragraph = new Paragraph(Titulo, iTextSharp.text.FontFactory.GetFont("Arial", 18, Font.BOLD, iTextSharp.text.BaseColor.BLACK));
+            Paragraph paragraph = new Paragraph(Titulo, iTextSharp.text.FontFactory.GetFont("Arial", 18, Font.BOLD, iTextSharp.text.BaseColor.Black));
             paragraph.Alignment = 1;
             cell.HorizontalAlignment = 1;
-            cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+            cell.BackgroundColor = iTextSharp.text.BaseColor.White;
             cell.AddElement(paragraph);
             cell.Colspan = dt.Columns.Count;
             cell.Border = 0;
 
             PdfPCell cellEspaco = new PdfPCell();
-            cellEspaco.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+            cellEspaco.BackgroundColor = iTextSharp.text.BaseColor.White;
             cellEspaco.Colspan = dt.Columns.Count;
             cellEspaco.Border = 0;
             cellEspaco.AddElement(new Phrase(" "));
@@ -72,7 +72,7 @@ namespace BLBase
             if (Logo != null)
             {
                 iTextSharp.text.Image imageAux = iTextSharp.text.Image.GetInstance(ImgMngr.ParseByteArrayImagePNG(ImgMngr.RedimensionarImagem(Logo, 100, 50)));
-                imageAux.ScaleToFitLineWhenOverflow = false;
+                // The served iTextSharp never scales a cell image to fit the line (the old ScaleToFitLineWhenOverflow = false).
 
                 cellLogo = new PdfPCell(imageAux);
                 imageAux.Alignment = 1;
@@ -88,7 +88,7 @@ namespace BLBase
             cellLogo.Border = 0;
             cellLogo.HorizontalAlignment = 1;
 
-            PdfPCell cellEmpresa = new PdfPCell(new Paragraph(NomeEmpresa, iTextSharp.text.FontFactory.GetFont("Arial", 11, Font.NORMAL, iTextSharp.text.BaseColor.BLACK)));
+            PdfPCell cellEmpresa = new PdfPCell(new Paragraph(NomeEmpresa, iTextSharp.text.FontFactory.GetFont("Arial", 11, Font.NORMAL, iTextSharp.text.BaseColor.Black)));
             cellEmpresa.HorizontalAlignment = 1;
             cellEmpresa.Colspan = 3;
             cellEmpresa.Border = 0;
@@ -100,12 +100,12 @@ namespace BLBase
             table.AddCell(cellEspaco);
 
             //SetHeaders
-            Font FuenteHeaders = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+            Font FuenteHeaders = iTextSharp.text.FontFactory.GetFont("Arial", 12, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
             foreach (String header in CabecalhoColunas)
             {
                 PdfPCell pdfCell = new PdfPCell(new Paragraph(header, FuenteHeaders) { Alignment = 0 });
                 pdfCell.HorizontalAlignment = 1;
-                pdfCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                pdfCell.BackgroundColor = iTextSharp.text.BaseColor.White;
                 pdfCell.HorizontalAlignment = 0;
                 pdfCell.Border = 0;
                 table.AddCell(pdfCell);
@@ -124,7 +124,7 @@ namespace BLBase
                     pdfCell.Border = 0;
                     pdfCell.HorizontalAlignment = 0;
                     // Rows alternate shading, starting with light gray on the first data row.
-                    pdfCell.BackgroundColor = (cont) % 2 == 0 ? iTextSharp.text.BaseColor.LIGHT_GRAY : iTextSharp.text.BaseColor.WHITE;
+                    pdfCell.BackgroundColor = (cont) % 2 == 0 ? iTextSharp.text.BaseColor.LightGray : iTextSharp.text.BaseColor.White;
                     table.AddCell(pdfCell);
                 }
                 cont++;

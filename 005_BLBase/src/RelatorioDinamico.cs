@@ -32,13 +32,13 @@ namespace BLBase
 
         public int IdSistemas { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<RelatorioDinamicoCampos> Campos { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<RelatorioDinamicoFiltros> Filtros { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<RelatorioDinamicoTot> Totalizadores { get; set; }
 
         public RelatorioDinamico()

@@ -18,7 +18,7 @@ namespace BLBase
         public string Descricao { get; set; }
         public string TipoCampo { get; set; }
         public char TipoFiltro { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string TipoFiltroDesc
         {
             get
@@ -32,7 +32,7 @@ namespace BLBase
         /// <summary>
         /// Display-only label, absent from GetValues, so it is never stored.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string PesquisaExibicao { get; set; }
         public int Ordem { get; set; }
 

@@ -63,7 +63,12 @@ namespace BLBase
         /// Método que retorna a descrição de um objeto, que será sempre o campo dsFantasia
         /// </summary>
         /// <returns></returns>
-        public abstract String GetDescription();
+        /// <remarks>Not every bean overrides it; those describe as empty, as the beans without a
+        /// description do.</remarks>
+        public virtual String GetDescription()
+        {
+            return string.Empty;
+        }
 
         /// <summary>
         /// Equal only for the exact same runtime type with every public property equal, except
@@ -85,11 +90,11 @@ namespace BLBase
             for (int i = 0; i < props.Length; i++)
             {
                 bool pegaPropriedade = true;
-                var attributes = props[i].GetCustomAttributes(typeof(Annotations.IsComparable), false);
+                var attributes = props[i].GetCustomAttributes(typeof(Util.Annotations.IsComparable), false);
                 if (attributes.Length > 0)
                 {
                     // Only the first IsComparable attribute is read.
-                    pegaPropriedade = ((Annotations.IsComparable)attributes[0]).COMPARAVEL;
+                    pegaPropriedade = ((Util.Annotations.IsComparable)attributes[0]).COMPARAVEL;
                 }
 
                 if (pegaPropriedade)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Serializacao;
 using BLBase;
-using Annotations;
+using Util.Annotations;
 using Serializacao.io;
 using Util;
 

@@ -10,9 +10,9 @@ namespace blCnhSystem
         /// <summary>
         /// Left out of comparisons; IDAulas and HoraAulaFinal are excluded in the same way.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataAula { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime HoraAula { get; set; }
         public Int32 IDColaboradores { get; set; }
         public Int32 IDDisciplinas { get; set; }
@@ -21,10 +21,10 @@ namespace blCnhSystem
         public Int32 IDClientes { get; set; }
         public Int32 IDUsuarios { get; set; }
         public Int32 IDMapas { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public Int32 IDAulas { get; set; }
         public Int32 IDProcessos { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime HoraAulaFinal { get; set; }
 
         public AulaAvulsa()

@@ -38,7 +38,7 @@ namespace blCnhSystem {
         /// <summary>
         /// Properties marked IsComparable(false) are left out of change comparison.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public EnderecoCompleto EndCompleto { get; set; }
         public DateTime Nascimento { get; set; }        
         public int IDNacionalidade { get; set; }        
@@ -51,19 +51,19 @@ namespace blCnhSystem {
         public DateTime DataHoraInclusao { get; set; }        
         public int IDOperadoresInclusao { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public int IDOperadoresExclusao { get; set; }        
         public string UfNaturalidade { get; set; }        
         public int IDformasDivulgacao { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public Image Foto { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public char Biometria { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string Observacoes { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string TemplateBiometria { get; set; }      
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ClientesContatos> Contatos {
             get {
                 // Reloads the list when it has not been loaded yet or when the key has changed
@@ -80,7 +80,7 @@ namespace blCnhSystem {
                 _contatos = value;
             }
         }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ResponsavelContatos> ResponsavelContatos {
             get {
                 // Follows the same cache rule as Contatos, keyed to the current IDClientes.
@@ -96,14 +96,14 @@ namespace blCnhSystem {
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public int IdProcesso { get; set; }
         public string Profissao { get; set; }
         public DateTime? DataPrimeiraHabilitacao { get; set; }
         public string NomeResponsavel { get; set; }
         public string CPFResponsavel { get; set; }
    
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public EnderecoCompleto EnderecoResponsavel { get; set; }
         public string EmailResponsavel { get; set; }
         public string ProfissaoResponsavel { get; set; }

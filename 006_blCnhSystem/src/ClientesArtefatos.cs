@@ -22,7 +22,7 @@ namespace blCnhSystem {
         public int IDTiposDocumentos { get; set; }
 
         private TiposDocumento _TipoDocumento;
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public TiposDocumento TipoDocumento { 
             get {
                 return _TipoDocumento;

@@ -1,7 +1,7 @@
 namespace blCnhSystem
 {
     using System.Collections.Generic;
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
     using dbCnhSystem;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using BLBase;
-using Annotations;
+using Util.Annotations;
 using Serializacao;
 using Serializacao.io;
 using Util;

@@ -1,7 +1,7 @@
 using System;
 using Serializacao;
 using BLBase;
-using Annotations;
+using Util.Annotations;
 using Serializacao.io;
 using Util;
 

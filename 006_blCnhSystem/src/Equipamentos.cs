@@ -1,6 +1,6 @@
 namespace blCnhSystem
 {
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
 
     /// <summary>

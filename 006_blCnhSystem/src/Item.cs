@@ -12,12 +12,12 @@ namespace blCnhSystem
     {
         public int ID { get; set; }
         public string Descricao { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string DescricaoTipo { get { return Descricao + "(" + DescricaoTipoItem + ")"; } }
         public string DescricaoTipoItem { get; set; }
         private TipoItem _TipoItem;
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public TipoItem TipoItem
         {
             get
@@ -34,7 +34,7 @@ namespace blCnhSystem
         /// This reads and writes through _TipoItem, so the setter throws NullReferenceException if
         /// TipoItem has been set to null.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public int IdTipoItem
         {
             get { return _TipoItem.ID; }

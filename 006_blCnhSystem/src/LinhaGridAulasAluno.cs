@@ -73,7 +73,7 @@ namespace blCnhSystem
 		/// Parsed from the string form on every read, so an empty row passes "" to the converter.
 		/// </summary>
 		public TimeSpan HoraInicioTs { get { return blTratamentos.HoraToTimeSpan(HoraInicio); } }
-		[Annotations.IsComparable(false)]
+		[Util.Annotations.IsComparable(false)]
 		public TimeSpan HoraFimTs { get { return blTratamentos.HoraToTimeSpan(HoraFim); } }
 		public string DesDiciplinaCarro
 		{

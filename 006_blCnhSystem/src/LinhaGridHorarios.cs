@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BLBase;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 namespace blCnhSystem
 {

@@ -45,7 +45,7 @@ namespace blCnhSystem
         public DateTime DataAbertura { get; set; }
         public DateTime? DataFechamento { get; set; }
         public Int32 IDOperadoresFechamento { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<LivroAtaItem> Itens { get; set; }
         #endregion
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Annotations;
+using Util.Annotations;
 
 namespace blCnhSystem
 {

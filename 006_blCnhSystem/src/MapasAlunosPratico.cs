@@ -2,7 +2,7 @@ using System;
 using Serializacao.io;
 using Serializacao;
 using Util;
-using Annotations;
+using Util.Annotations;
 using BLBase;
 using blCnhSystem;
 

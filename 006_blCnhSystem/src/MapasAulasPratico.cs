@@ -167,13 +167,13 @@ namespace blCnhSystem
         /// <summary>
         /// Indica que é para salvar o mapa sem validações e tempo de inativação e carregamento dos objetos (para melhor performance)
         /// </summary>
-        [Annotations.IsComparable (false)]
+        [Util.Annotations.IsComparable (false)]
         public bool SalvarPerfomance { get; set; }
 
         /// <summary>
         /// Indica que é para executar o parte 2 do controlSalvar (sem nenhuma validação, usado na personalização)
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public bool ExecutarSalvar { get; set; }
 
         /// <summary>
@@ -183,9 +183,9 @@ namespace blCnhSystem
         /// </summary> 
         public List<MapasAlunosPratico> mpAlunos { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public TimeSpan HoraInicioTs { get { return blTratamentos.HoraToTimeSpan(HoraInicio); } }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public TimeSpan HoraFimTs { get { return blTratamentos.HoraToTimeSpan(HoraFim); } }
 
         /// <summary>

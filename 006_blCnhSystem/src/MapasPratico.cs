@@ -31,7 +31,7 @@ namespace blCnhSystem
         /// <summary>
         /// Campo: Veiculo
         /// </summary> 
-        [Annotations.IsComparable (false)]
+        [Util.Annotations.IsComparable (false)]
         public Veiculos Veiculo { get; set; }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace blCnhSystem
         /// Tipo: DATETIME
         /// Descrição: data_hora_ultima_alteracao
         /// </summary> 
-        [Annotations.IsComparable (false)]
+        [Util.Annotations.IsComparable (false)]
         public DateTime DataUltimaAtualizacao { get; set; }
 
         public MapasPratico()
@@ -191,7 +191,7 @@ namespace blCnhSystem
         /// The vehicle is the entity a timetable belongs to; setting a value that is not Veiculos
         /// throws an invalid cast.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public busMaster EntidadeCapa
         {
             get

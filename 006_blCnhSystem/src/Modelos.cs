@@ -18,10 +18,10 @@ namespace blCnhSystem
 
         public int Padrao { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public byte[] Conteudo { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ParametrosModelos> parametros { get; set; }
 
         public Modelos()

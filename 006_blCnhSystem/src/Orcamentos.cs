@@ -5,7 +5,7 @@ using Serializacao;
 using BLBase;
 using Serializacao.io;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 namespace blCnhSystem
 {

@@ -16,7 +16,7 @@ namespace blCnhSystem
         public int IDOperadores { get; set; }
         public int IDUsuarios { get; set; }
         public int IDServicos { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataOrcamento { get; set; }
         public double Valor { get; set; }
         public string Descricao { get; set; }
@@ -27,7 +27,7 @@ namespace blCnhSystem
         public string TipoDesconto { get; set; }
         public double Desconto { get; set; }
         public double Entrada { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ValoresItensRes> lstValItensRes { get; set; }
 
         #endregion

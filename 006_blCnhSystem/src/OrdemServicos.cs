@@ -13,12 +13,12 @@ namespace blCnhSystem
         public int IDVeiculos { get; set; }
         public int IDColaboradores { get; set; }
         public string Descricao { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataAbertura { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string Situacao { get; set; }
         public string Urgencia { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public int IDOperadores { get; set; }
         public int IDAgentes { get; set; }
 

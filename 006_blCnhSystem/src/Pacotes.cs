@@ -22,9 +22,9 @@ namespace blCnhSystem
         public DateTime DataHoraCadastro { get; set; }
         public DateTime DataValidade { get; set; }
         public DateTime DataHoraExclusao { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<PacotesItens> ItensPacotes { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<PacotesItensValores> ValoresItensPacotes { get; set; }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace blCnhSystem
         /// Values marked IsComparable(false) are left out of comparisons, so changing only the
         /// value, date or history does not count as a difference.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string Valor 
         { 
             get 
@@ -33,12 +33,12 @@ namespace blCnhSystem
             } 
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataBase { get; set; }
         public int IDOperador { get; set; }
         private List<ParametrosValores> _ParametrosValoresHist;
         private int _IdParamValores;
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ParametrosValores> ParametrosValoresHist
         {
             get 

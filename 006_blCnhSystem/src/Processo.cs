@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-using Annotations;
+using Util.Annotations;
 using BLBase;
 using Serializacao;
 using Serializacao.io;

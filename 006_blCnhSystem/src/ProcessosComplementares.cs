@@ -4,7 +4,7 @@ using BLBase;
 using dbCnhSystem;
 using System.Data;
 using Util;
-using Annotations;
+using Util.Annotations;
 using Serializacao;
 using Serializacao.io;
 

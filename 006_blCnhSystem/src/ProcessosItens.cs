@@ -93,15 +93,15 @@ namespace blCnhSystem
             set { _IdCondicaoPagamento = value; }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string DescForma { get; set; }
             
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string DescCond { get; set; }
 
         public DateTime DataHoraInclusao { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ProcessosItens> Itens {
             get
             {
@@ -113,7 +113,7 @@ namespace blCnhSystem
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<Titulos> titAgr {
             get
             {
@@ -128,13 +128,13 @@ namespace blCnhSystem
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public System.Drawing.Color BackColor { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public System.Drawing.Color SelectionBackColor { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public System.Drawing.Color ForeColor { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public System.Drawing.Color SelectionForeColor { get; set; }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Annotations;
+using Util.Annotations;
 using BLBase;
 using BlModuloFinanceiro;
 using MenuBase;

@@ -19,7 +19,7 @@ namespace blCnhSystem
         public String Descricao { get; set; }
         public int QuantidadeVagas { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public Dictionary<Equipamentos, int> Equipamentos { get; set; }
 
         public Salas()

@@ -25,7 +25,7 @@ namespace blCnhSystem
         /// Loaded lazily from the database on first read using the current PK; a null backing list
         /// triggers the query again.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ServicosCategorias> CategoriasDoServico
         {
             get
@@ -44,7 +44,7 @@ namespace blCnhSystem
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ServicosItens> ItensDoServico
         {
             get

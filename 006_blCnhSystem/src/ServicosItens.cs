@@ -24,11 +24,11 @@ namespace blCnhSystem
 
         public int Quantidade { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string Descricao { get; set; }
 
         private TipoItem _TipoItem;
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public TipoItem TipoItem {
             get
             {
@@ -46,7 +46,7 @@ namespace blCnhSystem
             set { _TipoItem = value; }
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public string TipoItemDesc {
             get{
                 // Reading this property can trigger the lookup in TipoItem, so it can reach the

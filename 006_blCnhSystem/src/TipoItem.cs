@@ -1,5 +1,5 @@
 using System;
-using Annotations;
+using Util.Annotations;
 using BLBase;
 using Dialogos;
 

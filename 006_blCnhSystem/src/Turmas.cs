@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BLBase;
-using Annotations;
+using Util.Annotations;
 
 namespace blCnhSystem
 {

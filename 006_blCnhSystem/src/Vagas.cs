@@ -1,6 +1,6 @@
 namespace blCnhSystem
 {
-	using Annotations;
+	using Util.Annotations;
 	using BLBase;
 	using dbCnhSystem;
 	using Serializacao;
@@ -395,7 +395,7 @@ namespace blCnhSystem
 //#########################################################################################################################
 namespace blCnhSystem
 {
-	using Annotations;
+	using Util.Annotations;
 	using BLBase;
 	using dbCnhSystem;
 	using Serializacao;

@@ -5,7 +5,7 @@ using BLBase;
 using System.Data;
 using dbCnhSystem;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 namespace blCnhSystem
 {

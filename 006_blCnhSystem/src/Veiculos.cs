@@ -5,7 +5,7 @@ using dbCnhSystem;
 using Util;
 using Serializacao;
 using Serializacao.io;
-using Annotations;
+using Util.Annotations;
 
 
 namespace blCnhSystem

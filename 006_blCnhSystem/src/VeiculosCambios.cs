@@ -18,7 +18,7 @@ namespace blCnhSystem
         /// <summary>
         /// Excluded from comparison by the IsComparable annotation.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public char Regulamentado { get; set; }
 
         /// <summary>

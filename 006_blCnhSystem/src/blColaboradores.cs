@@ -9,7 +9,7 @@ using BLBase;
 using dbCnhSystem;
 using System.Drawing.Printing;
 using Util;
-using Annotations;
+using Util.Annotations;
 using blCnhSystemConfigs;
 
 namespace blCnhSystem

@@ -15,9 +15,9 @@ namespace blCnhSystem
         /// <summary>
         /// Marked not comparable, like DataFim.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataInicio { get; set; }
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public DateTime DataFim { get; set; }
         public string HoraInicio { get; set; }
         public string HoraFim { get; set; }

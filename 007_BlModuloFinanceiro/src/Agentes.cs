@@ -57,7 +57,7 @@ namespace BlModuloFinanceiro
         /// <summary>
         /// Excluded from comparison through IsComparable(false).
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
 
         public Int32 IDUSUARIOS
         {
@@ -139,10 +139,10 @@ namespace BlModuloFinanceiro
 
         public String TipoAgente { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public Boolean CFC { get; set; }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public String Observacoes { get; set; }
         //********************************************Serialização********************************************
 
@@ -233,7 +233,7 @@ namespace BlModuloFinanceiro
             this.IDAGENTES = Valor;
         }
 
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<AgentesContatos> Contatos { get; set; }
     }
 }

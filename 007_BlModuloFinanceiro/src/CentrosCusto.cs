@@ -1,5 +1,5 @@
 using BLBase;
-using Annotations;
+using Util.Annotations;
 using Util;
 
 namespace BlModuloFinanceiro

@@ -54,7 +54,7 @@ namespace BlModuloFinanceiro
         /// <summary>
         /// Campo mapeador "carteira" da tabela "CEG.Contas_Carteiras"
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public List<ContasCarteiras> lstCarteiras { get; set; }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace BlModuloFinanceiro
         /// <summary>
         /// Campo mapeador "TipodaConta" da tabela "CEG.Contas"
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [Util.Annotations.IsComparable(false)]
         public char TipodaConta { get; set; }
 
         /// <summary>

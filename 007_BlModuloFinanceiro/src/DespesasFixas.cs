@@ -1,6 +1,6 @@
 using System;
 using BLBase;
-using Annotations;
+using Util.Annotations;
 using Util;
 
 namespace BlModuloFinanceiro

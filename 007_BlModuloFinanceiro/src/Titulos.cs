@@ -3,7 +3,7 @@ using BLBase;
 using Serializacao.io;
 using Serializacao;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 namespace BlModuloFinanceiro
 {

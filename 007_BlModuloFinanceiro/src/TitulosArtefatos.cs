@@ -2,7 +2,7 @@ using System;
 using BLBase;
 using Serializacao.io;
 using Serializacao;
-using Annotations;
+using Util.Annotations;
 
 namespace BlModuloFinanceiro
 {

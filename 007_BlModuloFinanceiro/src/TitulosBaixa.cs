@@ -4,7 +4,7 @@ using Serializacao;
 using BLBase;
 using Serializacao.io;
 using Util;
-using Annotations;
+using Util.Annotations;
 using dbModuloFinanceiro;
 using MenuBase;
 

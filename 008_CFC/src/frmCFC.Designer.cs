@@ -17,7 +17,7 @@ using System.Collections.Generic;
 
 namespace CFC
 {
-    [Annotations.ExtendedProperties("AGNTS")]
+    [Util.Annotations.ExtendedProperties("AGNTS")]
     public class frmCFC : frmCadastroBaseNew
     {
         #region Declarations...

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System;
 using BlModuloFinanceiro;
 using System.Security.Principal;
-using Annotations;
+using Util.Annotations;
 using Util;
 using System.Data;
 using BLBase;

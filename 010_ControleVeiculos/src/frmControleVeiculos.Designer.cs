@@ -1,6 +1,6 @@
 namespace ControleVeiculos
 {
-	[Annotations.ExtendedProperties("CTLVCL")]
+	[Util.Annotations.ExtendedProperties("CTLVCL")]
 	public class frmControleVeiculos : BaseForm.frmCadastroBaseNew
 	{
         #region " Windows Form Designer generated code "

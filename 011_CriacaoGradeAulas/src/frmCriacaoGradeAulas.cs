@@ -12,7 +12,7 @@ using Dialogos;
 
 namespace CriacaoGradeAulas
 {
-    [Annotations.ExtendedProperties("CTLVCL", false, false, false, false)]
+    [Util.Annotations.ExtendedProperties("CTLVCL", false, false, false, false)]
     public partial class frmCriacaoGradeAulas : frmBaseSemRibbon
     {
         List<LinhaGridAulasAluno> lstExcluir;

@@ -7,7 +7,7 @@ using Dialogos;
 using MenuBase;
 using blCnhSystem;
 using blCnhSystem.OperacoesXML;
-using Annotations;
+using Util.Annotations;
 using NorviTro;
 
 using CsLibImag;

@@ -21,7 +21,17 @@ namespace Dialogos
         dialogoErroYesNo,
         dialogoErroYesNoCancelar,
         dialogoYesNoCancelar,
-        dialogoInformationNaoExibirNovamente
+        dialogoInformationNaoExibirNovamente,
+
+        // The other names the callers give the same kinds.
+        Pergunta = dialogoYesNO, YesNo = dialogoYesNO, YESNO = dialogoYesNO, YESNO_DIALOGO = dialogoYesNO,
+        Confirmation = dialogoYesNO, Question = dialogoYesNO, SimNao = dialogoYesNO, AtencaoSimNao = dialogoYesNO,
+        Alerta = dialogoAlert, alerta = dialogoAlert, Alert = dialogoAlert, Aviso = dialogoAlert, Warning = dialogoAlert,
+        WAR = dialogoAlert, Atencao = dialogoAlert, Advertencia = dialogoAlert, Segundario = dialogoAlert, Confirmacao = dialogoAlert,
+        Informacao = dialogoInformation, Information = dialogoInformation, Info = dialogoInformation, Informativo = dialogoInformation,
+        Ok = dialogoInformation, OK = dialogoInformation, OK_DIALOGO = dialogoInformation, Message = dialogoInformation,
+        Success = dialogoInformation, Show = dialogoInformation,
+        Erro = dialogoErro, erro = dialogoErro, ERR = dialogoErro, Error = dialogoErro, Hand = dialogoErro, OK_Fail = dialogoErro
     }
 
     public class DialogosCl
@@ -176,6 +186,19 @@ namespace Dialogos
         {
             bool naoExibirNovamente;
             return Show(texto, cabecalho, cl, tp, Parent, width, height, out naoExibirNovamente);
+        }
+
+        /// <summary>
+        /// Shows the details below the message.
+        /// </summary>
+        public static DialogResult Show(string texto, string detalhes, string cabecalho, Color cl, TpDialogo tp, Form Parent)
+        {
+            return Show(texto + "\r\n" + detalhes, cabecalho, cl, tp, Parent);
+        }
+
+        public static DialogResult Show(string texto, string cabecalho, Color cl, TpDialogo tp)
+        {
+            return Show(texto, cabecalho, cl, tp, null);
         }
 
         public static DialogResult Show(string texto, string cabecalho, Color cl, TpDialogo tp, Form Parent)

@@ -7,7 +7,7 @@ using NorviTro;
 
 namespace Funcoes
 {
-    [Annotations.ExtendedProperties("FNCS")]
+    [Util.Annotations.ExtendedProperties("FNCS")]
     public partial class frmFuncoes : frmCadastroBaseNew
     {
         public frmFuncoes()

@@ -2,7 +2,7 @@ namespace GeradorRelatorioDinamico
 {
     using BaseForm;
     using BLBase;
-    using Annotations;
+    using Util.Annotations;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -4,7 +4,7 @@ namespace GeradorRelatorioDinamico
     using System.Drawing;
     using System.Windows.Forms;
     using BaseForm;
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
     using ListaPesquisas;
     using MenuBase;

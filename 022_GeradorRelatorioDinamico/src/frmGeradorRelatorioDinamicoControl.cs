@@ -8,7 +8,7 @@ namespace GeradorRelatorioDinamico
     using Util;
 
     using NorviTro;
-    using Annotations;
+    using Util.Annotations;
     using ListaPesquisas;
 
     public class frmGeradorRelatorioDinamicoControl

@@ -1,6 +1,6 @@
 namespace LivroAta
 {
-    using Annotations;
+    using Util.Annotations;
 
     [ExtendedProperties("LVRT")]
     partial class frmLivroAta

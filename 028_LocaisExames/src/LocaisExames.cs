@@ -12,7 +12,7 @@ namespace LocaisExames
     using System.Drawing;
 
 
-    [Annotations.ExtendedProperties("LEXMS")]
+    [Util.Annotations.ExtendedProperties("LEXMS")]
     public class frmLocaisExames : frmCadastroBaseNew
     {
         internal CRIARTextBox txtDescricao;

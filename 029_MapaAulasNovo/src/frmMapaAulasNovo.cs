@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using blCnhSystem;
-using Annotations;
+using Util.Annotations;
 using System.Windows.Forms;
 using blCnhSystem.Extensions;
 using Util;

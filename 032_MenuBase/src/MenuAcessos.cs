@@ -5,7 +5,7 @@ using BLBase;
 using System.Data;
 using Util;
 using dbLayer;
-using Annotations;
+using Util.Annotations;
 using System.Drawing;
 using Serializacao;
 using Serializacao.io;

@@ -1,6 +1,6 @@
 namespace MenuBase
 {
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
     using Serializacao;
     using Serializacao.io;

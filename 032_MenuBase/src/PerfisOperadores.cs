@@ -3,7 +3,7 @@ using BLBase;
 using Serializacao;
 using Serializacao.io;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 namespace MenuBase
 {

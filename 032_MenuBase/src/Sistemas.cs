@@ -74,7 +74,7 @@ namespace MenuBase
         /// Images and the three dates are marked non-comparable, so record comparison rests on id,
         /// description and version.
         /// </summary>
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual Image LOGOTIPO
         {
             get
@@ -87,7 +87,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual Image ICONE_JANELA
         {
             get
@@ -100,7 +100,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual Image ICONE_PROGRAMA
         {
             get
@@ -113,7 +113,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual Image ICONE_MENU
         {
             get
@@ -126,7 +126,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_HORA_EXCLUSAO
         {
             get
@@ -139,7 +139,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_ULTIMA_ALTERACAO
         {
             get
@@ -152,7 +152,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_SINCRONIZACAO
         {
             get

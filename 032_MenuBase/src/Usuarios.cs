@@ -160,7 +160,7 @@ namespace MenuBase
 
         private DateTime data_sincronizacao;
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_ULTIMA_ALTERACAO
         {
             get
@@ -173,7 +173,7 @@ namespace MenuBase
             }
         }
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_SINCRONIZACAO
         {
             get
@@ -190,7 +190,7 @@ namespace MenuBase
 
         private DateTime data_hora_exclusao;
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public virtual DateTime DATA_HORA_EXCLUSAO
         {
             get
@@ -219,7 +219,7 @@ namespace MenuBase
 
         private Image logotipo;
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public Image Logotipo
         {
             get
@@ -342,7 +342,7 @@ namespace MenuBase
 
         private string filial_cfc = "";
 
-        [Annotations.IsComparable(false)]
+        [global::Util.Annotations.IsComparable(false)]
         public string Confirmacao { get; set; }
 
         public string NumeroCredenciamento

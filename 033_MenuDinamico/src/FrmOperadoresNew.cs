@@ -6,7 +6,7 @@ using BaseForm;
 
 namespace MenuDinamico
 {
-    [Annotations.ExtendedProperties("OPRDRS")]
+    [Util.Annotations.ExtendedProperties("OPRDRS")]
     public class frmOperadoresNew : BaseForm.frmCadastroBaseNew
     {
         private System.ComponentModel.IContainer components;

@@ -6,7 +6,7 @@ using MenuBase;
 using Util;
 using System.IO;
 using System.Reflection;
-using Annotations;
+using Util.Annotations;
 using NorviTro;
 using BLBase;
 using Util.Enums;

@@ -118,7 +118,7 @@ namespace MenuDinamico
         }
     }
 
-    [Annotations.ExtendedProperties("PRGMS")]
+    [Util.Annotations.ExtendedProperties("PRGMS")]
     public class frmProgramasN : frmCadastroBaseNew
     {
         public frmProgramasN()

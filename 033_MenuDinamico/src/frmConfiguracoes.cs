@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace MenuDinamico
 {
 
-    [global::Annotations.ExtendedProperties("CFGDBM")]
+    [global::Util.Annotations.ExtendedProperties("CFGDBM")]
     public partial class frmConfiguracoes : Form
     {
         public Util.Button btnCall;
@@ -275,9 +275,9 @@ namespace MenuDinamico
 
                 string back = string.Empty;
 
-                if (this.GetType().IsDefined(typeof(Annotations.ExtendedProperties), true))
+                if (this.GetType().IsDefined(typeof(Util.Annotations.ExtendedProperties), true))
                 {
-                    back = ((Annotations.ExtendedProperties)this.GetType().GetCustomAttributes(typeof(Annotations.ExtendedProperties), true)[0]).IdentifyingName;
+                    back = ((Util.Annotations.ExtendedProperties)this.GetType().GetCustomAttributes(typeof(Util.Annotations.ExtendedProperties), true)[0]).IdentifyingName;
                     back += " - ";
                 }
 

@@ -74,7 +74,7 @@ namespace MenuDinamico
 
     }
 
-    [Annotations.ExtendedProperties("PRFCSS")]
+    [Util.Annotations.ExtendedProperties("PRFCSS")]
     public class frmPerfisAcessosNew : frmCadastroBaseNew
     {
         private IContainer components;

@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace MenuDinamico
 {
-    [Annotations.ExtendedProperties("PRMSPR")]
+    [Util.Annotations.ExtendedProperties("PRMSPR")]
     public partial class frmPermissoesNew : BaseForm.frmBaseSemRibbon
     {
         TreeNode NodeBaseMenu;
@@ -469,10 +469,10 @@ namespace MenuDinamico
                             }
                             // If no type matches, classType stays null and the access throws. The
                             // catch then falls back to a FuncoesTelas with default values.
-                            object[] attributes = classType.GetCustomAttributes(typeof(Annotations.ExtendedProperties), true);
+                            object[] attributes = classType.GetCustomAttributes(typeof(Util.Annotations.ExtendedProperties), true);
                             if (attributes.Length > 0)
                             {
-                                Annotations.ExtendedProperties current = (Annotations.ExtendedProperties)attributes[0];
+                                Util.Annotations.ExtendedProperties current = (Util.Annotations.ExtendedProperties)attributes[0];
                                 var pe = (string[])current.SpecialPermissions.Clone();
                                 ft = new FuncoesTelas(current.Incluir, current.Alterar, current.Excluir, current.Imprimir, pe);
                             }

@@ -1,6 +1,6 @@
 namespace MenuDinamico
 {
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
     using BaseForm;
     using NorviTro;

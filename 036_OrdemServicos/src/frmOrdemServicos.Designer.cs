@@ -1,6 +1,6 @@
 namespace OrdemServicos
 {
-    [global::Annotations.ExtendedProperties("OSERV")]
+    [global::Util.Annotations.ExtendedProperties("OSERV")]
     partial class frmOrdemServicos
     {
         /// <summary>

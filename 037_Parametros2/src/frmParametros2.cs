@@ -6,7 +6,7 @@ namespace Parametros2
     using System;
 
 
-    [Annotations.ExtendedProperties("PRMTRS")]
+    [global::Util.Annotations.ExtendedProperties("PRMTRS")]
     public partial class frmParametros2 : BaseForm.frmBaseSemRibbon
     {
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Annotations;
+using Util.Annotations;
 using BaseForm;
 using BLBase;
 using blCnhSystem;

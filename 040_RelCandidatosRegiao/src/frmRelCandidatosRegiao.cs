@@ -4,7 +4,7 @@ using NorviTro;
 
 namespace RelCandidatosRegiao
 {
-    [Annotations.ExtendedProperties("RLALRE", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("RLALRE", false, false, false, true)]
     public partial class frmRelCandidatosRegiao : PrintCnhSystem.frmRelatorioBase
     {
 

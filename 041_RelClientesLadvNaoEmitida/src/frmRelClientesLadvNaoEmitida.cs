@@ -7,7 +7,7 @@ namespace RelClientesLadvNaoEmitida
 	/// <summary>
 	/// Summary description for frmRelClientesLadvNaoEmitida.
 	/// </summary>
-	[Annotations.ExtendedProperties("RLCLNE",false,false,false,true)]
+	[Util.Annotations.ExtendedProperties("RLCLNE",false,false,false,true)]
     public class frmRelClientesLadvNaoEmitida : PrintCnhSystem.frmRelatorioBase
 	{
 		/// <summary>

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Annotations;
+using Util.Annotations;
 using NorviTro;
 using CrystalDecisions.CrystalReports.Engine;
 using BaseForm;

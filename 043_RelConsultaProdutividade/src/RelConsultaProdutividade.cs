@@ -4,7 +4,7 @@
 namespace RelConsultaProdutividade {
     
     
-    [Annotations.ExtendedProperties("RLCPRO", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("RLCPRO", false, false, false, true)]
     public class frmRelConsultaProdutividade : PrintCnhSystem.frmRelatorioBase {
         private System.ComponentModel.IContainer components;
         internal UtilCNHSystem.btIntegracao btnDetran;

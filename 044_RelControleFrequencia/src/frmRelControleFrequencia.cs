@@ -17,7 +17,7 @@ using ListaPesquisas;
 using Dialogos;
 using System.Collections.Generic;
 using blCnhSystem.OperacoesXML;
-using Annotations;
+using Util.Annotations;
 
 namespace RelControleFrequencia
 {

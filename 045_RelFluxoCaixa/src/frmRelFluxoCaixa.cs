@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Annotations;
+using Util.Annotations;
 
 using BaseForm;
 

@@ -1,6 +1,6 @@
 namespace RelFluxoCaixaDiario
 {
-    using Annotations;
+    using Util.Annotations;
     using BLBase;
     using BlModuloFinanceiro;
     using NorviTro;

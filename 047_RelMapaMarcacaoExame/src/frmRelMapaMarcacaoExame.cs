@@ -3,7 +3,7 @@ using BaseForm;
 using NorviTro;
 using blCnhSystem;
 using System;
-using Annotations;
+using Util.Annotations;
 using Util;
 using ListaPesquisas;
 using blCnhSystem.MontaQuerys;

@@ -17,7 +17,7 @@ namespace RelMarcacaoExames
     /// <summary>
     /// The string key identifies this report screen to the framework reading ExtendedProperties.
     /// </summary>
-    [Annotations.ExtendedProperties ("RLMRXX", false, false, false, true)] 
+    [Util.Annotations.ExtendedProperties ("RLMRXX", false, false, false, true)] 
     public class frmRelMarcacaoExames : PrintCnhSystem.frmRelatorioBase
     {
         private IContainer components;

@@ -21,7 +21,7 @@ namespace RelProcessosInativos
     /// <summary>
     /// Marks this screen as a report form for the base menu and permission framework.
     /// </summary>
-    [Annotations.ExtendedProperties("RLPRIN", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("RLPRIN", false, false, false, true)]
     public class frmRelProcessosInativos : PrintCnhSystem.frmRelatorioBase
     {
         #region Atributos

@@ -6,7 +6,7 @@ using BaseForm;
 
 namespace RelResAulasPraticas
 {
-    [Annotations.ExtendedProperties("RESALP", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("RESALP", false, false, false, true)]
     public class frmRelResAulasPraticas : PrintCnhSystem.frmRelatorioBase
     {
         private IContainer components;

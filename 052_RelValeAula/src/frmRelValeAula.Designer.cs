@@ -1,6 +1,6 @@
 namespace RelValeAula
 {
-    [Annotations.ExtendedProperties("RLVLAL", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("RLVLAL", false, false, false, true)]
     public class frmRelValeAula : PrintCnhSystem.frmRelatorioBase
     {
         private System.ComponentModel.IContainer components;

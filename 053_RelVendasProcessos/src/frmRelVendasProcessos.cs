@@ -1,4 +1,4 @@
-using Annotations;
+using Util.Annotations;
 using BLBase;
 using blCnhSystem.MontaQuerys;
 using PrintCnhSystem;

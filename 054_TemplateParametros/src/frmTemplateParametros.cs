@@ -9,7 +9,7 @@ using UtilIxleTo;
 
 namespace TemplateParametros
 {
-    [Annotations.ExtendedProperties("TMPPAR")]
+    [Util.Annotations.ExtendedProperties("TMPPAR")]
     
     public class frmTemplateParametros : BaseForm.frmBaseSemRibbon
     {

@@ -1,4 +1,4 @@
-using Annotations;
+using Util.Annotations;
 using BaseForm;
 using blCnhSystem;
 using BLBase;

@@ -11,7 +11,7 @@ namespace VisualizacaoGradeAula
     using System.Linq;
     using System.Windows.Forms;
 
-    [Annotations.ExtendedProperties("VSGRL", false, false, false, true)]
+    [Util.Annotations.ExtendedProperties("VSGRL", false, false, false, true)]
     public class frmVisualizacaoGradeAula : BaseForm.frmBaseSemRibbon
     {
         private IContainer components;

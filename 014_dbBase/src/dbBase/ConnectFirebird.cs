@@ -127,7 +127,7 @@ namespace dbBase
             bkp.BackupFiles.Add(new FirebirdSql.Data.Services.FbBackupFile(CaminhoBackup, 2048));
             bkp.Verbose = true;
             bkp.Options = FirebirdSql.Data.Services.FbBackupFlags.IgnoreLimbo;
-            bkp.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+            bkp.ServiceOutput += ServiceOutput;
             bkp.Execute();
         }
 

@@ -27,6 +27,16 @@ namespace dbBase
         Time,
         TimeStamp,
         VarChar,
+
+        // The other names the data classes give the same types.
+        Int = Integer, Int32 = Integer, MyInt = Integer, MyINT = Integer, dbInt = Integer, _int = Integer, Lint = Integer, NUMERICO = Integer,
+        Varchar = VarChar, String = VarChar, STRING = VarChar, NVarChar = VarChar, MyVarchar = VarChar, MyVARCHAR = VarChar,
+        MyString = VarChar, dbString = VarChar, UShort = VarChar, Enum = VarChar,
+        Character = Char, CHAR = Char, MyCHAR = Char, dbChar = Char, _char = Char, _longvarchar = Text,
+        DATE = Date, MyDATE = Date, _date = Date,
+        DateTime = TimeStamp, DataHora = TimeStamp, dbDateTime = TimeStamp, MyDateTime = TimeStamp, MyDATETIME = TimeStamp,
+        Timestamp = TimeStamp, MyTimestamp = TimeStamp,
+        _double = Double, dbDecimal = Decimal, MyFLOAT = Float, Blob = Binary, BLOB = Binary, _binary = Binary, Bit = Boolean,
     }
 
     /// <summary>

@@ -6,8 +6,7 @@ using MySql.Data.MySqlClient;
 namespace dbBase
 {
     /// <summary>
-    /// MySql implementation of IMyCommand; it maps only seven MyDbTypes, and any other member
-    /// throws KeyNotFoundException when a parameter is added.
+    /// MySql implementation of IMyCommand; every MyDbTypes member has its MySql type here.
     /// </summary>
     public class MyCommandMySql : IMyCommand
     {
@@ -33,6 +32,16 @@ namespace dbBase
             dicionarioTipo.Add(MyDbTypes.TimeStamp, MySqlDbType.Timestamp);
             // Double is sent as Decimal here, whereas Firebird sends it as Double.
             dicionarioTipo.Add(MyDbTypes.Double, MySqlDbType.Decimal);
+            dicionarioTipo.Add(MyDbTypes.Array, MySqlDbType.Blob);
+            dicionarioTipo.Add(MyDbTypes.BigInt, MySqlDbType.Int64);
+            dicionarioTipo.Add(MyDbTypes.Boolean, MySqlDbType.Bit);
+            dicionarioTipo.Add(MyDbTypes.Decimal, MySqlDbType.Decimal);
+            dicionarioTipo.Add(MyDbTypes.Float, MySqlDbType.Float);
+            dicionarioTipo.Add(MyDbTypes.Guid, MySqlDbType.Guid);
+            dicionarioTipo.Add(MyDbTypes.Numeric1, MySqlDbType.Decimal);
+            dicionarioTipo.Add(MyDbTypes.SmallInt, MySqlDbType.Int16);
+            dicionarioTipo.Add(MyDbTypes.Text, MySqlDbType.Text);
+            dicionarioTipo.Add(MyDbTypes.Time, MySqlDbType.Time);
 
 
 

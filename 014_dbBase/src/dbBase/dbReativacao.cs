@@ -17,9 +17,9 @@ namespace dbBase
 
             //verifica se a classe de Banco de Dados possui o atributo personalizado 
             //TableRealName (que indica o nome real da tabela)
-            if (Db.GetType().IsDefined(typeof(Annotations.TableRealName), true))
+            if (Db.GetType().IsDefined(typeof(Util.Annotations.TableRealName), true))
             {
-                TableName = ((Annotations.TableRealName)(Db.GetType().GetCustomAttributes(typeof(Annotations.TableRealName), true))[0]).RealName;
+                TableName = ((Util.Annotations.TableRealName)(Db.GetType().GetCustomAttributes(typeof(Util.Annotations.TableRealName), true))[0]).RealName;
             }
 
             return TableName;

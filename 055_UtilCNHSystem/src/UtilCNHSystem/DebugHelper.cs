@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Annotations;
+using Util.Annotations;
 
 namespace UtilCNHSystem
 {

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace Util
+{
+    public static class EnumHelper
+    {
+        /// <summary>
+        /// Text of the member's [Description], or its name when it has none.
+        /// </summary>
+        public static string GetDescription(this Enum valor)
+        {
+            var campo = valor.GetType().GetField(valor.ToString());
+            if (campo != null)
+            {
+                var attrs = (DescriptionAttribute[])campo.GetCustomAttributes(typeof(DescriptionAttribute), false);
+                if (attrs.Length > 0) return attrs[0].Description;
+            }
+            return valor.ToString();
+        }
+
+        /// <summary>
+        /// Members of the enum type in value order, for combo boxes bound with ValueMember "Key"
+        /// (the boxed member) and DisplayMember "Value" (its description).
+        /// </summary>
+        public static List<KeyValuePair<Enum, string>> ToList(Type tipo)
+        {
+            var lista = new List<KeyValuePair<Enum, string>>();
+            foreach (Enum valor in Enum.GetValues(tipo))
+                lista.Add(new KeyValuePair<Enum, string>(valor, GetDescription(valor)));
+            return lista;
+        }
+    }
+}

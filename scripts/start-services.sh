@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Starts what the programs need on this machine: MariaDB with the schema and the program's user,
+# and Xvfb on :99 when there is no display. Safe to run again.
+set -u
+cd "$(dirname "$0")/.."
+
+if ! mysqladmin -uroot ping >/dev/null 2>&1; then
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld 2>/dev/null
+  (mysqld_safe --user=mysql >/tmp/mysqld.log 2>&1 &)
+  for i in $(seq 1 60); do mysqladmin -uroot ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+mysqladmin -uroot ping >/dev/null 2>&1 || { echo "MariaDB did not start"; exit 1; }
+if ! mysql -uroot -e "use criar_cnhsystem_db" >/dev/null 2>&1; then
+  mysql -uroot < db/schema.sql || exit 1
+fi
+mysql -uroot < db/user.sql || exit 1
+
+if [ -z "${DISPLAY:-}" ]; then
+  if ! [ -e /tmp/.X11-unix/X99 ]; then
+    (Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 &)
+    sleep 2
+  fi
+fi

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Sistema.Tests
+{
+    /// <summary>
+    /// Answers the modal dialogs that the code under test opens: each one's texts are recorded and
+    /// it is closed with the given answer, so a test can read what the program told the user.
+    /// </summary>
+    public sealed class DialogWatcher : IDisposable
+    {
+        public readonly List<string> Textos = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public DialogWatcher(DialogResult resposta = DialogResult.OK)
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    Textos.Add(f.Text + ": " + string.Join(" ", Todos(f).Select(c => c.Text)));
+                    f.DialogResult = resposta;
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> Todos(Control c)
+        {
+            foreach (Control filho in c.Controls)
+            {
+                yield return filho;
+                foreach (Control neto in Todos(filho)) yield return neto;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
