@@ -420,7 +420,7 @@ create table if not exists criar_cnhsystem_db.disciplinas_tbl (
 create table if not exists criar_cnhsystem_db.email_tbl (
   id_email int not null auto_increment, data_hora_exclusao datetime, data_hora_inclusao datetime,
   data_sincronizacao datetime, email varchar(255), id_operadores_exclusao int, id_operadores_inclusao int,
-  id_usuarios int, nome_envio varchar(255), permite_ssl int, porta int, senha longblob,
+  id_usuarios int, nome_envio varchar(255), permite_ssl char(1), porta int, senha longblob,
   smtp_servidor varchar(255), usuario varchar(255), primary key (id_email)
 );
 create table if not exists criar_cnhsystem_db.empresas_tbl (

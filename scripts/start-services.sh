@@ -6,7 +6,8 @@ cd "$(dirname "$0")/.."
 
 if ! mysqladmin -uroot ping >/dev/null 2>&1; then
   mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld 2>/dev/null
-  (mysqld_safe --user=mysql >/tmp/mysqld.log 2>&1 &)
+  # The code was written for a case-insensitive, non-strict MySQL server (as on Windows).
+  (mysqld_safe --user=mysql --lower-case-table-names=1 --sql-mode=NO_ENGINE_SUBSTITUTION >/tmp/mysqld.log 2>&1 &)
   for i in $(seq 1 60); do mysqladmin -uroot ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 mysqladmin -uroot ping >/dev/null 2>&1 || { echo "MariaDB did not start"; exit 1; }

@@ -98,11 +98,11 @@ namespace OExutor
                 // text, not numeric value.
                 foreach (DirectoryInfo DirScript in dirs.Where(p => int.Parse(p.Name.Replace(".", "")) > VariaveiSistema.VersaoAtualInt).OrderBy(p => p.Name))
                 {
-                    foreach (string item in IOOperations.GetArquivosDiretorioByExtension(VariaveiSistema.PathScripts + @"\" + DirScript, "sql"))
+                    foreach (string item in IOOperations.GetArquivosDiretorioByExtension(VariaveiSistema.PathScripts + @"\" + DirScript.Name, "sql"))
                     {
                         // Prevents duplicates when loading is repeated into the same list.
                         if (!lstScripts.Any(p => p.NomeScript == item))
-                            lstScripts.Add(new ScriptExecutar(item, false, DirScript.ToString()));
+                            lstScripts.Add(new ScriptExecutar(item, false, DirScript.Name));
                     }
                 }
             }

@@ -28,7 +28,8 @@ namespace OExutor
         {
             // Extension is given without the dot, e.g. "sql" becomes "*.sql". Windows pattern
             // matching can also match longer extensions that start with the same letters.
-            return Directory.GetFiles(Diretorio, "*."+Extension).ToList<string>();
+            // Ordered by name, as NTFS lists them, so scripts run in the order of their names.
+            return Directory.GetFiles(Diretorio, "*."+Extension).OrderBy(p => p).ToList<string>();
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace dbBase
         DATE = Date, MyDATE = Date, _date = Date,
         DateTime = TimeStamp, DataHora = TimeStamp, dbDateTime = TimeStamp, MyDateTime = TimeStamp, MyDATETIME = TimeStamp,
         Timestamp = TimeStamp, MyTimestamp = TimeStamp,
-        _double = Double, dbDecimal = Decimal, MyFLOAT = Float, Blob = Binary, BLOB = Binary, _binary = Binary, Bit = Boolean,
+        _double = Double, dbDecimal = Decimal, MyFLOAT = Float, Blob = Binary, BLOB = Binary, _binary = Binary, Bit = Char,
     }
 
     /// <summary>

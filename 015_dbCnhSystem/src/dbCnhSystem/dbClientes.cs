@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using dbBase;
 using Util;
-using Annotations;
+using Util.Annotations;
 
 #region dbClientes
 namespace dbCnhSystem
@@ -618,6 +618,10 @@ namespace dbCnhSystem
         public string Vw_Clientes_Com_Processos()
         {
             return "clientes_com_processos_grid_vw";
+        }
+        public string Vw_Clientes_Com_Contrato()
+        {
+            return "clientes_com_contrato_grid_vw";
         }
         /// <summary>
         /// The soft-delete column. It is null while the student is active.

@@ -101,7 +101,7 @@ namespace dbCnhSystem
             
             // The command is rendered to SQL text and run through the same connection as the other
             // statements.
-            string strSQL = cmd.GetCommand();
+            var strSQL = cmd.GetCommand();
             SingleConnect.ExecuteCMDLivre(strSQL, true);
 
             // After an insert this is the newly computed id, so the caller must use it and not the

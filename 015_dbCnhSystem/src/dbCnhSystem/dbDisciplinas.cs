@@ -127,7 +127,7 @@ namespace dbCnhSystem
             cmd.AddParameter("@descricao_regulamentada", MyDbTypes.Character, Util.Util.PreparaNull(DescReg));
    
 
-            string strSQL = cmd.GetCommand();
+            var strSQL = cmd.GetCommand();
             SingleConnect.ExecuteCMDLivre(strSQL, true);
 
             return ID_DISCIPLINAS;

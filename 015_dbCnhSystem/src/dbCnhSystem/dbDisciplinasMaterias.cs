@@ -115,7 +115,7 @@ namespace dbCnhSystem
             cmd.AddParameter("@id_materias", MyDbTypes.Int, ID_MATERIAS);
             cmd.AddParameter("@carga_horaria", MyDbTypes.Int, CARGA_HORARIA);
 
-            string strSQL = cmd.GetCommand();
+            var strSQL = cmd.GetCommand();
             SingleConnect.ExecuteCMDLivre(strSQL, true);
 
             return ID_DISCIPLINAS_MATERIAS;

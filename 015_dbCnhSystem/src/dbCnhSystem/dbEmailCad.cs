@@ -105,7 +105,7 @@ namespace dbCnhSystem
             // The char is bound as a bit, so its mapping decides how the stored flag reads.
             cmd.AddParameter("@permite_ssl", MyDbTypes.Bit, PERMITE_SSL);
 
-            string strSQL = cmd.GetCommand();
+            var strSQL = cmd.GetCommand();
             SingleConnect.ExecuteCMDLivre(strSQL, true);
 
             return ID_EMAIL;

@@ -4,7 +4,6 @@ using System.Text;
 using dbBase;
 using System.Data;
 using Util;
-using Interfaces;
 using dbModuloFinanceiro;
 using System.Security.Cryptography;
 

@@ -46,7 +46,7 @@ namespace dbCnhSystem {
         /// </summary>
         public void dbDelete(int id_servicos) {
             //APAGA CHAVES ESTRANGEIRAS
-            dbCnhSystem.dbServicosChecklist.dbDeleteByIdServicos(id_servicos);
+            dbServicosChecklist.dbDeleteByIdServicos(id_servicos);
             new dbServicosChecklist().dbDeleteByServico(id_servicos);
             //APAGA CHAVES ESTRANGEIRAS
 

@@ -5,7 +5,7 @@ using System.Text;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public class dbAulas
         : IDBClass

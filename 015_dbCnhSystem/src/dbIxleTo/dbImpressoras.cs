@@ -3,7 +3,7 @@ using System.Text;
 using System.Data;
 using dbBase;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for the printer settings table; every read and delete here acts on the whole

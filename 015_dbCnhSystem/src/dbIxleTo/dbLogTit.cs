@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using dbBase;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Read-only access to the title log view; writes, deletes and lookups by id always throw

@@ -4,7 +4,7 @@ using System.Data;
 using dbBase;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Lesson schedule entries. Writes go to the base table; most reads use the full view, whose

@@ -3,7 +3,7 @@ using System.Text;
 using System.Data;
 using dbBase;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Schedule display settings for each operator and schedule type. Soft delete uses

@@ -5,7 +5,7 @@ using dbBase;
 using System.Data;
 
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public partial class dbModelos : IDBClass 
     {
@@ -138,6 +138,11 @@ namespace dbIxleTo
         public string GetTableName()
         {
             return "modelo_vw";
+        }
+
+        public string GetFieldExclusao()
+        {
+            return string.Empty;
         }
 
         #endregion

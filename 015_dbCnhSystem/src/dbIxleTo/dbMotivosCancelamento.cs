@@ -5,7 +5,7 @@ using System.Text;
 using dbBase;
 using System.Data;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public partial class dbMotivosCancelamento : IDBClass
     {
@@ -106,6 +106,11 @@ namespace dbIxleTo
         public string GetTableName()
         {
             return "motivos_cancelamento_tbl";
+        }
+
+        public string GetFieldExclusao()
+        {
+            return string.Empty;
         }
 
         #endregion

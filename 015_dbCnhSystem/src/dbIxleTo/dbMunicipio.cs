@@ -4,7 +4,7 @@ using System.Text;
 
 using dbBase;
 using System.Data;
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public class dbMunicipio : IDBClass 
     {

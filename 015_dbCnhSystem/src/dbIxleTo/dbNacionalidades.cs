@@ -3,7 +3,7 @@ using System.Linq;
 using dbBase;
 using System.Data;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public partial class dbNacionalidades : IDBClass 
     {
@@ -41,6 +41,25 @@ namespace dbIxleTo
 
         }
 
+        public int dbWriteSinc(Int32 @ID_NACIONALIDADES, String @DESCRICAO, char Acao)
+        {
+            String sqlString;
+            if (@ID_NACIONALIDADES == 0 || Acao == 'I')
+            {
+                @ID_NACIONALIDADES = dbUtil.GetUltId(_tabela, "id_nacionalidades");
+                sqlString = "INSERT INTO " + _tabela + " (id_nacionalidades, descricao) VALUES (@id_nacionalidades, @descricao)";
+            }
+            else
+                sqlString = "UPDATE " + _tabela + " SET descricao = @descricao WHERE id_nacionalidades = @id_nacionalidades";
+
+            var cmm = dbUtil.GetMyCommand(sqlString.ToLower());
+            cmm.ChangeCommandType(System.Data.CommandType.Text);
+            cmm.AddParameter("@id_nacionalidades", MyDbTypes._int, @ID_NACIONALIDADES);
+            cmm.AddParameter("@descricao", MyDbTypes._longvarchar, @DESCRICAO);
+            dbBase.SingleConnect.ExecuteCMDLivre(cmm.GetCommand(), true);
+            return ID_NACIONALIDADES;
+        }
+
         #endregion
         #region IDBClass Members
 
@@ -50,6 +69,11 @@ namespace dbIxleTo
         public void dbDelete(int id, DateTime dtExclusao)
         {
             dbDelete(id);
+        }
+
+        public void dbDelete(int id)
+        {
+            SingleConnect.ExecuteCMDLivre(string.Format("delete from " + _tabela + " where id_nacionalidades = {0}", id), true);
         }
 
         #endregion

@@ -6,7 +6,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     public class dbOrcamentos : IDBClass 
     {

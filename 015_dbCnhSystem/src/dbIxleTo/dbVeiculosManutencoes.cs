@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_manutencoes_tbl. Records are removed physically, since
@@ -180,7 +180,7 @@ namespace dbIxleTo
 
             // The command is turned back into text by GetCommand and run as a plain string. The
             // parameters only shape that text.
-            string scm = cmd.GetCommand();
+            var scm = cmd.GetCommand();
 
             SingleConnect.ExecuteCMDLivre(scm, true);
 

@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_manutxitens_tbl, which links a maintenance record to a maintenance
@@ -110,7 +110,7 @@ namespace dbIxleTo
             cmd.AddParameter("@id_veiculos_manutencoes", MyDbTypes.Int, Util.Util.PreparaNull(ID_VEICULOS_MANUTENCOES));
             cmd.AddParameter("@id_veiculos_manutencoes_itens", MyDbTypes.Int, Util.Util.PreparaNull(ID_VEICULOS_MANUTENCOES_ITENS));
 
-			string scm = cmd.GetCommand();
+			var scm = cmd.GetCommand();
 
 			SingleConnect.ExecuteCMDLivre(scm, true);
 

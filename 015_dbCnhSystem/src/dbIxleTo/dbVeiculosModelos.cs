@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_modelos_tbl. Records are removed physically, since GetFieldExclusao
@@ -124,7 +124,7 @@ namespace dbIxleTo
             cmd.AddParameter("@id_veiculos_subsegmentos", MyDbTypes.Int, ID_VEICULOS_SUBSEGMENTOS);
             cmd.AddParameter("@id_veiculos_grupos", MyDbTypes.Int, ID_VEICULOS_GRUPOS);
 
-			string scm = cmd.GetCommand();
+			var scm = cmd.GetCommand();
 
 			SingleConnect.ExecuteCMDLivre(scm, true);
 

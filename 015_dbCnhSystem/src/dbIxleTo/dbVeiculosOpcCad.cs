@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_opcionais_cadastro_tbl, the catalogue of optional equipment.
@@ -91,7 +91,7 @@ namespace dbIxleTo
             cmd.AddParameter("@id_veiculos_opcionais_cadastro", MyDbTypes.Int, id_veiculos_opcionais_cadastro);
             cmd.AddParameter("@descricao", MyDbTypes.Char, DESCRICAO);
 
-			string scm = cmd.GetCommand();
+			var scm = cmd.GetCommand();
 
 			SingleConnect.ExecuteCMDLivre(scm, true);
 

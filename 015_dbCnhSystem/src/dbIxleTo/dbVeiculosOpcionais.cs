@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_opcionais_tbl, which links a vehicle to an entry in the
@@ -108,7 +108,7 @@ namespace dbIxleTo
             cmd.AddParameter("@id_veiculos", MyDbTypes.Int, ID_VEICULOS);
             cmd.AddParameter("@id_veiculos_opcionais_cadastro", MyDbTypes.Int, ID_VEICULOS_OPCIONAIS_CADASTRO);
 
-			string scm = cmd.GetCommand();
+			var scm = cmd.GetCommand();
 
 			SingleConnect.ExecuteCMDLivre(scm, true);
 

@@ -4,7 +4,7 @@ using dbBase;
 using System.Data;
 using Util;
 
-namespace dbIxleTo
+namespace dbCnhSystem
 {
     /// <summary>
     /// Data access for veiculos_segmentos_tbl. Records are removed physically, since
@@ -95,7 +95,7 @@ namespace dbIxleTo
 			cmd.AddParameter("@id_veiculos_segmentos", MyDbTypes.Int, ID_VEICULOS_SEGMENTOS);
             cmd.AddParameter("@descricao", MyDbTypes.Char, DESCRICAO);
 
-			string scm = cmd.GetCommand();
+			var scm = cmd.GetCommand();
 
 			SingleConnect.ExecuteCMDLivre(scm, true);
 

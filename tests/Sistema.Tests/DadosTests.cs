@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using dbBase;
+using Xunit;
+
+namespace Sistema.Tests
+{
+    /// <summary>
+    /// The data classes of dbCnhSystem and dbModuloFinanceiro written and read back through their own
+    /// code against the MariaDB schema (db/schema.sql).
+    /// </summary>
+    public class DadosTests
+    {
+        public DadosTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            // dbClientes.dbWrite reads these parameters of the user (1) the tests write with, and
+            // throws after saving the row when they are missing: first-run data, arranged here.
+            using (new DialogWatcher())
+                foreach (string chave in new[] { "ID_ARTEFATO_FOTO_CLIENTE", "ID_ARTEFATO_TEMPLATE_BIOMETRIA_CLIENTE" })
+                {
+                    DataTable p = dbCnhSystem.dbParametros.dbGetByChave(chave, 1);
+                    int id = p.Rows.Count == 0 ? new dbCnhSystem.dbParametros().dbWrite(new object[] { 0, 1, chave, null, null, DateTime.Today }) : Convert.ToInt32(p.Rows[0]["id_parametros"]);
+                    if (p.Rows.Count == 0 || !"1".Equals(p.Rows[0]["valor"]))
+                        new dbCnhSystem.dbParametrosValores().dbWrite(new object[] { 0, id, "1", DateTime.Now.AddMinutes(-1), DateTime.Now, 1, 1 });
+                }
+        }
+
+        // The values tried for a slot of a dbWrite Args array that the class cannot cast.
+        private static readonly object[] Valores = { 1, "S", 'S', DateTime.MinValue, 1m, 1.0, true, new byte[] { 1 }, 1f, 1L, (short)1, new object[] { 1 } };
+
+        /// <summary>
+        /// Builds dbWrite's Args from what the class itself accepts: a slot (1) is added while dbWrite
+        /// reads past the end; when a cast fails, the slot whose other value lets dbWrite get further is
+        /// changed. Args[0], the id, is 0, so the write is an insert. Returns the id dbWrite gives back.
+        /// </summary>
+        private static int Escreve(IDBClass db, List<object> args)
+        {
+            while (args.Count < 150)
+            {
+                Exception e = Tenta(db, args, out int id);
+                if (e == null) return id;
+                int onde = Onde(e, db);
+                if (e is IndexOutOfRangeException && e.TargetSite?.DeclaringType == db.GetType()) { args.Add(args.Count == 0 ? (object)0 : 1); continue; }
+                if (onde < 0 || !(e is InvalidCastException || e is FormatException)) ExceptionDispatchInfo.Capture(e).Throw();
+                bool achou = false;
+                for (int j = args.Count - 1; j >= 0 && !achou; j--)
+                {
+                    object antes = args[j];
+                    foreach (object v in Valores)
+                    {
+                        args[j] = v;
+                        Exception e2 = Tenta(db, args, out id);
+                        if (e2 == null) return id;
+                        if (achou = Onde(e2, db) > onde || e2 is IndexOutOfRangeException && e2.TargetSite?.DeclaringType == db.GetType()) break;
+                    }
+                    if (!achou) args[j] = antes;
+                }
+                if (!achou) ExceptionDispatchInfo.Capture(e).Throw();
+            }
+            throw new InvalidOperationException("dbWrite não aceitou os argumentos");
+        }
+
+        private static Exception Tenta(IDBClass db, List<object> args, out int id)
+        {
+            id = 0;
+            try { id = db.dbWrite(args.ToArray()); return null; }
+            catch (Exception e) { return e; }
+        }
+
+        // Where in dbWrite itself the exception arose (IL offset), or -1 when it came from elsewhere.
+        private static int Onde(Exception e, IDBClass db)
+        {
+            var f = new System.Diagnostics.StackTrace(e).GetFrames()?.FirstOrDefault(q => q.GetMethod()?.DeclaringType == db.GetType() && q.GetMethod().Name == "dbWrite");
+            return f == null ? -1 : f.GetILOffset();
+        }
+
+        private static IDBClass Cria(string nome)
+        {
+            Type t = TodasAsClasses().First(c => c.FullName == nome);
+            var ctor = t.GetConstructors().OrderBy(c => c.GetParameters().Length).First();
+            return (IDBClass)ctor.Invoke(ctor.GetParameters().Select(p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
+        }
+
+        private static IEnumerable<Type> TodasAsClasses()
+        {
+            return new[] { typeof(dbCnhSystem.dbClientes).Assembly, typeof(dbModuloFinanceiro.dbAgentes).Assembly }
+                .SelectMany(a => a.GetTypes()).Where(t => typeof(IDBClass).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract);
+        }
+
+        private static int Id(DataTable dt, IDBClass db) => dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0][db.GetPkName()]);
+
+        /// <summary>
+        /// Registration job path: insert with id 0, update of the same row, navigation with
+        /// GetFirst/GetNext/GetPrevious/GetLast over the class's own table and key, then the delete the
+        /// screens call (dbDelete with a date): the row is gone or, where the class names an exclusion
+        /// field, stamped; either way navigation no longer finds it.
+        /// </summary>
+        [Theory]
+        [InlineData("dbCnhSystem.dbClientes")]
+        [InlineData("dbCnhSystem.dbProcesso")]
+        [InlineData("dbCnhSystem.dbVeiculos")]
+        [InlineData("dbCnhSystem.dbColaboradores")]
+        [InlineData("dbCnhSystem.dbServicos")]
+        [InlineData("dbCnhSystem.dbNacionalidades")]
+        [InlineData("dbCnhSystem.dbMotivosCancelamento")]
+        [InlineData("dbModuloFinanceiro.dbTitulos")]
+        [InlineData("dbModuloFinanceiro.dbContas")]
+        [InlineData("dbModuloFinanceiro.dbCondicoesPagamento")]
+        [InlineData("dbCnhSystem.dbLocaisExames")]
+        public void IncluiAlteraNavegaEExclui(string classe)
+        {
+            using (var dialogos = new DialogWatcher())
+            {
+                IDBClass db = Cria(classe);
+                var args = new List<object>();
+                int id1 = Escreve(db, args);
+                int id2 = db.dbWrite(args.ToArray());
+                Assert.True(id1 > 0 && id2 > id1, $"ids {id1}, {id2}");
+                DataRow antes = db.dbGetByID(id1).Rows[0];
+
+                // Update: the id goes in Args[0] and the texts change; the same row takes them.
+                object[] alterado = args.Select((v, i) => i == 0 ? id1 : "S".Equals(v) ? "N" : v).ToArray();
+                Assert.Equal(id1, db.dbWrite(alterado));
+                DataRow depois = db.dbGetByID(id1).Rows[0];
+                Assert.Contains(depois.Table.Columns.Cast<DataColumn>(), c => !Equals(antes[c.ColumnName], depois[c.ColumnName]));
+
+                var nav = new dbBaseClass();
+                string tab = db.GetTableName(), pk = db.GetPkName(), exc = db.GetFieldExclusao(), q = dbBaseClass.MontaQueryAdicionalDefault();
+                bool logica = exc != "";
+                Func<DataTable> ultimo = () => logica ? nav.GetLast(tab, pk, exc, q) : nav.GetLast(tab, pk, q);
+                Func<int, DataTable> proximo = id => logica ? nav.GetNext(tab, pk, exc, id, q) : nav.GetNext(tab, pk, id, q);
+                Assert.Equal(id2, Id(ultimo(), db));
+                Assert.Equal(id2, Id(proximo(id1), db));
+                Assert.Equal(id1, Id(logica ? nav.GetPrevious(tab, pk, exc, id2, q) : nav.GetPrevious(tab, pk, id2, q), db));
+                Assert.InRange(Id(logica ? nav.GetFirst(tab, pk, exc, q) : nav.GetFirst(tab, pk, q), db), 1, id1);
+
+                db.dbDelete(id2, DateTime.Now);
+                DataTable excluido = db.dbGetByID(id2);
+                Assert.True(excluido.Rows.Count == 0 || logica && excluido.Rows[0][exc] != DBNull.Value);
+                Assert.Equal(id1, Id(ultimo(), db));
+                Assert.Equal(id1, Id(proximo(id1), db));
+                Assert.Empty(dialogos.Textos);
+            }
+        }
+
+        /// <summary>Only agents of type F or Q (Args[14]) are deleted; others stay active.</summary>
+        [Fact]
+        public void AgenteSoEhExcluidoSeForDoTipoFOuQ()
+        {
+            using (var dialogos = new DialogWatcher())
+            {
+                var db = new dbModuloFinanceiro.dbAgentes();
+                var args = new List<object>();
+                int outro = Escreve(db, args);
+                args[14] = "F";
+                int fornecedor = db.dbWrite(args.ToArray());
+                db.dbDelete(outro, DateTime.Now);
+                db.dbDelete(fornecedor, DateTime.Now);
+                Assert.Equal(DBNull.Value, db.dbGetByID(outro).Rows[0]["data_hora_exclusao"]);
+                Assert.NotEqual(DBNull.Value, db.dbGetByID(fornecedor).Rows[0]["data_hora_exclusao"]);
+                Assert.Empty(dialogos.Textos);
+            }
+        }
+
+        /// <summary>
+        /// Every data class once against the schema: its own dbWrite (insert) and dbGetByID, or, for the
+        /// read-only report classes, a read of the table/view it names. A table or column the code
+        /// needs and the schema lacks shows as a database error here.
+        /// </summary>
+        [Fact]
+        public void TodasAsClassesGravamELeemNoEsquema()
+        {
+            var falhas = new List<string>();
+            foreach (Type t in TodasAsClasses().OrderBy(t => t.FullName))
+            {
+                using (var dialogos = new DialogWatcher())
+                {
+                    string erro = null;
+                    try
+                    {
+                        IDBClass db = Cria(t.FullName);
+                        int id;
+                        try
+                        {
+                            id = Escreve(db, new List<object>());
+                        }
+                        catch (Exception e) when (e is NotImplementedException || e is NotSupportedException)
+                        {
+                            if (db.GetTableName() == "") continue;
+                            SingleConnect.ExecuteQueryLivre($"select * from {db.GetTableName()} where 1 = 0");
+                            id = -1;
+                        }
+                        if (id >= 0 && dialogos.Textos.Count == 0 && db.dbGetByID(id).Rows.Count == 0)
+                            erro = $"id {id} gravado e não lido";
+                    }
+                    catch (Exception e)
+                    {
+                        erro = e.GetType().Name + ": " + e.Message;
+                    }
+                    if (dialogos.Textos.Count > 0) erro = string.Join(" | ", dialogos.Textos);
+                    if (erro != null) falhas.Add(t.FullName + ": " + erro);
+                }
+            }
+            Assert.True(falhas.Count == 0, falhas.Count + " classes:\n" + string.Join("\n", falhas));
+        }
+    }
+}
