@@ -53,6 +53,8 @@ namespace BaseForm
             ConfiguracoesIniciais();
             ExcutaRegistroAtualMudado = true;
             ShowGrid();
+            // The grid lists the records once the screen shows (its current row becomes obj).
+            this.frm.Shown += delegate { this.frm.grpagBase.Pesquisar(); };
             this.frm.FormClosing += new FormClosingEventHandler(frm_FormClosing);
             AtualizaPermissoesGrid();
             VsErrMngr = new VisualErrorManager();

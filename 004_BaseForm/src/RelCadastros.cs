@@ -88,6 +88,16 @@ namespace BaseForm
             this.QtdRegPag = 28;
         }
 
+        /// <summary>
+        /// A dynamic report (022) listed like a registration: its fields in their order and width,
+        /// read from its view.
+        /// </summary>
+        public RelCadastros(BLBase.RelatorioDinamico RelDin, string filtro, Color cor)
+            : this(RelDin.Nome, RelDin.Campos.OrderBy(c => c.Ordem).Select(c => new CamposRelatorio(c.Descricao, c.Campo, c.Largura)).ToList(), cor, filtro)
+        {
+            this.Table = RelDin.Visao;
+        }
+
         public RelCadastros(List<CamposRelatorio> Campos, string Table, int ixColunaInicial, string Filtro, int QtdPaginas, string FiltroFormatado, int id_programa, int id_usuario, string FieldInativacao, string FieldPk)
         {
             this.InitializeComponent();
@@ -182,6 +192,9 @@ namespace BaseForm
             dt = GetDt(NameFields, id);
 
             bsReport.DataSource = dt;
+            // Bound again: Mono's grid fills the new rows' cells only on binding.
+            dtgLista.DataSource = null;
+            dtgLista.DataSource = bsReport;
         }
 
         private void RefreshPaginaAtualQtdPag()
@@ -818,6 +831,33 @@ namespace BaseForm
             else
             {
                 return lstBusca.ListaBuscaDtPagina(Table, dtgLista.Columns[IxFiltro].DataPropertyName, FieldPk, NameFields, QtdPaginas * QtdRegPag, 1, id_programa, id_usuario, FiltroFormatado, Descending, false);
+            }
+        }
+
+        private bool Reabrir;
+
+        /// <summary>
+        /// The grid that prints it shows the same window again: closing only hides it, and showing it
+        /// again reloads the data.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = Reabrir = true;
+                Hide();
+            }
+            base.OnFormClosing(e);
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && Reabrir)
+            {
+                Reabrir = false;
+                dtgLista.Columns.Clear();
+                Form1_Load(this, e);
             }
         }
 

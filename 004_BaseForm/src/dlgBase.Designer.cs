@@ -33,8 +33,8 @@ namespace BaseForm
         {
             
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(dlgBase));
-            this.btnConcluido = new Elegant.Ui.Button();
-            this.btnCancelar = new Elegant.Ui.Button();
+            this.btnConcluido = new NorviTro.CRIARButton();
+            this.btnCancelar = new NorviTro.CRIARButton();
             this.pnlTopo = new System.Windows.Forms.Panel();
             this.lblAcao = new Elegant.Ui.Label();
             this.formFrameSkinner1 = new Elegant.Ui.FormFrameSkinner();
@@ -49,8 +49,7 @@ namespace BaseForm
             this.btnConcluido.Location = new System.Drawing.Point(9, 128);
             this.btnConcluido.Name = "btnConcluido";
             this.btnConcluido.Size = new System.Drawing.Size(89, 23);
-            this.btnConcluido.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
-            new Elegant.Ui.ControlImage("Normal", ((System.Drawing.Image)(resources.GetObject("btnConcluido.SmallImages.Images"))))});
+            this.btnConcluido.Image = ((System.Drawing.Image)(resources.GetObject("btnConcluido.SmallImages.Images")));
             this.btnConcluido.TabIndex = 0;
             this.btnConcluido.Text = "Concluído";
             // 
@@ -63,8 +62,7 @@ namespace BaseForm
             this.btnCancelar.Location = new System.Drawing.Point(275, 130);
             this.btnCancelar.Name = "btnCancelar";
             this.btnCancelar.Size = new System.Drawing.Size(82, 23);
-            this.btnCancelar.SmallImages.Images.AddRange(new Elegant.Ui.ControlImage[] {
-            new Elegant.Ui.ControlImage("Normal", ((System.Drawing.Image)(resources.GetObject("btnCancelar.SmallImages.Images"))))});
+            this.btnCancelar.Image = ((System.Drawing.Image)(resources.GetObject("btnCancelar.SmallImages.Images")));
             this.btnCancelar.TabIndex = 1;
             this.btnCancelar.Text = "Cancelar";
             // 
@@ -116,8 +114,8 @@ namespace BaseForm
 
         #endregion
 
-        protected internal Elegant.Ui.Button btnConcluido;
-        protected internal Elegant.Ui.Button btnCancelar;
+        protected internal NorviTro.CRIARButton btnConcluido;
+        protected internal NorviTro.CRIARButton btnCancelar;
         protected internal System.Windows.Forms.Panel pnlTopo;
         protected internal Elegant.Ui.Label lblAcao;
         private Elegant.Ui.FormFrameSkinner formFrameSkinner1;

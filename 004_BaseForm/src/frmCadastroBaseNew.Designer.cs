@@ -49,6 +49,7 @@ namespace BaseForm
             this.grpagBase = new NorviTro.GridPaginacao();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnFechar = new Elegant.Ui.Button();
+            this.btnImprimir = new Elegant.Ui.Button();
             this.ffs = new Elegant.Ui.FormFrameSkinner();
             this.menu.SuspendLayout();
             this.pnlEditor.SuspendLayout();
@@ -265,6 +266,7 @@ namespace BaseForm
             // panel1
             // 
             this.panel1.Controls.Add(this.btnFechar);
+            this.panel1.Controls.Add(this.btnImprimir);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(8, 211);
             this.panel1.Name = "panel1";
@@ -286,6 +288,15 @@ namespace BaseForm
             new Elegant.Ui.ControlImage("Normal", ((System.Drawing.Image)(resources.GetObject("btnFechar.SmallImages.Images"))))});
             this.btnFechar.TabIndex = 0;
             this.btnFechar.Text = "Fechar";
+            // 
+            // btnImprimir
+            // 
+            // The screens set its image and tip; the grid's own button prints the listing.
+            this.btnImprimir.Dock = System.Windows.Forms.DockStyle.Left;
+            this.btnImprimir.Name = "btnImprimir";
+            this.btnImprimir.Size = new System.Drawing.Size(75, 21);
+            this.btnImprimir.Text = "Imprimir";
+            this.btnImprimir.Visible = false;
             // 
             // ffs
             // 
@@ -328,6 +339,7 @@ namespace BaseForm
         public Elegant.Ui.Button btnExcluir;
         public Elegant.Ui.Button btnSalvar;
         public Elegant.Ui.Button btnFechar;
+        public Elegant.Ui.Button btnImprimir;
         internal System.Windows.Forms.ToolStripMenuItem novoTs;
         internal System.Windows.Forms.ToolStripMenuItem editarts;
         internal System.Windows.Forms.ToolStripMenuItem excluirts;
@@ -337,7 +349,7 @@ namespace BaseForm
         internal Elegant.Ui.Label lblAcao;
         private Elegant.Ui.FormFrameSkinner ffs;
         public Elegant.Ui.Button btnNovo;
-        internal NorviTro.GridPaginacao grpagBase;
+        public NorviTro.GridPaginacao grpagBase;
         internal System.Windows.Forms.Panel pnlLine;
     }
 }

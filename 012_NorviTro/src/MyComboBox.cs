@@ -37,7 +37,7 @@ namespace NorviTro
 
             // Drawn after the base paint so it stays visible. The -1 keeps edges in view: a 120x21
             // client spans pixels 0..119 and 0..20. Disabled controls always get dark grey.
-            e.Graphics.DrawRectangle(new Pen(this.Enabled ? _CorDaBora : Color.DarkGray), new Rectangle(0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1));
+            e.Graphics.DrawRectangle(new Pen(this.Enabled ? _CorDaBora : Color.DarkGray), new System.Drawing.Rectangle(0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace NorviTro
             // Base paints first so the border lands on top. DrawRectangle covers width+1 pixels,
             // so the -1 keeps the right and bottom edges inside: a 100x20 client gives pixels
             // 0..99 and 0..19.
-            e.Graphics.DrawRectangle(new Pen(this.Enabled ? _CorDaBora : Color.DarkGray), new Rectangle(0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1));
+            e.Graphics.DrawRectangle(new Pen(this.Enabled ? _CorDaBora : Color.DarkGray), new System.Drawing.Rectangle(0, 0, this.ClientSize.Width - 1, this.ClientSize.Height - 1));
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace NorviTro
 {
-    public partial class Rectangle : UserControl
+    internal partial class Rectangle : UserControl
     {
         public Rectangle()
         {

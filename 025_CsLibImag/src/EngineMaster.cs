@@ -16,7 +16,7 @@ namespace CsLibImag
         public abstract void MouseMove(object sender, MouseEventArgs e);
         public abstract void MouseLeave(object sender, EventArgs e);        
         public abstract void MouseDown(object sender, MouseEventArgs e);
-        public abstract void ExecuteCustom(CmdImgDocBase cmd, object[] args);        
+        public abstract void ExecuteCustom(CmdImgDocBase cmd, params object[] args);        
         public abstract void MouseClick(object sender, MouseEventArgs e);
         public abstract void OnPaint(PaintEventArgs e);
 
@@ -30,7 +30,7 @@ namespace CsLibImag
             this.iDoc = iDoc;            
         }
 
-        public void ExecuteCommand(CommonComanImageDoc cmd, object[] args)
+        public void ExecuteCommand(CommonComanImageDoc cmd, params object[] args)
         {            
             // Only ZoomIn, ZoomOut and CustomZoom check CanZoom, so ZoomOriginal and FitToSize
             // apply even when zooming is off. CustomZoom reads its value from args[0] through

@@ -10,6 +10,7 @@ using AForge.Video;
 using System.Threading;
 using System.IO;
 using LibImageForms.Properties;
+using Properties = LibImageForms.Properties;
 using System.Media;
 using NorviTro;
 

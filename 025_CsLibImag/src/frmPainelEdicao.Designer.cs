@@ -99,6 +99,7 @@ namespace CsLibImag
             this.groupBox1.Controls.Add(this.pnlBase);
             this.groupBox1.Controls.Add(this.pnlTopo);
             this.groupBox1.Size = new System.Drawing.Size(828, 528);
+            this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             // 
             // btnDesfazer
             // 

@@ -191,6 +191,13 @@ namespace Elegant.Ui
 
     public class Label : System.Windows.Forms.Label
     {
+        /// <summary>Sizes itself to its text (the designers never set AutoSize on these labels, and
+        /// their sizes are those of the text).</summary>
+        public Label()
+        {
+            AutoSize = true;
+        }
+
         public string Id { get; set; }
 
         public ContentAlignment TextAlignment

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using NorviTro;
+using Rectangle = System.Drawing.Rectangle;
 
 namespace ctlAgrupamentoTest
 {

@@ -5,7 +5,7 @@ namespace NorviTro
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class MILERELButton : UserControl, IButtonControl
+    public partial class CRIARButton : UserControl, IButtonControl
     {
         /// <summary>
         /// Created lazily by the ScreenTipText and ScreenTipCaption setters; while it is null,
@@ -13,7 +13,7 @@ namespace NorviTro
         /// </summary>
         private ToolTip TT;
         /// <summary>Construtor da Classe</summary>
-        public MILERELButton()
+        public CRIARButton()
         {
             this.InitializeComponent();
 
@@ -23,7 +23,7 @@ namespace NorviTro
 
             // Must be assigned before any ScreenTip setter runs, because those setters write into
             // this object.
-            this.ScreenTip = new MILERELScreenTip();
+            this.ScreenTip = new Elegant.Ui.ScreenTip();
 
             this.OPEN = false;
         }
@@ -44,7 +44,7 @@ namespace NorviTro
 
         }
         #region Propriedaddes
-        /// <summary>Gets or sets the text displayed on the MILERELButton control</summary>
+        /// <summary>Gets or sets the text displayed on the CRIARButton control</summary>
         public override string Text
         {
             get { return this.btnBase.Text; }
@@ -91,7 +91,7 @@ namespace NorviTro
         }
 
 
-        public MILERELScreenTip ScreenTip
+        public Elegant.Ui.ScreenTip ScreenTip
         {
             get;
             private set;            

@@ -1,6 +1,6 @@
 namespace NorviTro
 {
-    partial class MILERELComboBox
+    partial class CRIARComboBox
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -91,16 +91,16 @@ namespace NorviTro
             this.pnlObrigatorio.Size = new System.Drawing.Size(3, 23);
             this.pnlObrigatorio.TabIndex = 0;
             // 
-            // MILERELComboBox
+            // CRIARComboBox
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.pnlFundo);
-            this.Name = "MILERELComboBox";
+            this.Name = "CRIARComboBox";
             this.Size = new System.Drawing.Size(225, 23);
-            this.EnabledChanged += new System.EventHandler(this.MILERELComboBox_EnabledChanged);
-            this.ParentChanged += new System.EventHandler(this.MILERELComboBox_ParentChanged);
+            this.EnabledChanged += new System.EventHandler(this.CRIARComboBox_EnabledChanged);
+            this.ParentChanged += new System.EventHandler(this.CRIARComboBox_ParentChanged);
             this.pnlFundo.ResumeLayout(false);
             this.pnlControl.ResumeLayout(false);
             this.pnlObrigatorioMarg.ResumeLayout(false);

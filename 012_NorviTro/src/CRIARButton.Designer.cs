@@ -1,6 +1,6 @@
 namespace NorviTro
 {
-    partial class MILERELButton
+    partial class CRIARButton
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -32,13 +32,13 @@ namespace NorviTro
             this.btnBase.TabIndex = 0;
             this.btnBase.UseVisualStyleBackColor = true;
             // 
-            // MILERELButton
+            // CRIARButton
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.btnBase);
-            this.Name = "MILERELButton";
+            this.Name = "CRIARButton";
             this.Size = new System.Drawing.Size(75, 26);
             this.ResumeLayout(false);
         }

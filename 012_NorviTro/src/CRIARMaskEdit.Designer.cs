@@ -1,6 +1,6 @@
 namespace NorviTro
 {
-    partial class MILERELMaskEdit
+    partial class CRIARMaskEdit
     {
         /// <summary> 
         /// Required designer variable.
@@ -24,7 +24,7 @@ namespace NorviTro
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MILERELMaskEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CRIARMaskEdit));
             this.pnlFundo = new System.Windows.Forms.Panel();
             this.pnlControl = new System.Windows.Forms.Panel();
             this.myMaskEdit1 = new System.Windows.Forms.MaskedTextBox();
@@ -122,17 +122,17 @@ namespace NorviTro
             this.pnlObrigatorio.Size = new System.Drawing.Size(3, 20);
             this.pnlObrigatorio.TabIndex = 0;
             // 
-            // MILERELMaskEdit
+            // CRIARMaskEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.pnlFundo);
-            this.Name = "MILERELMaskEdit";
+            this.Name = "CRIARMaskEdit";
             this.Size = new System.Drawing.Size(150, 22);
-            this.EnabledChanged += new System.EventHandler(this.MILERELMaskEdit_EnabledChanged);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MILERELMaskEdit_KeyPress);
-            this.ParentChanged += new System.EventHandler(this.MILERELMaskEdit_ParentChanged);
+            this.EnabledChanged += new System.EventHandler(this.CRIARMaskEdit_EnabledChanged);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CRIARMaskEdit_KeyPress);
+            this.ParentChanged += new System.EventHandler(this.CRIARMaskEdit_ParentChanged);
             this.pnlFundo.ResumeLayout(false);
             this.pnlControl.ResumeLayout(false);
             this.pnlControl.PerformLayout();

@@ -6,7 +6,7 @@ namespace NorviTro
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class MILERELComboBox : UserControl, IControl
+    public partial class CRIARComboBox : UserControl, IControl
     {
         private bool _obrigatorio;
 
@@ -112,7 +112,7 @@ namespace NorviTro
         /// <summary>
         /// Construtor da Classe
         /// </summary>
-        public MILERELComboBox()
+        public CRIARComboBox()
         {
             this.InitializeComponent();
             // Parent is always null inside the constructor, so this stays null until ParentChanged
@@ -250,7 +250,7 @@ namespace NorviTro
             }
             else
             {
-                MILERELLabel lbl1 = new MILERELLabel();
+                CRIARLabel lbl1 = new CRIARLabel();
                 lbl1.Name = "lblErro_" + this.Name;
                 lbl1.UseVisualThemeForBackground = false;
                 lbl1.BackColor  = Color.White;
@@ -350,12 +350,12 @@ namespace NorviTro
 
         }
 
-        private void MILERELComboBox_ParentChanged(object sender, EventArgs e)
+        private void CRIARComboBox_ParentChanged(object sender, EventArgs e)
         {
             this._FosterParent = this.Parent;
         }
 
-        private void MILERELComboBox_EnabledChanged(object sender, EventArgs e)
+        private void CRIARComboBox_EnabledChanged(object sender, EventArgs e)
         {
             this.myComboBox1.Enabled = this.Enabled;
             this.myComboBox1.Refresh();

@@ -11,7 +11,7 @@ using BLBase;
 
 namespace NorviTro
 {
-    public partial class MILERELMaskEdit : System.Windows.Forms.UserControl, IControl
+    public partial class CRIARMaskEdit : System.Windows.Forms.UserControl, IControl
     {
       
         #region Eventos
@@ -43,7 +43,7 @@ namespace NorviTro
 
         #region CONSTRUTOR
 
-        public MILERELMaskEdit()
+        public CRIARMaskEdit()
         {
             InitializeComponent();
             // Cut/copy and Text both drop prompts and literals, so Text holds only the characters
@@ -166,7 +166,7 @@ namespace NorviTro
                 return tx;
             }
 
-            MILERELLabel lbl = new MILERELLabel();
+            CRIARLabel lbl = new CRIARLabel();
             lbl.Name = "lblErro_" + this.Name;
             lbl.UseVisualThemeForBackground = false;
             lbl.BackColor = Color.White;
@@ -318,7 +318,7 @@ namespace NorviTro
          
 
         /// <summary>
-        /// Cor que será aplicada na borda do MILERELMaskEdit
+        /// Cor que será aplicada na borda do CRIARMaskEdit
         /// </summary>
         public Color CorDaBorda
         {
@@ -527,7 +527,7 @@ namespace NorviTro
         }
         #endregion
 
-        private void MILERELMaskEdit_ParentChanged(object sender, EventArgs e)
+        private void CRIARMaskEdit_ParentChanged(object sender, EventArgs e)
         {
             // Every reparent resets the tip host to the new parent.
             _FosterParent = this.Parent;
@@ -539,7 +539,7 @@ namespace NorviTro
                 txtValidated(this, e);
         }
 
-        private void MILERELMaskEdit_EnabledChanged(object sender, EventArgs e)
+        private void CRIARMaskEdit_EnabledChanged(object sender, EventArgs e)
         {
             myMaskEdit1.Enabled = this.Enabled;
             myMaskEdit1.Refresh();
@@ -562,7 +562,7 @@ namespace NorviTro
             myMaskEdit1.Clear();
         }
 
-        private void MILERELMaskEdit_KeyPress(object sender, KeyPressEventArgs e)
+        private void CRIARMaskEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Keys pressed on the container itself get the same digit filter. Char 8 is backspace,
             // and '.' is allowed. Clearing KeyChar along with setting Handled discards the key.
