@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts what the programs need on this machine: MariaDB with the schema and the program's user,
-# and Xvfb on :99 when there is no display. Safe to run again.
+# Xvfb on :99 when there is no display, and the local replacement for the outside servers.
+# Safe to run again.
 set -u
 cd "$(dirname "$0")/.."
 
@@ -21,4 +22,10 @@ if [ -z "${DISPLAY:-}" ]; then
     (Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 &)
     sleep 2
   fi
+fi
+
+# The local replacement for the outside servers (SOAP services, traffic portal, biometrics page).
+if ! (exec 3<>/dev/tcp/127.0.0.1/18089) 2>/dev/null; then
+  (python3 stubs/ServicosLocais/servicos_locais.py 18089 >/tmp/servicos_locais.log 2>&1 &)
+  sleep 1
 fi

@@ -4,7 +4,6 @@ using CsLibImag;
 using Serializacao.io;
 using Serializacao;
 using Util;
-using Usuario;
 using dbCnhSystem;
 
 namespace blCnhSystem {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BLBase;
 using System.Data;
-using Usuario;
 using Serializacao;
 using dbCnhSystem;
 

@@ -6,7 +6,6 @@ using CsLibImag;
 using Serializacao.io;
 using Serializacao;
 using Util;
-using Usuario;
 namespace blCnhSystem {
     /// <summary>
     /// Student record, including guardian data and lazily loaded contacts.

@@ -4,7 +4,6 @@ using CsLibImag;
 using Serializacao.io;
 using Serializacao;
 using Util;
-using Usuario;
 namespace blCnhSystem {
     /// <summary>
     /// Document attached to a student: its raw content, file extension and document type.

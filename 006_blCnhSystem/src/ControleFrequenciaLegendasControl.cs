@@ -10,7 +10,7 @@ namespace blCnhSystem
     /// <summary>
     /// Business control for the subject legends attached to an attendance record.
     /// </summary>
-    public class ControleFrequenciaLegendasControl : ControlMaster
+    public partial class ControleFrequenciaLegendasControl : ControlMaster
     {
         /// <summary>
         /// Construtor

@@ -43,6 +43,26 @@ namespace blCnhSystem
         FE
     }
 
+    /// <summary>
+    /// Answers of Aulas.PodeAbrirAula: liberado lets the lesson open; the others say why it is
+    /// blocked (origin or destination lesson open, late or closed).
+    /// </summary>
+    public static class EnumeradoresCnh
+    {
+        public enum RetornoPodeAbirAula
+        {
+            liberado,
+            bloqueado_origem_aberta,
+            bloqueado_origem_aberta_atrasado,
+            bloqueado_origem_encerrado,
+            bloqueado_origem_encerrado_todos_presentes_ainda_abertura,
+            bloqueado_destino_aberta,
+            bloqueado_destino_aberta_todos_presentes_ainda_fecharam,
+            bloqueado_destino_encerrado,
+            bloqueado_destino_encerrado_aba
+        }
+    }
+
     public enum Situacao_Exame
     {
         Aprovado,
@@ -54,7 +74,8 @@ namespace blCnhSystem
         Receber,
         Pagar,
         Recebido,
-        Pago
+        Pago,
+        AReceber = Receber
     }
 
     /// <summary>

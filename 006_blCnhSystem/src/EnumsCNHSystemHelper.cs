@@ -24,7 +24,7 @@ namespace blCnhSystem
         /// </summary>
         /// <param name="value">Fornece Valor para converter em enum</param>
         /// <returns>enum</returns>
-        public static T StringToEnum<T>(string value)
+        public static T StringToEnum<T>(this string value)
             where T : struct, IConvertible
         {
             // Enum.Parse is case-sensitive here; null, empty or unknown text gives default(T),

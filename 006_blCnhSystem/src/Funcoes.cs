@@ -7,7 +7,7 @@ namespace blCnhSystem
         /// <summary>
         /// A staff job role that carries a regulation flag through Regulamentavel.
         /// </summary>
-        public class Funcoes : Regulamentavel, Serializavel
+        public partial class Funcoes : Regulamentavel, Serializavel
         {
             public int IDFuncoes { get; set; }
             public int IDUsuarios { get; set; }

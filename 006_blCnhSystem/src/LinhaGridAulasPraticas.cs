@@ -55,7 +55,7 @@ namespace blCnhSystem {
             {
                 return 0;
             }
-            int tempoAula = Util.Util.ParseInt(new ParametrosControl().GetByChave("TEMPO_AULA_PRATICA", VariaveisSistema.IdUsuarios).Valor);
+            int tempoAula = Util.ParseInt(new ParametrosControl().GetByChave("TEMPO_AULA_PRATICA", VariaveisSistema.IdUsuarios).Valor);
             // If the parameter parses to 0, the division gives Infinity or NaN, and the int cast
             // then yields an undefined value.
             return (int)Math.Truncate(Math.Round(DtFin.Subtract(DtIni).TotalMinutes  / tempoAula))*tempoAula;

@@ -49,7 +49,7 @@ namespace blCnhSystem {
             {
                 return 0;
             }
-            int tempoAula = Util.Util.ParseInt(new ParametrosControl().GetByChave("TEMPO_AULA_TEORICA", VariaveisSistema.IdUsuarios).Valor);
+            int tempoAula = Util.ParseInt(new ParametrosControl().GetByChave("TEMPO_AULA_TEORICA", VariaveisSistema.IdUsuarios).Valor);
 
             return (int)Math.Truncate(Math.Round(DtFin.Subtract(DtIni).TotalMinutes / tempoAula))*tempoAula;
            

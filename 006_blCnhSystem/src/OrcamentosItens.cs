@@ -1,5 +1,6 @@
 using System;
 using Serializacao;
+using io = Serializacao.io;
 using Util;
 
 namespace blCnhSystem

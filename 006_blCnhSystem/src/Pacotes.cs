@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Serializacao;
+using io = Serializacao.io;
 
 namespace blCnhSystem
 {

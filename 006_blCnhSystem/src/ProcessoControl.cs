@@ -161,7 +161,7 @@ namespace blCnhSystem
                     IdOrcamentos = Util.Util.ParseInt(dr["id_orcamentos"]),
                     NumeroProcesso = Util.Util.ParseString(dr["numero_processo"]),
                     Situacao = Util.Util.ParseString(dr["situacao"]),
-                    TpProc = EnumsCNHSystemHelper.StringToEnum<Processo.TipoProcesso>(dr["tp_processo"].ToString()),
+                    TpProc = EnumsCNHSystemHelper.StringToEnum<TipoProcesso>(dr["tp_processo"].ToString()),
                     IdOperadores = Util.Util.ParseInt(dr["id_operadores"]),
                     CargaHorariaAdicionalPratica = Util.Util.ParseInt(dr["carga_horaria_adicional_pratica"]),
                     CargaHorariaAdicionalTeorica = Util.Util.ParseInt(dr["carga_horaria_adicional_teorica"]),
@@ -227,7 +227,7 @@ namespace blCnhSystem
 
             // Indefinido is the value that counts as "not chosen", so it fails like an empty
             // field.
-            if (objeto.TpProc == Processo.TipoProcesso.Indefinido)
+            if (objeto.TpProc == TipoProcesso.Indefinido)
             {
                 obj.Validacoes.Add(new Validacao("TipoProcesso", mensagem));
             }
@@ -268,7 +268,7 @@ namespace blCnhSystem
             // If the user declines, this returns false before any title is deleted, so a cancelled
             // delete leaves the finances untouched.
             if (TitulosAbertos.Count > 0 && Dialogos.DialogosCl.Show("Os títulos em aberto para esse processo serão excluídos! Deseja continuar?", "Confirmar exclusão",
-                    Color.FromArgb(255, 235, 235, 235)) != System.Windows.Forms.DialogResult.Yes)
+                    Color.FromArgb(255, 235, 235, 235), Dialogos.TpDialogo.SimNao) != System.Windows.Forms.DialogResult.Yes)
             {
                 return false;
             }

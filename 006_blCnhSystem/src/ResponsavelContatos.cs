@@ -68,6 +68,7 @@ namespace blCnhSystem
             IDResponsavelContatos = dados.readInt();
             IDClientes = dados.readInt();
             IDUsuarios = dados.readInt();
+            Tipo = (TiposContato)Enum.Parse(typeof(TiposContato), dados.readUTF(), true);
             Valor = dados.readUTF();
             DataHoraInclusao = Util.Util.ParseDateTime(dados.readUTF());
 

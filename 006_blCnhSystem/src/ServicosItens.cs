@@ -39,7 +39,7 @@ namespace blCnhSystem
                 {
                     // The lookup key is IDTipoServico, which ParseSingleRowDataTable fills from
                     // the id_tipos_itens column.
-                    _TipoItem = new TipoItemControl().getById(IDTipoServico);
+                    _TipoItem = (TipoItem)new TipoItemControl().getById(IDTipoServico);
                 }
                 return _TipoItem;
             }

@@ -1,5 +1,4 @@
 using BLBase;
-using CadastroMestreBase.Classes;
 using Dialogos;
 using MenuBase;
 using System;

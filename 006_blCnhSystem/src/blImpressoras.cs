@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Dialogos;
+using BlModuloFinanceiro;
 using System.Windows.Forms;
 using System.Drawing;
 

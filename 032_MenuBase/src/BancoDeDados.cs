@@ -16,6 +16,7 @@ namespace MenuBase
         private String Usuario;
         private String Senha;
         private String Caminho;
+        private String Porta;
         private String retornobackup = String.Empty;
 
         public BancoDeDados()
@@ -24,6 +25,7 @@ namespace MenuBase
             Usuario = String.Empty;
             Senha = String.Empty;
             Caminho = String.Empty;
+            Porta = String.Empty;
         }
 
         /// <summary>
@@ -75,6 +77,10 @@ namespace MenuBase
                             Caminho = valor;
                             break;
 
+                        case "Port":
+                            Porta = valor;
+                            break;
+
                         default:
                             break;
                     }
@@ -106,7 +112,8 @@ namespace MenuBase
                 dbSetting.ConnectionString = "Server = " + Servidor +
                     "; Database = " + Caminho +
                     "; Uid = " + Usuario +
-                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty);
+                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty) +
+                    (Porta != String.Empty ? "; Port = " + Porta : String.Empty);
             }
             else if (dbSet.Default.DbUtilizado == "FireBird")
             {
@@ -138,7 +145,8 @@ namespace MenuBase
                 mensagem = SingleConnect.testConnect("Server = " + Servidor +
                     "; Database = " + Caminho +
                     "; Uid = " + Usuario +
-                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty));
+                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty) +
+                    (Porta != String.Empty ? "; Port = " + Porta : String.Empty));
             }
             else if (dbSet.Default.DbUtilizado == "FireBird")
             {
@@ -164,7 +172,8 @@ namespace MenuBase
                 mensagem = SingleConnect.testConnect("Server = " + Servidor +
                     "; Database = " + Caminho +
                     "; Uid = " + Usuario +
-                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty));
+                    (Senha != String.Empty ? "; Pwd = " + Senha : String.Empty) +
+                    (Porta != String.Empty ? "; Port = " + Porta : String.Empty));
             }
             else if (dbSet.Default.DbUtilizado == "FireBird")
             {
@@ -207,7 +216,7 @@ namespace MenuBase
             objecFbBackup.Verbose = true;
             // IgnoreLimbo tells the backup to skip limbo transactions instead of stopping at them.
             objecFbBackup.Options = FbBackupFlags.IgnoreLimbo;
-            objecFbBackup.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+            objecFbBackup.ServiceOutput += ServiceOutput;
             // Runs synchronously. Output lines keep being appended to any text already in
             // RETORNOBACKUP, so reset it before a new backup if only that run's text is wanted.
             objecFbBackup.Execute();
@@ -241,6 +250,12 @@ namespace MenuBase
         {
             get { return this.Caminho; }
             set { this.Caminho = value; }
+        }
+
+        public String PORTA
+        {
+            get { return this.Porta; }
+            set { this.Porta = value; }
         }
 
         public string RETORNOBACKUP

@@ -161,7 +161,7 @@ namespace MenuBase
             ds.writeUTF(this.FuncaoItem);
             // The type is written as a single char taken from the three-letter code of ParseTpIte,
             // so the reader sees only that one char.
-            ds.writeChar(Util.Util.ParseChar(ParseTpIte(this.TipoItem)));
+            ds.writeChar(Util.ParseChar(ParseTpIte(this.TipoItem)));
             ds.writeInt(this.OrdemItem);
             // The image travels as PNG bytes preceded by their length; a missing image becomes
             // length 0 so the reader still finds the next field.
@@ -172,8 +172,8 @@ namespace MenuBase
             ds.writeInt(this.id_pai);
             ds.writeInt(this.id_programa);
             ds.writeUTF(this.Parametro);
-            ds.writeUTF(Util.Util.ParseDateString(this.data_ultima_alteracao));
-            ds.writeUTF(Util.Util.ParseDateString(this.data_sincronizacao));
+            ds.writeUTF(Util.ParseDateString(this.data_ultima_alteracao));
+            ds.writeUTF(Util.ParseDateString(this.data_sincronizacao));
 
             return bs.toByteArray();
         }
@@ -190,7 +190,7 @@ namespace MenuBase
             this.TextoItem = ds.readUTF();
             this.NomeItem = ds.readUTF();
             this.FuncaoItem = ds.readUTF();
-            this.TipoItem = Util.Util.ParseTipoMenu(ds.readChar().ToString());
+            this.TipoItem = Util.ParseTipoMenu(ds.readChar().ToString());
             this.OrdemItem = ds.readInt();
             // The length prefix sizes the buffer; a corrupt or negative prefix fails here before
             // any image is parsed.
@@ -203,8 +203,8 @@ namespace MenuBase
             this.id_pai = ds.readInt();
             this.id_programa = ds.readInt();
             this.Parametro = ds.readUTF();
-            this.data_ultima_alteracao = Util.Util.ParseDateTime(ds.readUTF());
-            this.data_sincronizacao = Util.Util.ParseDateTime(ds.readUTF());
+            this.data_ultima_alteracao = Util.ParseDateTime(ds.readUTF());
+            this.data_sincronizacao = Util.ParseDateTime(ds.readUTF());
             return this;
         }
 

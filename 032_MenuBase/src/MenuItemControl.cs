@@ -45,7 +45,7 @@ namespace MenuBase
             // Both a null table and an empty table mean no match and give 0.
             if (dt == null) { return 0; }
             if (dt.Rows.Count == 0) { return 0; }
-            return Util.Util.ParseInt(dt.Rows[0][0]);
+            return Util.ParseInt(dt.Rows[0][0]);
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace MenuBase
         {
             DataTable dt = dbLayer.dbMenuItem.dbGetMaxIdMenu();
             // Assumes the query always returns at least one row; an empty table throws here.
-            int Retorno = Util.Util.ParseInt(dt.Rows[0][0]);
+            int Retorno = Util.ParseInt(dt.Rows[0][0]);
             return Retorno;
         }
 
@@ -177,7 +177,7 @@ namespace MenuBase
         public int GetMaxOdem(int id_programa)
         {
             DataTable dt = dbLayer.dbMenuItem.dbGetMaxOrdem(id_programa);
-            return Util.Util.ParseInt(dt.Rows[0][0]);
+            return Util.ParseInt(dt.Rows[0][0]);
         }
 
         /// <summary>
@@ -191,18 +191,18 @@ namespace MenuBase
             // ID_MENU_PROGRAMAS and id_sistemas to ID_PROGRAMA.
             return new MenuItem()
             {
-                ID_MENU_PROGRAMAS = Util.Util.ParseInt(dr["id_menu_sistemas"]),
+                ID_MENU_PROGRAMAS = Util.ParseInt(dr["id_menu_sistemas"]),
                 NOMEITEM = dr["NOME_ITEM"].ToString(),
                 TEXTOITEM = dr["DESCRICAO"].ToString(),
-                TIPOITEM = Util.Util.ParseTipoMenu(dr["TIPO"]),
+                TIPOITEM = Util.ParseTipoMenu(dr["TIPO"]),
                 IMAGEMITEM = CsLibImag.ImgMngr.ParseImagePNG(dr["IMAGEM"]),
                 FUNCAOITEM = dr["FUNCAO"].ToString(),
-                ORDEMITEM = Util.Util.ParseInt(dr["ORDEM"]),
-                ID_PAI = Util.Util.ParseInt(dr["id_menu_sistemas_PAI"]),
+                ORDEMITEM = Util.ParseInt(dr["ORDEM"]),
+                ID_PAI = Util.ParseInt(dr["id_menu_sistemas_PAI"]),
                 PARAMETRO = dr["PARAMETRO"].ToString(),
-                DATA_ULTIMA_ALTERACAO = Util.Util.ParseDateTime(dr["data_ultima_alteracao"]),
-                DATA_SINCRONIZACAO = Util.Util.ParseDateTime(dr["data_sincronizacao"]),
-                ID_PROGRAMA = Util.Util.ParseInt(dr["id_sistemas"])
+                DATA_ULTIMA_ALTERACAO = Util.ParseDateTime(dr["data_ultima_alteracao"]),
+                DATA_SINCRONIZACAO = Util.ParseDateTime(dr["data_sincronizacao"]),
+                ID_PROGRAMA = Util.ParseInt(dr["id_sistemas"])
             };
         }
 
@@ -214,17 +214,17 @@ namespace MenuBase
         public void ParseSingleRowThis(DataRow dr, MenuItem obj)
         {
             // Unlike ParseSingleRow this leaves ID_PROGRAMA untouched on the target object.
-            obj.ID_MENU_PROGRAMAS = Util.Util.ParseInt(dr["id_menu_sistemas"]);
+            obj.ID_MENU_PROGRAMAS = Util.ParseInt(dr["id_menu_sistemas"]);
             obj.NOMEITEM = dr["NOME_ITEM"].ToString();
             obj.TEXTOITEM = dr["DESCRICAO"].ToString();
-            obj.TIPOITEM = Util.Util.ParseTipoMenu(dr["TIPO"]);
+            obj.TIPOITEM = Util.ParseTipoMenu(dr["TIPO"]);
             obj.IMAGEMITEM = CsLibImag.ImgMngr.ParseImagePNG(dr["IMAGEM"]);
             obj.FUNCAOITEM = dr["FUNCAO"].ToString();
-            obj.ORDEMITEM = Util.Util.ParseInt(dr["ORDEM"]);
-            obj.ID_PAI = Util.Util.ParseInt(dr["id_menu_sistemas_PAI"]);
+            obj.ORDEMITEM = Util.ParseInt(dr["ORDEM"]);
+            obj.ID_PAI = Util.ParseInt(dr["id_menu_sistemas_PAI"]);
             obj.PARAMETRO = dr["PARAMETRO"].ToString();
-            obj.DATA_ULTIMA_ALTERACAO = Util.Util.ParseDateTime(dr["data_ultima_alteracao"]);
-            obj.DATA_SINCRONIZACAO = Util.Util.ParseDateTime(dr["data_sincronizacao"]);
+            obj.DATA_ULTIMA_ALTERACAO = Util.ParseDateTime(dr["data_ultima_alteracao"]);
+            obj.DATA_SINCRONIZACAO = Util.ParseDateTime(dr["data_sincronizacao"]);
         }
 
         /// <summary>

@@ -148,6 +148,12 @@ namespace MenuBase
         [Util.Annotations.IsComparable(false)]
         public Boolean IsOperPadrao { get; set; }
 
+        /// <summary>
+        /// The "Acessa sistema" box of the operators' screen; no column of the data layer keeps it.
+        /// </summary>
+        [Util.Annotations.IsComparable(false)]
+        public Boolean AcessaSistema { get; set; }
+
         
 
 
@@ -159,6 +165,7 @@ namespace MenuBase
             Logado = "N";
             this.DESENVOLVEDOR = 'N';
             IsOperPadrao = false;
+            AcessaSistema = true;
         }
 
         #region Métodos Serializavel Members

@@ -35,14 +35,14 @@ namespace MenuBase
             DataTable dtOper = dbOperadores.dbGetLoginByUsuarioSenha(userName, Domain, Functions.MD5(Senha), id_programa);
             if (dtOper.Rows.Count == 0)
             {
-                MostrarMensagens.UsuarioOuSenhaIncorretos();
+                MostrarMensagens.UsuarioOuSenhaIncorretos(System.Drawing.SystemColors.Control, null);
                 oper = new Operadores();
                 return false;
             }
             oper = (Operadores)ParseSingleRowDataTable(dtOper.Rows[0]);
             if (oper.Online && VerificaOperLogado)
             {
-                MostrarMensagens.UsuarioLogado();
+                MostrarMensagens.UsuarioLogado(System.Drawing.SystemColors.Control, null);
                 return false;
             }
             return true;
@@ -407,7 +407,7 @@ namespace MenuBase
             DataTable dtOper = dbOperadores.dbGetLoginByUsuarioSenha(userName, Domain, Functions.MD5(Senha), id_programa);
             if (dtOper.Rows.Count == 0)
             {
-                MostrarMensagens.UsuarioOuSenhaIncorretos();
+                MostrarMensagens.UsuarioOuSenhaIncorretos(System.Drawing.SystemColors.Control, null);
                 oper = new Operadores();
                 return false;
             }
@@ -415,7 +415,7 @@ namespace MenuBase
 
             if (oper.DESENVOLVEDOR != 'S')
             {
-                MostrarMensagens.UsuarioNaoEAdministrador();
+                MostrarMensagens.UsuarioNaoEAdministrador(System.Drawing.SystemColors.Control, null);
                 return false;
             }
 

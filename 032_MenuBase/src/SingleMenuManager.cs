@@ -24,7 +24,7 @@ namespace MenuBase
             // Later calls keep the existing manager and ignore their arguments.
             if (MenuProp == null)
                 MenuProp = new MenuManager(IdOperador, IdUsuario, idProgramas, 
-                    frmPrinc, AppMenu, RibPrincipal); 
+                    frmPrinc, AppMenu, RibPrincipal, null); 
 
 
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BLBase;
-using BLBase.Versao;
 using CsLibImag;
 using dbLayer;
 using Util;
@@ -88,7 +87,7 @@ namespace MenuBase
             if (user.Validacoes.Count == 0)
             {
                 char OPT;
-                DataTable dt = dbUsuarios.dbGetUsuariosByIdInativo(user.ID_USUARIOS);
+                DataTable dt = dbLayer.dbUsuarios.dbGetUsuariosByIdInativo(user.ID_USUARIOS);
                 if (dt.Rows.Count > 0)
                     OPT = 'U';
                 else

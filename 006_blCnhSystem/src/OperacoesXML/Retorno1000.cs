@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using blCnhSystem.Exceptions;
 using System.Windows.Forms;
 using Util;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using blCnhSystem.Exceptions;
 using System.IO;
 using MenuBase;
 

@@ -2,8 +2,6 @@ using BLBase;
 using dbCnhSystem;
 using Dialogos;
 using MenuBase;
-using printCnhSystem;
-using blCnhSystem.Classes;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

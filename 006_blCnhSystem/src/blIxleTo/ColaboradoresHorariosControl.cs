@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BLBase;
-using dbIxleTo;
+using dbCnhSystem;
 using Util;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Business rules for staff working-hour periods: loading them from the database and checking
@@ -62,7 +62,7 @@ namespace blIxleTo
                 objColaboradoresHorarios.IdColaboradores = Util.Util.ParseInt(dr["id_colaboradores"]);
                 // The weekday is read as text and turned into the DiasDaSemana value, so the
                 // stored text must match an enum member name.
-                objColaboradoresHorarios.Frequencia = EnumsIxleToHelper.StringToEnum<DiasDaSemana>(dr["frequencia"].ToString());
+                objColaboradoresHorarios.Frequencia = EnumsCNHSystemHelper.StringToEnum<DiasDaSemana>(dr["frequencia"].ToString());
                 return objColaboradoresHorarios;
             }
             else

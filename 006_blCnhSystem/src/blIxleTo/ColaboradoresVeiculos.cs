@@ -4,7 +4,7 @@ using Serializacao;
 using Serializacao.io;
 
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// A staff-to-vehicle link. It is stored through busMaster and also carried as bytes through

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BLBase;
-using dbIxleTo;
+using dbCnhSystem;
 using Util;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Business rules for staff-vehicle links, including lookup by plate.

@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Sends a payload to a URL by HTTP POST and returns the response body as text.
@@ -61,12 +61,12 @@ namespace blIxleTo
 
         /// <summary>
         /// IP is a format string whose placeholders {0} to {5} receive tipo, inscricao, registro,
-        /// nome, area and tentativas in that order. An empty IP selects the built-in address.
+        /// nome, area and tentativas in that order. An empty IP selects the address in ServicosSet.
         /// </summary>
         public static string ComunicaApplet(string tipo, string inscricao, string registro, string nome, string area, string tentativas, out bool Sucesso, out string Mensagem, string IP)
         {
             if (IP == "")
-                IP = "http://biometria.example/cadastro.html?tipo={0}&inscricao={1}&registro={2}&nome={3}&area={4}&tentativas={5}";
+                IP = ServicosSet.Default.UrlBiometria;
 
             WebBrowser w = new WebBrowser()
                                {

@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.IO;
 
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     public static class ConexaoSoquete
     {

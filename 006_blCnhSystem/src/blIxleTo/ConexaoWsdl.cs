@@ -4,7 +4,7 @@ using System.Text;
 using System.Net;
 using BLBase;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     public class ConexaoWsdl
     {

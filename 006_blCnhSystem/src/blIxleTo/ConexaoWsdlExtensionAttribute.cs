@@ -2,7 +2,7 @@ using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Applies to methods and ties each marked web method to ConexaoWsdlExtension.

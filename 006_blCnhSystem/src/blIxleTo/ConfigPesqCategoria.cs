@@ -1,8 +1,8 @@
-using dbIxleTo;
+using dbCnhSystem;
 using BLBase;
-using blIxleTo;
+using blCnhSystem;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Search screen settings for licence categories. Table and key names come from dbCategorias.

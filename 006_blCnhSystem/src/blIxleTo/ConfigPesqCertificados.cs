@@ -1,7 +1,7 @@
 using BLBase;
-using dbIxleTo;
+using dbCnhSystem;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// Search screen settings for certificates. The key name comes from dbPesqCertificado, but rows

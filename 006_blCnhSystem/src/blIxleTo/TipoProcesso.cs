@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// O sistema trabalha com 4 tipos de aula, uma Teórica,
@@ -19,6 +19,11 @@ namespace blIxleTo
         [Description("Teórico")]
         T,
         [Description("Teórico/Prático")]
-        TP
+        TP,
+        // Other names the callers give the same kinds.
+        Indefinido = S, SemAulas = S,
+        Pratico = P, Pratica = P, PRATICA = P,
+        Teorico = T, Teorica = T, TEORICA = T,
+        Ambos = TP, TeoricaPratica = TP, TEO_PRAT = TP
     }
 }

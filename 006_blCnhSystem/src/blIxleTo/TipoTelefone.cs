@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     public enum TipoTelefone {
         /// <summary>

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace blIxleTo
+namespace blCnhSystem
 {
     /// <summary>
     /// TL and EM carry the display labels Telefone and Email.

@@ -3,7 +3,6 @@ using ListaPesquisas;
 using dbModuloFinanceiro;
 using BLBase;
 using NorviTro;
-using MenuBase.Config;
 
 using BlModuloFinanceiro.MontaQueryCustom;
 

@@ -1,6 +1,5 @@
 using ListaPesquisas;
 using NorviTro;
-using MenuBase.Config;
 using BLBase;
 using dbModuloFinanceiro;
 

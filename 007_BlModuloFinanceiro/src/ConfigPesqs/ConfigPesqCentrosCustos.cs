@@ -1,5 +1,4 @@
 using ListaPesquisas;
-using MenuBase.Config;
 using NorviTro;
 using BLBase;
 using dbModuloFinanceiro;

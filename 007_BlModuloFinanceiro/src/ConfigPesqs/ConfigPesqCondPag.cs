@@ -2,7 +2,6 @@ using dbModuloFinanceiro;
 using BLBase;
 using ListaPesquisas;
 using NorviTro;
-using MenuBase.Config;
 
 namespace BlModuloFinanceiro.ConfigPesqs
 {

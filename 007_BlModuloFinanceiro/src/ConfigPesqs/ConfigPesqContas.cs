@@ -1,7 +1,6 @@
 using ListaPesquisas;
 using dbModuloFinanceiro;
 using NorviTro;
-using MenuBase.Config;
 using BLBase;
 
 namespace BlModuloFinanceiro.ConfigPesqs

@@ -2,7 +2,6 @@ using NorviTro;
 using dbModuloFinanceiro;
 using BLBase;
 using ListaPesquisas;
-using MenuBase.Config;
 
 namespace BlModuloFinanceiro.ConfigPesqs
 {

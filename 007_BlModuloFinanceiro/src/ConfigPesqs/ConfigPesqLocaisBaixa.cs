@@ -1,5 +1,4 @@
 using ListaPesquisas;
-using MenuBase.Config;
 using BLBase;
 using NorviTro;
 using dbModuloFinanceiro;

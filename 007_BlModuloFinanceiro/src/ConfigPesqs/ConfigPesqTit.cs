@@ -1,7 +1,6 @@
 using System;
 using ListaPesquisas;
 using NorviTro;
-using MenuBase.Config;
 using BLBase;
 using dbModuloFinanceiro;
 

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 // 
 // Esse código-fonte foi gerado automaticamente por Microsoft.VSDesigner, Versão 4.0.30319.17929.
 // 
-namespace blIxleTo.IntegracaoWsdl {
+namespace blCnhSystem.IntegracaoWsdl {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]
     public delegate void echoCompletedEventHandler(object sender, echoCompletedEventArgs e);
 }

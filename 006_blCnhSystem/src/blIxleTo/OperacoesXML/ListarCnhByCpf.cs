@@ -2,7 +2,7 @@ using System.IO;
 using System.Web;
 
 
-namespace blIxleTo.OperacoesXML
+namespace blCnhSystem.OperacoesXML
 {
     /// <summary>
     /// The callback gets the object being read along with the XML stream, so it can fill extra

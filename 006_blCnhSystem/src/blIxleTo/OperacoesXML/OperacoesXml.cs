@@ -1,7 +1,7 @@
 using System.Web;
 using System.ComponentModel;
 
-namespace blIxleTo.OperacoesXML
+namespace blCnhSystem.OperacoesXML
 {
     public enum OrgaoExpedidor { SSP, CREC, CFA, CRA, CREA, CRAS, CRB, CRC, CRE, CREN, CRF, CRM, CRMV, CRO, CRP, CRQ, CORE, CRTA, DPF, DRE, IFP, IPF, MA, MEC, ME, MF, MJ, MM, MRE, MT, OAB, PM }
     /// <summary>

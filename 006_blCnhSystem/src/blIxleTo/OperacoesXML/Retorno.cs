@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace blIxleTo.OperacoesXML
+namespace blCnhSystem.OperacoesXML
 {
     /// <summary>
     /// Each code's Description carries its text label, and P000 alone is labelled SUCESSO.
@@ -56,6 +56,8 @@ namespace blIxleTo.OperacoesXML
         /// <summary>
         /// NAOACHOU has no Description, so any lookup by label finds nothing for it.
         /// </summary>
-        NAOACHOU
+        NAOACHOU,
+        // The name XmlControl gives the success code.
+        SUCESSO = P000
     }
 }

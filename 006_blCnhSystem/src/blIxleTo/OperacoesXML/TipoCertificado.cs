@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Web;
 
-namespace blIxleTo.OperacoesXML {
+namespace blCnhSystem.OperacoesXML {
     /// <summary>
     /// Description text starts with the certificate code number, for example "31" for C31.
     /// </summary>

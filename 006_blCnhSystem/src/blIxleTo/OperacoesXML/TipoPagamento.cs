@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace blIxleTo.OperacoesXML
+namespace blCnhSystem.OperacoesXML
 {
     /// <summary>
     /// Um maps to DAE and Dois to Auto Atendimento; S is only a placeholder.

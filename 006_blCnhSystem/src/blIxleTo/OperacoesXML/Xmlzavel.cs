@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 
-namespace blIxleTo.OperacoesXML
+namespace blCnhSystem.OperacoesXML
 {
     public interface Xmlzavel
     {

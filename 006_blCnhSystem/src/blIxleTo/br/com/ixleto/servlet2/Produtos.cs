@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 // 
 // Esse código-fonte foi gerado automaticamente por Microsoft.VSDesigner, Versão 4.0.30319.34209.
 // 
-namespace blIxleTo.br.com.ixleto.servlet2 {
+namespace blCnhSystem.br.com.ixleto.servlet2 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.34209")]
     public delegate void produtosCompletedEventHandler(object sender, produtosCompletedEventArgs e);
 }
