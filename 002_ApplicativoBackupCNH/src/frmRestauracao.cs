@@ -133,7 +133,7 @@ namespace ApplicativoBackupCNH
 
         private string Restaurar(ApplicativoBackupCNH.BancoDeDados bancoDeDado, string banco, string arquivo, Encoding encoding)
         {
-            ProcessStartInfo processStartInfo = new ProcessStartInfo(global::System.Environment.ExpandEnvironmentVariables("%ProgramFiles%\\MySQL\\MySQL Server 5.5\\bin\\mysql.exe"));
+            ProcessStartInfo processStartInfo = new ProcessStartInfo(global::System.Environment.ExpandEnvironmentVariables(global::System.Configuration.ConfigurationManager.AppSettings["CaminhoMysql"] ?? "mysql"));
             // Format indexes are swapped on purpose: {0} is the server after -h and {1} is the
             // user after -u. The database name is passed unquoted.
             processStartInfo.Arguments = string.Format("-u{1} -h{0} {2}", frmRestauracao.Aspas(bancoDeDado.SERVIDOR.Trim()), frmRestauracao.Aspas(bancoDeDado.USUARIO.Trim()), banco);

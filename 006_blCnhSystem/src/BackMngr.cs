@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
@@ -45,7 +46,8 @@ namespace blCnhSystem {
                 return "Caracteres inválidos no caminho ou nos dados de conexão";
             }
 
-            var p = new ProcessStartInfo("cmd.exe");
+            // The command interpreter (cmd.exe on Windows) is the setting "Interpretador".
+            var p = new ProcessStartInfo(ConfigurationManager.AppSettings["Interpretador"] ?? "/bin/sh");
             p.CreateNoWindow = true;
             p.ErrorDialog = false;
             p.RedirectStandardError = true;
@@ -68,14 +70,16 @@ namespace blCnhSystem {
 
             
 
-            File1 = PathStr + @"\criar_db_bkp_" + Sulfixo;
-            File2 = PathStr + @"\criar_cnhsystem_db_bkp_" + Sulfixo;
+            File1 = Path.Combine(PathStr, "criar_db_bkp_" + Sulfixo + ".sql");
+            File2 = Path.Combine(PathStr, "criar_cnhsystem_db_bkp_" + Sulfixo + ".sql");
 
-            string exportacao1 = @"""%ProgramFiles%\MySQL\MySQL Server 5.5\bin\mysqldump"" " +
-                                      "--u \"{0}\" \"-p{1}\" --databases criar_db --routines > \"{2}\"";
+            // mysqldump's path is the setting "CaminhoMysqldump" (by default found on the PATH).
+            string mysqldump = ConfigurationManager.AppSettings["CaminhoMysqldump"] ?? "mysqldump";
+            string exportacao1 = "\"" + mysqldump + "\" " +
+                                      "-u \"{0}\" \"-p{1}\" --databases criar_db --routines > \"{2}\"";
 
-            string exportacao2 = @"""%ProgramFiles%\MySQL\MySQL Server 5.5\bin\mysqldump"" " +
-                                      "--u \"{0}\" \"-p{1}\" --databases criar_cnhsystem_db --routines > \"{2}\"";
+            string exportacao2 = "\"" + mysqldump + "\" " +
+                                      "-u \"{0}\" \"-p{1}\" --databases criar_cnhsystem_db --routines > \"{2}\"";
 
 
             // Each dump writes its output through cmd redirection into the target folder; the

@@ -154,7 +154,7 @@ namespace dbBase
             try
             {
                 string caminhoCompleto = string.Empty;
-                Process P = Process.Start("CAMINHO DO MYSQL NA SUA MAQUINA/bin/mysqldump.exe",
+                Process P = Process.Start(System.Configuration.ConfigurationManager.AppSettings["CaminhoMysqldump"] ?? "mysqldump",
                         "-u USER --password=SENHA -B BANCO  > -r " + caminhoCompleto);
                 P.WaitForExit(5000);
                 if (System.IO.File.Exists(caminhoCompleto))

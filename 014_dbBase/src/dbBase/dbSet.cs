@@ -15,6 +15,17 @@ namespace dbBase
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Sets every setting before saving: Mono writes a setting left unchanged on this instance
+        /// as blank.
+        /// </summary>
+        public override void Save()
+        {
+            DbUtilizado = DbUtilizado;
+            ConnectionString = ConnectionString;
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("MySql")]
         public string DbUtilizado
