@@ -333,12 +333,6 @@ create table if not exists criar_cnhsystem_db.colaboradores_veiculos_tbl (
   id_operadores_inclusao int, id_veiculos int, id_veiculos_modelos int, placa varchar(255),
   primary key (id_colaboradores_veiculos)
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.comissao_cfc_vw (
-  cod_usuarios int, data_processo datetime, id_cfc int, id_processos int, nome varchar(255),
-  processos_concluidos int, total_de_processos int, valor_pago_processo decimal(15,2),
-  valor_total_processo decimal(15,2), valores_avencer decimal(15,2), valores_vencidos decimal(15,2)
-);
 create table if not exists criar_cnhsystem_db.condicoes_pagamento_tbl (
   id_condicoes_pagamento int not null auto_increment, data_sincronizacao datetime, descricao text, padrao text,
   parcelas int, primary key (id_condicoes_pagamento)
@@ -465,16 +459,6 @@ create table if not exists criar_cnhsystem_db.feriados_tbl (
   id_feriados int not null auto_increment, data date, data_sincronizacao datetime, descricao varchar(255),
   facultativo char(1), id_municipios int, tipo char(1), uf varchar(255), primary key (id_feriados)
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.fluxo_caixa_diario_vw (
-  data_baixa datetime, descricao varchar(255), id_caixa int, id_centro_custo int, id_fluxo_caixa_vw int,
-  id_usuarios int, tipo varchar(255), valor_documento decimal(15,2), valor_pago decimal(15,2)
-);
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.fluxo_caixa_vw (
-  cli_nome varchar(255), data datetime, data_baixa datetime, entrada decimal(15,2), id_agentes int, id_caixa int,
-  id_operadores int, id_usuarios int, oper_nome varchar(255), saida decimal(15,2)
-);
 create table if not exists criar_cnhsystem_db.formas_divulgacao_tbl (
   id_formas_divulgacao int not null auto_increment, data_sincronizacao datetime, descricao varchar(255),
   situacao char(1), primary key (id_formas_divulgacao)
@@ -532,11 +516,6 @@ create table if not exists criar_cnhsystem_db.mala_direta_tbl (
   data_hora_inclusao datetime, data_sincronizacao datetime, email_remetente varchar(255),
   id_usuarios_cancelamento int, id_usuarios_inclusao int, situacao int, tipo int, titulo varchar(255),
   primary key (id_mala_direta)
-);
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.mapa_marcacao_exame_vw (
-  data_exame datetime, id_colaboradores int, inscricao varchar(255), nome_cliente varchar(255),
-  placa varchar(255)
 );
 create table if not exists criar_cnhsystem_db.mapas_alunos_pratico_tbl (
   id_mapas_alunos_pratico int not null auto_increment, data datetime, data_hora_exclusao datetime,
@@ -728,10 +707,6 @@ create table if not exists criar_cnhsystem_db.processos_exames_tbl (
   id_itens int, id_operador_ultima_acao int, id_processos int, nome_medico_psicologo varchar(255), pontuacao int,
   situacao varchar(255), tentativa int, primary key (id_processos_exames)
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.processos_inativos_vw (
-  data_alteracao datetime, id_usuarios int
-);
 create table if not exists criar_cnhsystem_db.processos_integracoes_log_tbl (
   id_processos_integracoes_log int not null auto_increment, cod_operacao_integracao varchar(255),
   data_sincronizacao datetime, id_operadores int, id_processos int, sucesso char(1), xml_envio text,
@@ -789,17 +764,6 @@ create table if not exists criar_cnhsystem_db.recibo_tbl (
 create table if not exists criar_cnhsystem_db.registro_backup_tbl (
   id_registro_backup int not null auto_increment, data_backup datetime, data_sincronizacao datetime,
   nome_arquivo varchar(255), primary key (id_registro_backup)
-);
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.rel_candidatos_regiao_vw (
-  bairro varchar(255), cpf varchar(255), endereco varchar(255), id_clientes int, id_municipios int,
-  id_usuarios int, nome varchar(255), quantidade_processos int, uf varchar(255)
-);
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.rel_clientes_ladv_nao_emitida_vw (
-  cod_usuarios int, data_processo datetime, descricao varchar(255), id_processos int, nome varchar(255),
-  numero_processo varchar(255), qtd_aulas_praticas int, teorico_concluido varchar(255),
-  teorico_concluido_descricao varchar(255)
 );
 -- plain table (report view, no single table to mirror)
 create table if not exists criar_cnhsystem_db.rel_faturamento_vw (
@@ -951,15 +915,6 @@ create table if not exists criar_cnhsystem_db.ultimas_alteracoes_tabelas_tbl (
   data_sincronizacao datetime, id_operador int, origem varchar(255), processado char(1), tabela varchar(255),
   primary key (id_ultimas_alteracoes_tabelas)
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.vale_aula_avulso_vw (
-  data datetime, hora_fim varchar(255), hora_inicio varchar(255), id int, id_usuarios int
-);
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.vale_aula_vw (
-  categoria varchar(255), data datetime, hora_fim varchar(255), hora_inicio varchar(255), id_clientes int,
-  id_mapas_alunos_pratico int, id_usuarios int, num_vale_aula int, realizada varchar(255)
-);
 create table if not exists criar_cnhsystem_db.veiculos_abastecimentos_tbl (
   id_veiculos_abastecimentos int not null auto_increment, data date, data_sincronizacao datetime, id_agentes int,
   id_veiculos int, id_veiculos_combustiveis int, km_abastecimento int, quantidade_litros decimal(15,2),
@@ -1083,11 +1038,6 @@ create table if not exists criar_cnhsystem_db.titulos_exclusoes_log_tbl (
   id int not null auto_increment, condicao varchar(1000), data_hora_operacao datetime, id_operadores int,
   id_registro int, id_titulos int, operacao varchar(50), tabela varchar(64), primary key (id)
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.resumo_aulas_praticas_vw (
-  data_aula datetime, hora_programada_fim varchar(255), hora_programada_inicio varchar(255),
-  id_colaboradores int, id_usuarios int, id_veiculos int, instrutor varchar(255), placa varchar(255)
-);
 
 -- ---------------------------------------------------------------------------
 -- criar_cnhsystem_db views over the criar_db base tables (read unqualified by the code).
@@ -1175,9 +1125,11 @@ select * from agentes_vw where tipo_agente = 'F';
 create or replace view criar_cnhsystem_db.agentes_pesq_vw as
 select * from agentes_vw;
 
--- view over aulas_alunos_tbl
+-- view over aulas_alunos_tbl, disciplinas_tbl, veiculos_tbl
 create or replace view criar_cnhsystem_db.aulas_alunos_vw as
-select * from aulas_alunos_tbl;
+select aa.*, d.descricao, v.categoria, v.simulador from aulas_alunos_tbl aa
+  left join disciplinas_tbl d on d.id_disciplinas = aa.id_disciplinas
+  left join veiculos_tbl v on v.id_veiculos = aa.id_veiculos;
 
 -- view over clientes_tbl
 create or replace view criar_cnhsystem_db.cad_clientes_grid_vw as
@@ -1322,11 +1274,13 @@ select ma.data as data_map, ma.data_hora_exclusao as data_hora_exclusao_map,
   disc.descricao as descricao_disc, disc.descricao_regulamentada as descricao_regulamentada_disc,
   disc.id_disciplinas as id_disciplinas_disc, disc.id_disciplinas_new as id_disciplinas_new_disc,
   disc.id_servicos as id_servicos_disc, disc.regulamentado as regulamentado_disc,
+  sdisc.descricao as servico_disc,
   m.id_salas, al.*
 from mapas_aulas_tbl ma
   left join mapas_tbl m on m.id_mapas = ma.id_mapas
   left join colaboradores_tbl col on col.id_colaboradores = ma.id_colaboradores_instrutor
   left join disciplinas_tbl disc on disc.id_disciplinas = ma.id_disciplinas
+  left join servicos_tbl sdisc on sdisc.id_servicos = disc.id_servicos
   left join mapas_alunos_tbl al on al.id_mapas_aulas = ma.id_mapas_aulas and al.data_hora_exclusao is null
 where ma.data_hora_exclusao is null;
 
@@ -1620,9 +1574,6 @@ from processos_tbl p
   left join clientes_tbl c on c.id_clientes = p.id_clientes
   left join servicos_tbl s on s.id_servicos = p.id_servicos;
 
--- view over clientes_tbl, recibo_tbl
-create or replace view criar_cnhsystem_db.vw_rel_recibo as
-select r.*, c.nome from recibo_tbl r left join clientes_tbl c on c.id_clientes = r.id_aluno;
 
 -- ---------------------------------------------------------------------------
 -- Routines the given code calls (014_dbBase procedures through MySqlCommand with
@@ -2120,3 +2071,167 @@ begin
 end$$
 
 delimiter ;
+
+-- ---------------------------------------------------------------------------
+-- Report views (after the routines, which some of them call).
+-- Report views of parts 040-053 (each drops a plain table of the same name that an older
+-- schema had).
+use criar_cnhsystem_db;
+
+-- 040 RelCandidatosRegiao: students with their address, municipality/UF and number of processes.
+drop table if exists rel_candidatos_regiao_vw;
+create or replace view criar_cnhsystem_db.rel_candidatos_regiao_vw as
+select c.id_clientes, c.id_usuarios, c.nome, c.inscricao as cpf,
+  concat_ws(', ', c.endereco, c.numero) as endereco, c.bairro, c.id_municipios, mu.uf,
+  (select count(*) from processos_tbl p
+    where p.id_clientes = c.id_clientes and p.data_hora_exclusao is null) as quantidade_processos
+from clientes_tbl c
+  left join criar_db.municipios_tbl mu on mu.id_municipios = c.id_municipios
+where c.data_hora_exclusao is null;
+
+-- 041 RelClientesLadvNaoEmitida: processes whose LADV (the item of parameter ID_ITEM_LADV)
+-- was not delivered, with the theory hours done and the practical lessons bought
+-- (as dbClientes.dbGetVerificaPossuiLadv reads them for one process).
+drop table if exists rel_clientes_ladv_nao_emitida_vw;
+create or replace view criar_cnhsystem_db.rel_clientes_ladv_nao_emitida_vw as
+select p.id_usuarios as cod_usuarios, p.id_processos, p.numero_processo, c.id_clientes, c.nome,
+  s.descricao, date(p.data_processo) as data_processo,
+  case when t.horas + coalesce(p.carga_horaria_adicional_teorica, 0) >= coalesce(s.carga_horaria_teorica, 0)
+    then 'S' else 'N' end as teorico_concluido,
+  case when t.horas + coalesce(p.carga_horaria_adicional_teorica, 0) >= coalesce(s.carga_horaria_teorica, 0)
+    then 'Sim' else 'Não' end as teorico_concluido_descricao,
+  (select coalesce(sum(pi.quantidade), 0) from processos_itens_agrupamento_tbl pa
+     join processos_itens_tbl pi on pi.id_processos_itens_agrupamento = pa.id_processos_itens_agrupamento
+     join itens_tbl it on it.id_itens = pi.id_itens and it.descricao_regulamentada = 'AULA PRÁTICA'
+    where pa.id_processos = p.id_processos) as qtd_aulas_praticas
+from processos_tbl p
+  join clientes_tbl c on c.id_clientes = p.id_clientes
+  join servicos_tbl s on s.id_servicos = p.id_servicos
+  join (select p2.id_processos,
+          coalesce(sum(fn_calcula_qtd_aulas_horario(time_format(a.data_hora_abertura, '%H:%i'),
+            time_format(a.data_hora_fechamento, '%H:%i'), 'T', a.id_usuarios)), 0) as horas
+        from processos_tbl p2
+          left join aulas_alunos_tbl a on a.id_processos = p2.id_processos and a.tipo = 'T'
+        group by p2.id_processos) t on t.id_processos = p.id_processos
+where p.data_hora_exclusao is null
+  and not exists (select 1 from processos_documentos_tbl d
+                   where d.id_processos = p.id_processos and d.data_entrega is not null
+                     and d.id_item = f_retorna_valor_parametros('ID_ITEM_LADV', p.id_usuarios));
+
+-- 042 RelComissaoCFC: one row per process brought by a CFC (agent of the indication), with
+-- its titles (titulos_tbl chave_origem 'prc', id_origem = the process's grouping).
+drop table if exists comissao_cfc_vw;
+create or replace view criar_cnhsystem_db.comissao_cfc_vw as
+select p.id_processos, p.id_usuarios as cod_usuarios, date(p.data_processo) as data_processo, p.id_agentes_indicacao as id_cfc,
+  a.nome, 1 as total_de_processos, case when p.situacao = 'C' then 1 else 0 end as processos_concluidos,
+  coalesce(sum(t.valor_documento), 0) as valor_total_processo,
+  coalesce(sum(case when t.situacao = 'P' then t.valor_pago else 0 end), 0) as valor_pago_processo,
+  coalesce(sum(case when t.situacao = 'A' and t.data_vencimento < curdate() then t.valor_documento else 0 end), 0) as valores_vencidos,
+  coalesce(sum(case when t.situacao = 'A' and t.data_vencimento >= curdate() then t.valor_documento else 0 end), 0) as valores_avencer
+from processos_tbl p
+  join agentes_tbl a on a.id_agentes = p.id_agentes_indicacao
+  left join processos_itens_agrupamento_tbl pa on pa.id_processos = p.id_processos
+  left join titulos_tbl t on t.id_origem = pa.id_processos_itens_agrupamento and t.chave_origem = 'prc'
+where p.data_hora_exclusao is null
+group by p.id_processos;
+
+-- 045 RelFluxoCaixa: every settlement (titulos_baixa_tbl) of a title: received ('R') is
+-- entrada, paid ('P') is saida; the operator who settled it and the title's agent.
+drop table if exists fluxo_caixa_vw;
+create or replace view criar_cnhsystem_db.fluxo_caixa_vw as
+select t.id_usuarios, t.data_emissao as data, b.data as data_baixa, b.id_locais_baixa as id_caixa,
+  b.id_operador_baixa as id_operadores, o.nome as oper_nome, t.id_agentes, a.nome as cli_nome,
+  case when t.tipo = 'R' then b.valor else 0 end as entrada,
+  case when t.tipo = 'P' then b.valor else 0 end as saida
+from titulos_baixa_tbl b
+  join titulos_tbl t on t.id_titulos = b.id_titulos
+  left join agentes_tbl a on a.id_agentes = t.id_agentes
+  left join criar_db.operadores_tbl o on o.id_operadores = b.id_operador_baixa;
+
+-- 046 RelFluxoCaixaDiario: each title with its settlement day (open titles by due date).
+drop table if exists fluxo_caixa_diario_vw;
+create or replace view criar_cnhsystem_db.fluxo_caixa_diario_vw as
+select t.id_titulos as id_fluxo_caixa_vw, t.id_usuarios, t.tipo, t.valor_documento,
+  coalesce(b.valor, 0) as valor_pago, date(coalesce(b.data, t.data_vencimento)) as data_baixa,
+  b.id_locais_baixa as id_caixa, t.id_centro_custo, a.nome as descricao
+from titulos_tbl t
+  left join titulos_baixa_tbl b on b.id_titulos = t.id_titulos
+  left join agentes_tbl a on a.id_agentes = t.id_agentes;
+
+-- 047 RelMapaMarcacaoExame: the practical exams booked for an instructor on a day.
+drop table if exists mapa_marcacao_exame_vw;
+create or replace view criar_cnhsystem_db.mapa_marcacao_exame_vw as
+select m.id_colaboradores, date(e.data_exame) as data_exame, c.nome as nome_cliente, c.inscricao, v.placa
+from exames_marcacao_tbl m
+  join exames_tbl e on e.id_exames = m.id_exames
+  join clientes_tbl c on c.id_clientes = m.id_clientes
+  left join veiculos_tbl v on v.id_veiculos = m.id_veiculos
+where e.tipo_exame = 'P';
+
+-- 049 RelProcessosInativos: open processes (not concluded, cancelled or inactive) with their
+-- last change (the process's change or its student's last lesson).
+drop table if exists processos_inativos_vw;
+create or replace view criar_cnhsystem_db.processos_inativos_vw as
+select p.id_processos, p.id_usuarios, u.imagem, p.data_processo as data_proc, s.descricao as servico,
+  c.nome as cliente,
+  (select cc.valor from clientes_contatos_tbl cc where cc.id_clientes = c.id_clientes
+     and cc.data_hora_exclusao is null order by cc.principal = 'S' desc, cc.id_clientes_contatos limit 1) as telefone,
+  greatest(coalesce(p.data_hora_alteracao, p.data_hora_inclusao, p.data_processo),
+    coalesce((select max(a.data_hora_abertura) from aulas_alunos_tbl a where a.id_processos = p.id_processos),
+      coalesce(p.data_hora_alteracao, p.data_hora_inclusao, p.data_processo))) as data_alteracao
+from processos_tbl p
+  join clientes_tbl c on c.id_clientes = p.id_clientes
+  left join servicos_tbl s on s.id_servicos = p.id_servicos
+  left join criar_db.usuarios_tbl u on u.id_usuarios = p.id_usuarios
+where p.data_hora_exclusao is null and coalesce(p.situacao, '') not in ('C', 'D', 'X');
+
+-- 051 RelResAulasPraticas: the practical lesson slots of the instructors and vehicles.
+drop table if exists resumo_aulas_praticas_vw;
+create or replace view criar_cnhsystem_db.resumo_aulas_praticas_vw as
+select ma.id_usuarios, ma.id_colaboradores_instrutor as id_colaboradores, col.nome as instrutor,
+  ma.id_veiculos, coalesce(v.placa, ma.placa) as placa, date(ma.data) as data_aula,
+  ma.hora_inicio as hora_programada_inicio, ma.hora_fim as hora_programada_fim
+from mapas_aulas_pratico_tbl ma
+  left join colaboradores_tbl col on col.id_colaboradores = ma.id_colaboradores_instrutor
+  left join veiculos_tbl v on v.id_veiculos = ma.id_veiculos
+where ma.data_hora_exclusao is null;
+
+-- 050 RelRecibo: the receipts grid searches " id=0" (MontaQueryRelRecibo.id is set to 0 by
+-- Consultar): the receipt just generated (the newest) has id 0, the others their own key.
+create or replace view criar_cnhsystem_db.vw_rel_recibo as
+select r.*, c.nome,
+  case when r.id_recibo = (select max(id_recibo) from recibo_tbl) then 0 else r.id_recibo end as id
+from recibo_tbl r left join clientes_tbl c on c.id_clientes = r.id_aluno;
+
+-- 052 RelValeAula, nominal: each practical lesson booked for a student, with its voucher number;
+-- realizada 1 once the lesson was attended (its aulas_alunos_tbl row closed). The school's
+-- heading (nome, end_completo, municipio) is what the drawn vouchers print.
+drop table if exists vale_aula_vw;
+create or replace view criar_cnhsystem_db.vale_aula_vw as
+select ap.id_usuarios, ap.id_clientes, ap.num_vale_aula, ma.data, ma.hora_inicio, ma.hora_fim, v.categoria,
+  case when exists (select 1 from aulas_alunos_tbl a where a.id_mapas_alunos_pratico = ap.id_mapas_alunos_pratico
+                      and a.data_hora_fechamento is not null) then 1 else 0 end as realizada,
+  u.nome, concat_ws(', ', u.endereco, u.numero, u.bairro) as end_completo, mu.municipio,
+  c.nome as nome_cliente, c.inscricao as cpf, coalesce(v.placa, ma.placa) as placa, col.nome as instrutor,
+  v.id_veiculos, ma.id_colaboradores_instrutor as id_colaboradores,
+  -- frmGeraValeAula reads the booking's key as column 17 (0-based): keep it in this place.
+  ap.id_mapas_alunos_pratico
+from mapas_alunos_pratico_tbl ap
+  join mapas_aulas_pratico_tbl ma on ma.id_mapas_aulas_pratico = ap.id_mapas_aulas_pratico
+  left join clientes_tbl c on c.id_clientes = ap.id_clientes
+  left join colaboradores_tbl col on col.id_colaboradores = ma.id_colaboradores_instrutor
+  left join veiculos_tbl v on v.id_veiculos = coalesce(nullif(ap.id_veiculos, 0), ma.id_veiculos)
+  left join criar_db.usuarios_tbl u on u.id_usuarios = ap.id_usuarios
+  left join criar_db.municipios_tbl mu on mu.id_municipios = u.id_municipios
+where ap.data_hora_exclusao is null and ma.data_hora_exclusao is null;
+
+-- 052 RelValeAula, loose (avulso): the numbered vouchers 1..1000 of each user (id <= quantity
+-- asked), with the school's heading; MariaDB's sequence engine gives the numbers.
+drop table if exists vale_aula_avulso_vw;
+create or replace view criar_cnhsystem_db.vale_aula_avulso_vw as
+select s.seq as id, u.id_usuarios, cast(null as datetime) as data, cast(null as char(5)) as hora_inicio,
+  cast(null as char(5)) as hora_fim, u.nome, concat_ws(', ', u.endereco, u.numero, u.bairro) as end_completo,
+  mu.municipio
+from seq_1_to_1000 s
+  cross join criar_db.usuarios_tbl u
+  left join criar_db.municipios_tbl mu on mu.id_municipios = u.id_municipios;

@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace blCnhSystem
 {
-    public enum TipoErroAgrupamento { Escolha, Proibitivo }
+    public enum TipoErroAgrupamento { Escolha, Proibitivo, Pergunta = Escolha, Warning = Escolha, Aviso = Proibitivo, Alert = Proibitivo }
     /// <summary>
     /// S is the "Selecione..." placeholder and comes first, so default(DiasDaSemana) is the
     /// placeholder rather than a real day.

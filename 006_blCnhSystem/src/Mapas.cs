@@ -137,7 +137,8 @@ namespace blCnhSystem
 		{
 			Alunos=0,
 			Aula=1,
-			Selecionados=2
+			Selecionados=2,
+			Dados = Alunos, tudo = Aula, Varios = Selecionados // the names 055 ItemExamesMarcacao uses
 		}
 	}
 

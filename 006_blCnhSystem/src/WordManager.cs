@@ -83,8 +83,8 @@ namespace blCnhSystem
 
             // Salva o documento
             Salvar(oDoc, oRng, missing, oApp, CaminhoSalvar, formato);
-            Marshal.ReleaseComObject(oDoc); 
-            Marshal.ReleaseComObject(oApp);
+            if (Marshal.IsComObject(oDoc)) Marshal.ReleaseComObject(oDoc); 
+            if (Marshal.IsComObject(oApp)) Marshal.ReleaseComObject(oApp);
         }
 
         /// <summary>
@@ -219,8 +219,8 @@ namespace blCnhSystem
 
             // Salva o documento
             Salvar(oDoc, oRng, missing, oApp, CaminhoSalvar);
-            Marshal.ReleaseComObject(oDoc);
-            Marshal.ReleaseComObject(oApp);
+            if (Marshal.IsComObject(oDoc)) Marshal.ReleaseComObject(oDoc);
+            if (Marshal.IsComObject(oApp)) Marshal.ReleaseComObject(oApp);
         }
 
         /// <summary>
@@ -362,8 +362,8 @@ namespace blCnhSystem
                 }
 
                 Salvar(oDoc, oRng, missing, oApp, CaminhoSalvar);
-                Marshal.ReleaseComObject(oDoc);
-                Marshal.ReleaseComObject(oApp);
+                if (Marshal.IsComObject(oDoc)) Marshal.ReleaseComObject(oDoc);
+                if (Marshal.IsComObject(oApp)) Marshal.ReleaseComObject(oApp);
             }
             catch (Exception ex)
             {
@@ -577,8 +577,8 @@ namespace blCnhSystem
             // Word is quit and both objects are released here. After Salvar returns, oDoc and oApp
             // must not be used for anything else.
             oApp.Quit(ref boolFalse, ref missing, ref missing);
-            Marshal.ReleaseComObject(oDoc);
-            Marshal.ReleaseComObject(oApp);
+            if (Marshal.IsComObject(oDoc)) Marshal.ReleaseComObject(oDoc);
+            if (Marshal.IsComObject(oApp)) Marshal.ReleaseComObject(oApp);
         }
 
         /// <summary>
@@ -776,8 +776,8 @@ namespace blCnhSystem
             // Fecha o word e o documento
             doc.Close(ref ReadOnly, ref missing, ref missing);
             m_App.Quit(ref ReadOnly, ref missing, ref missing);
-            Marshal.ReleaseComObject(doc);
-            Marshal.ReleaseComObject(m_App);
+            if (Marshal.IsComObject(doc)) Marshal.ReleaseComObject(doc);
+            if (Marshal.IsComObject(m_App)) Marshal.ReleaseComObject(m_App);
         }
 
         /// <summary>

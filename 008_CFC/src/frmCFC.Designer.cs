@@ -10,7 +10,7 @@ using BLBase;
 using Util;
 using BaseForm;
 using BlModuloFinanceiro;
-using Menu;
+using MenuBase;
 using System.Collections.Generic;
 
 #endregion

@@ -31,7 +31,12 @@ namespace SistemasIntranets
         }
 
         private void frmSistemasIntranets_Load(object sender, EventArgs e)
-        {            
+        {
+            // The list comes from the service in the background; its end re-enables the panel and
+            // hides the message.
+            groupBox1.Enabled = false;
+            ldgDetran = NorviTro.Loading.ShowLoading(groupBox1, NorviTro.LoadingType.BRA);
+            bgWorkDetran.RunWorkerAsync();
         }
 
         private void bgWorkDetran_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -140,7 +145,7 @@ namespace SistemasIntranets
             string sRetorno = null;
 
             string vXml = ConexaoWsdl.Comunica(objXml.Write<SistemasIntranetsEnvio>
-              (request, "autenticacao", "login", "uf").Replace("<?xml version=\"1.0\" encoding=\"utf-8\"?>", ""), ref bOk, ref sRetorno, "produtos", 1);
+              (request, "autenticacao", "login", "uf").Replace("<?xml version=\"1.0\" encoding=\"utf-8\"?>", ""), out bOk, out sRetorno, "produtos", 1);
 
             if (bOk)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -27,7 +28,8 @@ namespace Util
         public static List<KeyValuePair<Enum, string>> ToList(Type tipo)
         {
             var lista = new List<KeyValuePair<Enum, string>>();
-            foreach (Enum valor in Enum.GetValues(tipo))
+            // An alias member repeats its value in GetValues: each value is listed once.
+            foreach (Enum valor in Enum.GetValues(tipo).Cast<Enum>().Distinct())
                 lista.Add(new KeyValuePair<Enum, string>(valor, GetDescription(valor)));
             return lista;
         }

@@ -108,6 +108,7 @@ namespace Integracao
                 // If the header is missing or has no ';', the lines below throw. The exception is
                 // swallowed and Strings.Cookie keeps its previous value.
                 string coockie = response.Headers["Set-Cookie"];
+                response.Close(); // frees the connection: left open, the third session on the portal waits forever
                 Strings.Cookie = coockie.Substring(0, coockie.LastIndexOf(";"));
             }
             catch (Exception ex)

@@ -40,7 +40,7 @@ namespace Integracao
 
     static public class Urls
     {
-        public static string UrlDetran = "https://www.detrannet.empresas.mg.gov.br";
+        public static string UrlDetran = blCnhSystem.ServicosSet.Default.UrlPortal; // the portal's address comes from the settings
     }
 
 }

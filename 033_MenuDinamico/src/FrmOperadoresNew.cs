@@ -59,14 +59,14 @@ namespace MenuDinamico
             // The grid and the report must name the same fields. The grid formats the date column
             // in the query as day/month/year hour:minute, while the report reads
             // data_ultima_alteracao directly.
-            ControlerForm = new frmOperadoresControl(this, new Operadores(), new OperadoresControl(), 7,
+            ControlerForm = new frmOperadoresControl(this, new Operadores(), new OperadoresControl(), 7, new[] {
 
             new BLBase.CamposDataGrid("Usuário", "usuario_formatado", "string"),
             new BLBase.CamposDataGrid("Nome", "nome", "string"),
             new BLBase.CamposDataGrid("Inscrição", "inscricao_formatada", "string"),
             new BLBase.CamposDataGrid("Administrador", "desenvolvedor_formatado", "string"),
             new BLBase.CamposDataGrid("Perfil", "perfil", "string"),
-            new BLBase.CamposDataGrid("Data/Hora de Inclusão", "date_format(data_ultima_alteracao, '%d/%m/%Y %H:%i')", "datetime"),
+            new BLBase.CamposDataGrid("Data/Hora de Inclusão", "date_format(data_ultima_alteracao, '%d/%m/%Y %H:%i')", "datetime") },
             BLBase.TiposCompQuery.OutrosFiltros, "data_hora_exclusao", "Operadores", display, "Relatório de operadores"
             );
         }

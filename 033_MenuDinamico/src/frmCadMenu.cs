@@ -9,7 +9,7 @@ using System.Reflection;
 using Util.Annotations;
 using NorviTro;
 using BLBase;
-using Util.Enums;
+using static Util.Enums;
 using Mensagens;
 using MenuDinamico.Properties;
 using MenuItem = MenuBase.MenuItem;
@@ -878,7 +878,11 @@ namespace MenuDinamico
 
 
             CarregaTreeView(NodeBase, MItCtl.GetAllItemsMenu(id_programa), ref lstDLLs);
+            // Mono keeps a node below the first level selected through Nodes.Clear(); the removed
+            // node's item must not be read back into the save queue on leaving it.
+            Carregando = true;
             trvMenus.SelectedNode = NodeBase;
+            Carregando = false;
             NodeBase.Expand();
         }
 

@@ -448,7 +448,7 @@ namespace MenuDinamico
                     ft = Telas.First(p => p.Key == MenuIt.FuncaoItem).Value;
                 }
                 //Se não existe a tela no Dicionário cria uma nova baseado na tela.
-                else if (MenuIt.FuncaoItem != null)
+                else if (!string.IsNullOrEmpty(MenuIt.FuncaoItem))
                 {
                     Assembly Dll;
                     DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(Application.ExecutablePath));

@@ -7,7 +7,7 @@ using BLBase;
 using BaseForm;
 using MenuBase;
 
-using Util.Enums;
+using static Util.Enums;
 using Util.Annotations;
 using NorviTro;
 using Dialogos;

@@ -21,6 +21,7 @@ namespace MenuDinamico
 
             cboUsuarios.Combo.ValueMember = "ID_USUARIOS";
             cboUsuarios.Combo.DisplayMember = "NOME";
+            cboUsuarios.Combo.SelectedIndexChanged += new EventHandler(cboUsuarios_SelectedIndexChanged);
         }
 
         /// <summary>

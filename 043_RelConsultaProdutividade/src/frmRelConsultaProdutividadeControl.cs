@@ -166,13 +166,13 @@ namespace RelConsultaProdutividade
                 {
                     reg = ctrl.Read<Retorno1020_1>(strRetorno, out ret);
 
-                    if (ret == Retorno.SemRegistros)
+                    if (ret == Retorno.NAOACHOU)
                         msgRetorno = "Não foram encontrada informações de exames para o aluno";
                 }
                 catch
                 {
                     reg = null;
-                    ret = Retorno.ErroDocumento;
+                    ret = Retorno.E999;
 
                     // A parse failure is reported like a missing reply: a null record and a
                     // message. The exception itself is not passed on.
@@ -377,13 +377,13 @@ namespace RelConsultaProdutividade
                     {
                         reg = ctrl.Read<Retorno1020>(strRetorno, out ret);
 
-                        if (ret == Retorno.SemRegistros)
+                        if (ret == Retorno.NAOACHOU)
                             msgRetorno = "Não foram encontrada informações de exames para o aluno";
                     }
                     catch
                     {
                         reg = null;
-                        ret = Retorno.ErroDocumento;
+                        ret = Retorno.E999;
 
                         msgRetorno = "Erro na leitura";
                     }

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using MenuBase;
 using blCnhSystem;
 using BLBase;
-using Database;
 using NorviTro;
 using Util;
 using UtilCNHSystem;
@@ -139,7 +138,7 @@ namespace RelControleFrequencia
             byte[] Resposta = ConexaoSoquete.Comunica(Encoding.UTF8.GetBytes(str), out bErro, out erroMessage, new ParametrosControl().GetByChave("IP_SND_DETRAN", VariaveisSistema.IdUsuarios).Valor, "3334");
             // Starts as a non-success value, so an empty reply or a parse exception never reaches
             // the save branch.
-            Retorno ret = Retorno.Retorno_WebServiceSENATRANVeiculo;
+            Retorno ret = Retorno.NAOACHOU;
             Retorno1400 retorno;
 
             if (Resposta != null)
@@ -166,7 +165,7 @@ namespace RelControleFrequencia
 
             // Only a parsed reply marked as success is saved. Any other case falls through to the
             // message path.
-            if (ret == Retorno.Sucesso)
+            if (ret == Retorno.SUCESSO)
             {
                 ControleFrequenciaControl ctrCtrlFreq = new ControleFrequenciaControl();
                 // One frequency record is kept per workstation IP. The lookup reuses it, so a new

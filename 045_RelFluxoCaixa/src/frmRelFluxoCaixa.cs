@@ -7,11 +7,7 @@ using BaseForm;
 
 using BlModuloFinanceiro;
 
-using ControlesUsuario;
-
 using PrintCnhSystem;
-
-using Relatorios.Util;
 
 using Util;
 

@@ -98,6 +98,9 @@ namespace RelFluxoCaixaDiario
             }
 
             frmEsp.bsGrid.DataSource = objDetalControl.getFluxoCaixaByPeriodoCaixaCategoria(Util.Util.ParseDateTime(frmEsp.mskDtIni.Text), Util.Util.ParseDateTime(frmEsp.mskDtIni.Text), frmEsp.ldrCaixa.Codigo, frmEsp.ldrCategoria.Codigo);
+            // Bound again: Mono's grid fills the new rows' cells only on binding.
+            frmEsp.dataGridView1.DataSource = null;
+            frmEsp.dataGridView1.DataSource = frmEsp.bsGrid;
             // The cast assumes the detail control returns a List<FluxoCaixaDetalhadoDiario>;
             // printing is enabled only when the day has detail rows.
             frmEsp.btnVisualizar.Enabled = ((List<FluxoCaixaDetalhadoDiario>)frmEsp.bsGrid.DataSource).Count > 0;

@@ -9,6 +9,7 @@ using UtilCNHSystem;
 using UtilCNHSystem.Enums;
 using BLBase;
 using BaseForm;
+using RelRecibo;
 
 namespace RelValeAula
 {

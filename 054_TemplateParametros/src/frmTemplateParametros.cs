@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using NorviTro;
-using blIxleTo;
-using UtilIxleTo;
+using blCnhSystem;
+using Enums = UtilCNHSystem.Enums;
 
 namespace TemplateParametros
 {

@@ -109,6 +109,18 @@ namespace Elegant.Ui
             if (!ce.Cancel) base.OnClick(e);
         }
 
+        /// <summary>
+        /// Mono's button leaves out a text line taller than the space inside its border, so the
+        /// low buttons of the dialogs draw their text here.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null && ClientSize.Height < 22 && !string.IsNullOrEmpty(Text))
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
+
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);

@@ -246,14 +246,14 @@ namespace MenuDinamico.Properties {
         internal static System.Drawing.Bitmap folder11 {
             get {
                 object obj = ResourceManager.GetObject("folder11", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
         internal static System.Drawing.Bitmap form {
             get {
                 object obj = ResourceManager.GetObject("form", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         
@@ -288,7 +288,7 @@ namespace MenuDinamico.Properties {
         internal static System.Drawing.Bitmap openfolder {
             get {
                 object obj = ResourceManager.GetObject("openfolder", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(16, 16);
             }
         }
         

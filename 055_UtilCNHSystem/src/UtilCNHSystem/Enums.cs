@@ -10,7 +10,9 @@ namespace UtilCNHSystem
         ///<summary> Certificado de transferência de veiculo/proprietário não emitido. </summary>
         NaoEmitido,
         ///<summary> Verifica se existe algum Certificado no sistema. Caso contrário a solicitação esta errada e uma exceção deve ser exibida. </summary>
-        NaoExistente
+        NaoExistente,
+        ///<summary> Os nomes que 039 usa: impresso = emitido, pendente = não emitido, sem certificado = não existente. </summary>
+        Impresso = Emitido, Pendente = NaoEmitido, SemCertificado = NaoExistente
     }
 
     /// <summary>

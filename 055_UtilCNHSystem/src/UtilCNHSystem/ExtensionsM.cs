@@ -20,5 +20,13 @@ namespace UtilCNHSystem
             }
             return list;
         }
+
+        /// <summary>
+        /// The text URL-encoded for a form body (hex in capitals, e.g. "=" as %3D, "&amp;" as %26, space as "+").
+        /// </summary>
+        public static string ToURLEncode(this string texto)
+        {
+            return System.Net.WebUtility.UrlEncode(texto);
+        }
     }
 }

@@ -65,30 +65,28 @@ namespace UtilCNHSystem
             // values so they equal no single day. The default case returns 0, the same as Domingo.
             switch (Ds)
             {
-                case DiasDaSemana.Domingo:
+                case DiasDaSemana.DM:
                     return 0;
-                case DiasDaSemana.Segunda:
+                case DiasDaSemana.SE:
                     return 1;
-                case DiasDaSemana.Terça:
+                case DiasDaSemana.TE:
                     return 2;
-                case DiasDaSemana.Quarta:
+                case DiasDaSemana.QR:
                     return 3;
-                case DiasDaSemana.Quinta:
+                case DiasDaSemana.QI:
                     return 4;
-                case DiasDaSemana.Sexta:
+                case DiasDaSemana.SX:
                     return 5;
-                case DiasDaSemana.Sabado:
+                case DiasDaSemana.SA:
                     return 6;
-                case DiasDaSemana.Feriado:
+                case DiasDaSemana.FE:
                     return 7;
-                case DiasDaSemana.Fimdesemana:
+                case DiasDaSemana.SD:
                     return -4;//retorna errado para não bater as condições
-                case DiasDaSemana.Diasuteis:
+                case DiasDaSemana.SS:
                     return -3;//retorna errado para não bater as condições
-                case DiasDaSemana.DiasuteisFeriado:
-                    return 8;
-                case DiasDaSemana.FimdesemanaFeriado:
-                    return 9;
+                // 006's DiasDaSemana has no "dias úteis e feriados" (8) nor "fim de semana e feriados" (9):
+                // case DiasDaSemana.DiasuteisFeriado: return 8;  case DiasDaSemana.FimdesemanaFeriado: return 9;
                 default:
                     return 0;
             }

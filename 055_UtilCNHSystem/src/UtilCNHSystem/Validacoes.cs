@@ -104,7 +104,7 @@ namespace UtilCNHSystem
             try
             {
                 using (var client = new System.Net.WebClient())
-                using (client.OpenRead("http://www.google.com"))
+                using (client.OpenRead(new Uri(blCnhSystem.ServicosSet.Default.UrlBiometria).GetLeftPart(UriPartial.Authority)))
                     return true;
             }
             catch

@@ -35,6 +35,7 @@ namespace UtilCNHSystem
         }
         void frmEsp_FormClosed(object sender, FormClosedEventArgs e)
         {
+            if (frmEsp.wbApplet.Document == null) return; // no page (Mono's WebBrowser has no engine)
 
             HtmlElement head = frmEsp.wbApplet.Document.GetElementsByTagName("head")[0];
             HtmlElement scriptEl = frmEsp.wbApplet.Document.CreateElement("script");
@@ -105,7 +106,7 @@ namespace UtilCNHSystem
             frmEsp.timer.Enabled = true;
             if (IP == "")
             {
-                IP = "http://biometria.example/biocaptura/applet/cadastro.html?tipo={0}&inscricao={1}&registro={2}&nome={3}&area={4}&tentativas={5}";
+                IP = blCnhSystem.ServicosSet.Default.UrlBiometria;
             }
             frmEsp.wbApplet.AllowWebBrowserDrop = false;
             frmEsp.wbApplet.IsWebBrowserContextMenuEnabled = false;

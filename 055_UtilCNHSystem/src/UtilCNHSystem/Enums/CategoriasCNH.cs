@@ -26,6 +26,7 @@ namespace UtilCNHSystem.Enums
         D,
         [System.ComponentModel.Description("E")]
         E,
-
+        [System.ComponentModel.Description("Selecione...")]
+        Nenhum = T // the name 039 uses for the prompt
     }
 }

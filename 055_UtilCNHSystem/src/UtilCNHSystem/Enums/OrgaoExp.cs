@@ -81,6 +81,8 @@ namespace UtilCNHSystem.Enums
         [System.ComponentModel.Description("Ordem dos Advogados do Brasil")]
         OAB,
         [System.ComponentModel.Description("Polícia Militar")]
-        PM
+        PM,
+        [System.ComponentModel.Description("Selecione...")]
+        Nenhum = S // the name 039 uses for the prompt
     }
 }

@@ -26,6 +26,8 @@ namespace UtilCNHSystem.Enums
         [Description("Alteração de dados da habilitação")]
         alteracao_dados = 5,
         [Description("Inscrição para exame de habilitação")]
-        inscricao_exame_habilitacao = 6
+        inscricao_exame_habilitacao = 6,
+        [Description("Selecione...")]
+        Nenhum = S // the name 039 uses for the prompt
     }
 }

@@ -69,6 +69,8 @@ namespace UtilCNHSystem.Enums
         [Description("Sergipe")]
         SE = 26,
         [Description("Tocantins")]
-        TO = 27
+        TO = 27,
+        [Description("Selecione...")]
+        Nenhum = S // the name 039 uses for the prompt
     }
 }

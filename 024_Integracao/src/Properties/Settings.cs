@@ -1,0 +1,16 @@
+namespace Integracao.Properties
+{
+    /// <summary>
+    /// The part's settings (039 imports this namespace). It holds none of its own: the portal's
+    /// address is blCnhSystem.ServicosSet.Default.UrlPortal.
+    /// </summary>
+    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = (Settings)Synchronized(new Settings());
+
+        public static Settings Default
+        {
+            get { return defaultInstance; }
+        }
+    }
+}
