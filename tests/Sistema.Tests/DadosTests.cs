@@ -32,7 +32,7 @@ namespace Sistema.Tests
         }
 
         // The values tried for a slot of a dbWrite Args array that the class cannot cast.
-        private static readonly object[] Valores = { 1, "S", 'S', DateTime.MinValue, 1m, 1.0, true, new byte[] { 1 }, 1f, 1L, (short)1, new object[] { 1 } };
+        private static readonly object[] Valores = { 1, "S", 'S', DateTime.MinValue, 1m, 1.0, false, new byte[] { 1 }, 1f, 1L, (short)1, new object[] { 1 } };
 
         /// <summary>
         /// Builds dbWrite's Args from what the class itself accepts: a slot (1) is added while dbWrite
