@@ -95,7 +95,7 @@ namespace Sistema.Tests
         public void CadastroDeAlunoRecusaCpfInvalidoDatasImpossiveisEAceitaOValido()
         {
             ClientesControl ctl = new ClientesControl();
-            Clientes valido = AlunoValido("52998224725");
+            Clientes valido = AlunoValido("12345678909");
             Assert.True(ctl.isValidExterno(valido), string.Join(", ", Campos(valido)));
 
             Clientes ruim = AlunoValido("52998224700");
@@ -113,7 +113,7 @@ namespace Sistema.Tests
             Assert.Contains("CnhVencimento", Campos(ruim));
 
             // An RG issued before the birth date is refused too.
-            Clientes rg = AlunoValido("52998224725");
+            Clientes rg = AlunoValido("12345678909");
             rg.RegistroData = new DateTime(1985, 1, 1);
             Assert.False(ctl.isValidExterno(rg));
             Assert.Equal(new[] { "RegistroData" }, Campos(rg));

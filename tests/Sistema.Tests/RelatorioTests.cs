@@ -181,7 +181,7 @@ namespace Sistema.Tests
                     Assert.Contains("Tabela: titulos_grid_vw", linhas);
                     // The three bills to pay, over both pages of the preview; not the one to receive.
                     int coluna = Array.IndexOf(linhas.First(l => l.StartsWith("id_titulos\t")).Split('\t'), "numero");
-                    Assert.Equal(pagar, linhas.Select(l => l.Split('\t')).Where(c => c.Length > coluna && c[coluna].StartsWith("REL")).Select(c => c[coluna]).OrderBy(n => n));
+                    Assert.Equal(pagar.OrderBy(n => n), linhas.Select(l => l.Split('\t')).Where(c => c.Length > coluna && c[coluna].StartsWith("REL")).Select(c => c[coluna]).OrderBy(n => n));
                     Assert.DoesNotContain(receber[0], string.Join("\n", linhas));
                     Assert.Equal(5, ctl.Rpt.PrintOptions.PageMargins.topMargin);
                 }
