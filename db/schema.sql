@@ -434,7 +434,7 @@ create table if not exists criar_cnhsystem_db.equipamentos_tbl (
   primary key (id_equipamentos)
 );
 create table if not exists criar_cnhsystem_db.exames_horarios_tbl (
-  id_exames_horarios int not null auto_increment, data_sincronizacao datetime, hora_exame datetime,
+  id_exames_horarios int not null auto_increment, data_sincronizacao datetime, hora_exame time,
   id_exames int, periodo_exame varchar(255), primary key (id_exames_horarios)
 );
 create table if not exists criar_cnhsystem_db.exames_local_tbl (
@@ -740,11 +740,6 @@ create table if not exists criar_cnhsystem_db.processos_tbl (
   numero_processo varchar(10) as (lpad(id_processos, 10, '0')) virtual, primary key (id_processos)
 );
 -- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.qtade_aulas_compradas_vw (
-  cnh_categoria varchar(255), id_clientes int, id_itens int, id_processos int, id_tipos_itens int,
-  quantidade_aula int, simulador varchar(255)
-);
--- plain table (report view, no single table to mirror)
 create table if not exists criar_cnhsystem_db.qtd_aulas_dia_dashboard_vw (
   data datetime, id_usuarios int, qtd_aulas int
 );
@@ -1020,11 +1015,6 @@ create table if not exists criar_cnhsystem_db.vw_rel_ppd_venc (
   exame_pratico varchar(255), exame_teorico varchar(255), id_processos int, id_servico int, nome varchar(255),
   telefone varchar(255), vencimento_ppd datetime
 );
--- plain table (report view, no single table to mirror)
-create table if not exists criar_cnhsystem_db.resumo_qtd_aulas_marcas_sem_conta (
-  categoria varchar(255), cnh_categoria varchar(255), id_clientes int, id_processos int, qtd_realizada int,
-  simulador varchar(255)
-);
 create table if not exists criar_cnhsystem_db.relatorio_dinamico_tot_tbl (
   id_relatorio_dinamico_tot int not null auto_increment, campo varchar(255), data_sincronizacao datetime,
   descricao varchar(255), id_relatorio_dinamico int, operacao varchar(255), posicao_relatorio varchar(255),
@@ -1066,9 +1056,12 @@ create or replace view criar_cnhsystem_db.grupos_operadores_vw as
 create or replace view criar_cnhsystem_db.operadores_vw as
   select o.*,
          concat(trim(o.usuario), '@', replace(trim(coalesce(u.dominio, '')), '@', '')) as usuario_formatado,
-         o.inscricao as inscricao_formatada
+         o.inscricao as inscricao_formatada,
+         case o.desenvolvedor when 'S' then 'Sim' else 'Não' end as desenvolvedor_formatado,
+         g.descricao as perfil
     from criar_db.operadores_tbl o
-    left join criar_db.usuarios_tbl u on u.id_usuarios = o.id_usuarios;
+    left join criar_db.usuarios_tbl u on u.id_usuarios = o.id_usuarios
+    left join criar_db.grupos_operadores_tbl g on g.id_grupos_operadores = o.id_grupos_operadores;
 
 -- Operator report (dbOperadores.dbdsGetOperadores).
 create or replace view criar_cnhsystem_db.vw_rel_operadores as
@@ -1195,7 +1188,9 @@ select l.*, m.municipio from exames_local_tbl l left join criar_db.municipios_tb
 
 -- view over exames_tbl
 create or replace view criar_cnhsystem_db.exames_vw as
-select * from exames_tbl;
+select e.*, l.descricao as local_exame, m.municipio from exames_tbl e
+  left join exames_local_tbl l on l.id_exames_local = e.id_locais_exames
+  left join criar_db.municipios_tbl m on m.id_municipios = e.id_municipios_locais_exames;
 
 -- view over feriados_tbl
 create or replace view criar_cnhsystem_db.feriados_vw as
@@ -2235,3 +2230,20 @@ select s.seq as id, u.id_usuarios, cast(null as datetime) as data, cast(null as 
 from seq_1_to_1000 s
   cross join criar_db.usuarios_tbl u
   left join criar_db.municipios_tbl mu on mu.id_municipios = u.id_municipios;
+
+-- The lessons bought with each process (its items) and the practical lessons booked per student.
+drop table if exists qtade_aulas_compradas_vw;
+create or replace view criar_cnhsystem_db.qtade_aulas_compradas_vw as
+select p.id_clientes, p.id_processos, pi.id_itens, it.id_tipos_itens, it.cnh_categoria, it.simulador,
+  pi.quantidade as quantidade_aula
+from processos_itens_tbl pi join processos_tbl p on p.id_processos = pi.id_processos
+  join itens_tbl it on it.id_itens = pi.id_itens
+where p.data_hora_exclusao is null;
+
+drop table if exists resumo_qtd_aulas_marcas_sem_conta;
+create or replace view criar_cnhsystem_db.resumo_qtd_aulas_marcas_sem_conta as
+select ap.id_clientes, v.categoria, v.categoria as cnh_categoria, v.simulador, count(*) as qtd_realizada
+from mapas_alunos_pratico_tbl ap join mapas_aulas_pratico_tbl ma on ma.id_mapas_aulas_pratico = ap.id_mapas_aulas_pratico
+  join veiculos_tbl v on v.id_veiculos = coalesce(nullif(ap.id_veiculos, 0), ma.id_veiculos)
+where ap.data_hora_exclusao is null and ma.data_hora_exclusao is null
+group by ap.id_clientes, v.categoria, v.simulador;

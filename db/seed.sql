@@ -1,14 +1,19 @@
 -- First-run rows the program cannot create itself. Load after schema.sql:  mysql -uroot < db/seed.sql
--- (re-runnable). On an empty database the program's wizard (frmWizard) then registers the system,
--- an operator profile and the first operator.
+-- (re-runnable). On an empty database the program's wizard (frmWizard) then registers an operator
+-- profile and the first operator through the access screens.
 -- 1. Which system of criar_db.sistemas_tbl is the program's own (ConfiguracoesSisControl reads it with
---    the code's key): system 1, the first one the wizard registers; its screens are not read-only.
+--    the code's key): system 1; its screens are not read-only. The system row comes with it, so
+--    that the id is 1 (its version is what the script runner, OExutor, starts from).
 insert into criar_cnhsystem_db.configuracoes_sis_tbl
   (id_sistema, readonlyusuarios, readonlygruposoperadores, readonlyoperadores)
 select aes_encrypt('1', '<CHAVE_CONFIGURACOES>'), aes_encrypt('N', '<CHAVE_CONFIGURACOES>'),
        aes_encrypt('N', '<CHAVE_CONFIGURACOES>'), aes_encrypt('N', '<CHAVE_CONFIGURACOES>')
   from dual
  where not exists (select 1 from criar_cnhsystem_db.configuracoes_sis_tbl);
+insert into criar_db.sistemas_tbl (id_sistemas, descricao, versao, data_ultima_alteracao)
+select 1, 'Autoescola CNH', '1.0.0', now()
+  from dual
+ where not exists (select 1 from criar_db.sistemas_tbl where id_sistemas = 1);
 -- 2. The user (the driving school) of system 1: the users' screen only edits users (it takes away the
 --    right to include them), so the first one comes from here. Operators sign in as
 --    OPERADOR@AUTOESCOLA; the operator named ADMIN is the user's default operator.

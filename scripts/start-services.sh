@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts what the programs need on this machine: MariaDB with the schema and the program's user,
-# Xvfb on :99 when there is no display, and the local replacement for the outside servers.
+# Xvfb on :99 when there is no display, and the local replacements for the outside servers
+# and the mail server.
 # Safe to run again.
 set -u
 cd "$(dirname "$0")/.."
@@ -14,6 +15,7 @@ fi
 mysqladmin -uroot ping >/dev/null 2>&1 || { echo "MariaDB did not start"; exit 1; }
 if ! mysql -uroot -e "use criar_cnhsystem_db" >/dev/null 2>&1; then
   mysql -uroot < db/schema.sql || exit 1
+  mysql -uroot < db/seed.sql || exit 1
 fi
 mysql -uroot < db/user.sql || exit 1
 
@@ -27,5 +29,11 @@ fi
 # The local replacement for the outside servers (SOAP services, traffic portal, biometrics page).
 if ! (exec 3<>/dev/tcp/127.0.0.1/18089) 2>/dev/null; then
   (python3 stubs/ServicosLocais/servicos_locais.py 18089 >/tmp/servicos_locais.log 2>&1 &)
+  sleep 1
+fi
+
+# The local mail server replacement (the e-mail accounts in email_tbl point at it).
+if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
+  (python3 stubs/SmtpLocal/smtp_local.py 2525 /tmp/smtp_local >/tmp/smtp_local.log 2>&1 &)
   sleep 1
 fi

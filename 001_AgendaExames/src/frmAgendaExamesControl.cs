@@ -122,9 +122,9 @@ namespace AgendaExames
             {
                 for (int i = 0; i < frmEsp.dtgHorarios.Rows.Count; i++)
                 {
-                    // Assumes every row carries a value in this cell; a null value would throw
-                    // here.
-                    if (frmEsp.dtgHorarios.Rows[i].Cells["colId_exames_horarios"].Value.ToString() != "0")
+                    // A row whose cells are not filled yet is skipped (Mono raises this change
+                    // before Rows.Add sets the values).
+                    if (frmEsp.dtgHorarios.Rows[i].Cells["colId_exames_horarios"].Value != null && frmEsp.dtgHorarios.Rows[i].Cells["colId_exames_horarios"].Value.ToString() != "0")
                     {
                         EnableCamposExames(false);
                         return;

@@ -27,6 +27,7 @@ namespace BaixaLote
 
         NorviTro.Loading ldn;
         PrintCnhSystem.RptViewer _rptVw;
+        bool imprimirRecibo;
 
         public frmBaixaLote()
         {
@@ -40,7 +41,7 @@ namespace BaixaLote
             ldrCategoria.ConfigPesquisa = new ConfigPesqCentrosCustos();
             ldrTaxa.ConfigPesquisa = new ConfigPesqItem(2);
 
-            bool imprimirRecibo = Util.Util.ParseString(new ParametrosControl().GetByChave("IMPRIMIR_RECIBO_AUTOMATICO", MenuBase.VariaveisSistema.IdUsuarios).Valor) == "S";
+            imprimirRecibo = Util.Util.ParseString(new ParametrosControl().GetByChave("IMPRIMIR_RECIBO_AUTOMATICO", MenuBase.VariaveisSistema.IdUsuarios).Valor) == "S";
             bool impRecCupom = Util.Util.ParseString(new ParametrosControl().GetByChave("TIPO_IMPRESSAO_RECIBO", MenuBase.VariaveisSistema.IdUsuarios).Valor) == "P";
             bool impRecA4 = Util.Util.ParseString(new ParametrosControl().GetByChave("TIPO_IMPRESSAO_RECIBO", MenuBase.VariaveisSistema.IdUsuarios).Valor) == "T"; ;
         }
@@ -280,6 +281,17 @@ namespace BaixaLote
 
             }
 
+            // With IMPRIMIR_RECIBO_AUTOMATICO "S" each receivable settled here gets its receipt (two
+            // copies), as a process's payments do.
+            if (imprimirRecibo)
+                foreach (LinhaGridBaixaTitulo titulo in GetDtSource().Where(p => p.Selecionado && p.Tit.Tipo == 'R'))
+                {
+                    Titulos objFin = (Titulos)new TitulosControl().getById(titulo.Tit.IDTitulos);
+                    if (objFin.Situacao != 'P')
+                        continue;
+                    Agentes agObj = (Agentes)new AgentesControl().getById(objFin.IDAgentes);
+                    rel.GeraRecibo(new MenuBase.UsuariosControl().GetUsuariosById(MenuBase.VariaveisSistema.IdUsuarios), new TitulosBaixaControl().GetByIdTitulo(objFin.IDTitulos).Data, titulo.Tit.ValorDocumento, "Título " + objFin.GetPK().ToString().PadLeft(6, '0'), agObj.CNPJCPF.Replace(".", "").Replace("/", "").Replace("-", ""), 2, objFin.IdOrigem, objFin.ChaveOrigem);
+                }
 
             // Searching again refreshes the grid so that bills just marked paid drop out of the
             // list.

@@ -21,10 +21,11 @@ namespace BaseForm
         public int id_programa;
         /// <summary>Key of the record on screen (0: none or a new one).</summary>
         public int _id_atual;
-        public bool _Incluir;
-        public bool _Alterar;
-        public bool _Excluir;
-        public bool _Imprimir;
+        // A screen opened outside the menu (the wizard, a lookup's "+" button) has every right.
+        public bool _Incluir = true;
+        public bool _Alterar = true;
+        public bool _Excluir = true;
+        public bool _Imprimir = true;
         public bool _TelaInicial;
         /// <summary>A read-only screen offers none of the writing actions.</summary>
         public bool _isReadOnly;

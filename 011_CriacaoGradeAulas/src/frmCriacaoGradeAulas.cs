@@ -501,14 +501,16 @@ namespace CriacaoGradeAulas
         {
             // The functions come back in the order requested here. The array indexes below depend
             // on that order.
-            var Parametros = new ParametrosControl().GetByChaves(
-                new string[] { 
+            string[] Chaves = new string[] { 
                     "ID_FUNCAO_INSTRUTOR_TEORICO", 
                     "ID_FUNCAO_INSTRUTOR_PRATICO",             
                     "ID_FUNCAO_INSTRUTOR_TEORICO_PRATICO", 
                     "ID_FUNCAO_DIRETOR_GERAL",               
                     "ID_FUNCAO_DIRETOR_ENSINO"
-                }, VariaveisSistema.IdUsuarios);
+                };
+            var Parametros = new ParametrosControl().GetByChaves(Chaves, VariaveisSistema.IdUsuarios);
+            // The query returns the rows ordered by key: put them back in the order asked.
+            Parametros = Chaves.Select(c => Parametros.First(p => p.Chave == c)).ToList();
 
             IdsFuncoesPratica = new int[]
             { 

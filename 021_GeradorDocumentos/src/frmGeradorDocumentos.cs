@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 namespace GeradorDocumentos
 {
+    [Util.Annotations.ExtendedProperties("GERDOC")]
     public partial class frmGeradorDocumentos : BaseForm.frmBaseSemRibbon
     {
         /// <summary>

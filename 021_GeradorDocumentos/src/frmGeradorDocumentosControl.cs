@@ -111,7 +111,7 @@ namespace GeradorDocumentos
                 // file name with the student's name. Example: "C:\docs\contrato.doc" with student
                 // "Ana" becomes "C:\docs\Ana.doc". If the extension is shorter than four
                 // characters, Substring throws.
-                val = texto.Substring(0, texto.LastIndexOf('\\', texto.Length - 1) + 1) + frm.ldrAluno.Descricao + texto.Substring(texto.LastIndexOf('.',texto.Length-1),4);
+                val = texto.Substring(0, texto.LastIndexOf(Path.DirectorySeparatorChar, texto.Length - 1) + 1) + frm.ldrAluno.Descricao + texto.Substring(texto.LastIndexOf('.',texto.Length-1),4);
                 frm.txtCaminho.Text = val;
             }
         }
@@ -366,7 +366,7 @@ namespace GeradorDocumentos
                             // When parsing fails, estado keeps the enum's default value and that
                             // value's description is used.
                             Enum.TryParse<EstadoCivil>(cli.EstadoCivil.ToString(), out estado);
-                            val2[i] = estado.GetEnumDescription();
+                            val2[i] = EnumsCNHSystemHelper.GetEnumDescription(estado);
                             break;
                         case "naturalidade":
                             val2[i] = municipio._Municipio;

@@ -295,7 +295,7 @@ namespace Instrutores
                     strNomesCampos = "A data início deve ser menor que a data término.";
                 }
                 else if (frmEsp.cmbFrequencia.Combo.SelectedValue == null || (blCnhSystem.DiasDaSemana)frmEsp.cmbFrequencia.Combo.SelectedValue ==
-                    blCnhSystem.DiasDaSemana.Selecione_)
+                    blCnhSystem.DiasDaSemana.S)
                 {
                     strNomesCampos = "Selecione uma frequência";
                 }
@@ -336,7 +336,7 @@ namespace Instrutores
         void pctBiometriaScanner_Click(object sender, EventArgs e)
         {
             dlgAbCrl = new UtilCNHSystem.dlgCapturaBiometriaControl("Biometria", new blCnhSystem.Clientes(), new blCnhSystem.ClientesControl(), "Incluindo", frmEsp.BackColor, new UtilCNHSystem.dlgCapturaBiometria());
-            dlgAbCrl.IP = "http://biometria.example/biocnhsystemba/applet/cadastro.html?tipo={0}&inscricao={1}&registro={2}&nome={3}&area={4}&tentativas={5}";
+            dlgAbCrl.IP = blCnhSystem.ServicosSet.Default.UrlBiometria;
             dlgAbCrl.tipo = "2";
 
             // Dots and hyphens are stripped, so the masked CPF 123.456.789-09 is sent as

@@ -923,7 +923,12 @@ namespace MapaAulasNovo
         {
             if (e.ClickedItem.Name == "cntMenuItAbrirAluno")
             {
-                new global::Clientes.frmClientes((Clientes)_frm.cntMenuAlunos.Tag) { BackColor = _frm.BackColor, StartPosition = FormStartPosition.CenterParent }.ShowDialog(_frm);
+                // The student screen is a module outside this tree: opened by name when its DLL is there.
+                Type tClientes = Type.GetType("Clientes.frmClientes, Clientes");
+                if (tClientes == null) return;
+                Form frmCli = (Form)Activator.CreateInstance(tClientes, (Clientes)_frm.cntMenuAlunos.Tag);
+                frmCli.BackColor = _frm.BackColor; frmCli.StartPosition = FormStartPosition.CenterParent;
+                frmCli.ShowDialog(_frm);
             }
         }
 

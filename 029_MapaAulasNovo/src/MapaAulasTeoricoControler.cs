@@ -59,9 +59,9 @@ namespace MapaAulasNovo
                 }
 
                 //Seleciona no mapa o conteúdo correspondente à aula passada.
-                _frm.ctlMapa21.lstData.FirstOrDefault(p => _MapasAulasControl.EssencialEquals(p.objData, _MapasAulas)).Selecionado = true;
+                _frm.ctlMapa21.lstData.FirstOrDefault(p => _MapasAulasControl.EssencialEquals(((MapaTeoricoContent)p).objData, _MapasAulas)).Selecionado = true;
                 //Busca o conteúdo correspondente à aula passada, para posicionar o mapa.
-                MapContent _Mapa = _frm.ctlMapa21.lstData.FirstOrDefault(p => _MapasAulasControl.EssencialEquals(p.objData, _MapasAulas));
+                MapContent _Mapa = _frm.ctlMapa21.lstData.FirstOrDefault(p => _MapasAulasControl.EssencialEquals(((MapaTeoricoContent)p).objData, _MapasAulas));
 
                 if (_Mapa != null)
                     _Mapa.ScrolToThis(_frm.pnlScrollMap);
@@ -168,7 +168,11 @@ namespace MapaAulasNovo
 
         protected override void ShowAddEntidade()
         {
-            Salas.frmSalas _dlg = new Salas.frmSalas() { BackColor = _frm.BackColor, StartPosition = FormStartPosition.CenterParent };
+            // The rooms screen is a module outside this tree: opened by name when its DLL is there.
+            Type tSalas = Type.GetType("Salas.frmSalas, Salas");
+            if (tSalas == null) return;
+            Form _dlg = (Form)Activator.CreateInstance(tSalas);
+            _dlg.BackColor = _frm.BackColor; _dlg.StartPosition = FormStartPosition.CenterParent;
             _dlg.ShowDialog(_frm);
         }
 

@@ -80,7 +80,7 @@ namespace MapaAulasNovo
             get { return _Columns; }
             set
             {
-                _Columns = value;
+                _Columns = value ?? new BindingList<string>(); // the designers' saved lists (resources) are not in the repository
                 if (_FullLoaded)
                 {
                     AdjustSize();
@@ -97,7 +97,7 @@ namespace MapaAulasNovo
 
             set
             {
-                _Rows = value;
+                _Rows = value ?? new BindingList<string>(); // the designers' saved lists (resources) are not in the repository
                 if (_FullLoaded)
                 {
                     AdjustSize();

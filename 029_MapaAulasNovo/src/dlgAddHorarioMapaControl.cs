@@ -76,7 +76,7 @@ namespace MapaAulasNovo
             _lstClientesOriginal = GetClientList();
             frmEsp.cmbQtdadeAula.Combo.DisplayMember = "Value";
             frmEsp.cmbQtdadeAula.Combo.ValueMember = "Key";
-            frmEsp.cmbQtdadeAula.Combo.DataSource = EnumHelper.ToList(typeof(Enums.QuantidadeAulas));
+            frmEsp.cmbQtdadeAula.Combo.DataSource = EnumHelper.ToList(typeof(UtilCNHSystem.Enums.QuantidadeAulas));
             frmEsp.cmbQtdadeAula.Combo.SelectedIndex = 0;
             frmEsp.btnMaisFiltros.Click += new EventHandler(btnMaisFiltros_Click);
 

@@ -8,7 +8,6 @@ using blCnhSystem.Extensions;
 using Util;
 using System.Globalization;
 using System.Drawing.Printing;
-using MenuCNHSystem.Util;
 using UtilCNHSystem.view;
 using UtilCNHSystem.models;
 using BLBase;

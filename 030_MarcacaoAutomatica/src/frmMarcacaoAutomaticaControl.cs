@@ -495,7 +495,7 @@ namespace MarcacaoAutomatica
             if (!LinhaGridHorarios.VerificaHoraValida(frm.mskFinal.Text.Replace(" ", string.Empty)))
                 message += "Hora término inválida.\r\n";
             // The first enum entry, Selecione, is a placeholder and does not count as a day.
-            if (frm.cmbFrequencia.Combo.SelectedValue == null || (DiasDaSemana)frm.cmbFrequencia.Combo.SelectedValue == DiasDaSemana.Selecione)
+            if (frm.cmbFrequencia.Combo.SelectedValue == null || (DiasDaSemana)frm.cmbFrequencia.Combo.SelectedValue == DiasDaSemana.S)
                 message += "Frequência inválida.\r\n";
 
             if (message == string.Empty)

@@ -333,7 +333,7 @@ namespace MenuBase
             else
             {
                 Operadores oper2;
-                bool b = GetLoginByUsuario(out oper2,oper.USUARIO + ((Usuarios)new UsuariosControl().getById(oper.ID_USUARIOS)).DOMINIO,oper.ID_SISTEMAS);
+                bool b = GetLoginByUsuario(out oper2,oper.USUARIO + "@" + ((Usuarios)new UsuariosControl().getById(oper.ID_USUARIOS)).DOMINIO,oper.ID_SISTEMAS);
                 
                 if (b && oper2.GetPK() != obj.GetPK())
                     obj.Validacoes.Add(new Validacao("USUARIO_DOMINIO", "Nome de usuário duplicado"));

@@ -57,7 +57,7 @@ namespace Orcamentos
             // falls back to OrcamentosControl.
             this.ControlerForm = new frmOrcamentosControl(this, new blCnhSystem.Orcamentos(), this.parametro == "Padrão" ? (ControlMaster)(new OrcamentosPadraoControl()) : (ControlMaster)(new OrcamentosControl()), 15,
                 new CamposDataGrid[] {new CamposDataGrid("Nome", "nome", "string" ), 
-                    new CamposDataGrid("CPF do aluno", "cpf", "string", Formatacoes.FormataCpf),
+                    new CamposDataGrid("CPF do aluno", "cpf", "string", new FormataTextoFiltro(Formatacoes.FormataCpf)),
                     new CamposDataGrid("Validade", "date_format(validade, '%d/%m/%Y')", "datetime"),
                     new CamposDataGrid("Valor Total", "valor", "string"), 
                     new CamposDataGrid("Enviado em", "date_format(data_email, '%d/%m/%Y')", "datetime")                                       

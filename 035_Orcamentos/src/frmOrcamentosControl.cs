@@ -18,6 +18,8 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Diagnostics;
 using System.IO;
 using MenuBase;
+using OperacoesFinanceiras = blCnhSystem.OperacoesFinanceiras;
+using TiposContato = blCnhSystem.TiposContato;
 
 namespace Orcamentos
 {
@@ -1287,17 +1289,20 @@ namespace Orcamentos
                 {
                     if (frmEsp.txtTelefone.Text != "")
                     {
-                        ClientesContatos cliCon = new ClientesContatos { Principal = "S", Tipo = TiposContato.Telefone, Valor = frmEsp.txtTelefone.Text, DataHoraInclusao = DateTime.Now, IDUsuarios = VariaveisSistema.IdUsuarios };
+                        ClientesContatos cliCon = new ClientesContatos { Principal = "S", Tipo = TiposContato.TL, Valor = frmEsp.txtTelefone.Text, DataHoraInclusao = DateTime.Now, IDUsuarios = VariaveisSistema.IdUsuarios };
                         cli.Contatos.Add(cliCon);
                     }
                     if (frmEsp.txtEmail.Text != "")
                     {
-                        ClientesContatos cliCon = new ClientesContatos { Principal = "N", Tipo = TiposContato.Email, Valor = frmEsp.txtEmail.Text, DataHoraInclusao = DateTime.Now, IDUsuarios = VariaveisSistema.IdUsuarios };
+                        ClientesContatos cliCon = new ClientesContatos { Principal = "N", Tipo = TiposContato.EM, Valor = frmEsp.txtEmail.Text, DataHoraInclusao = DateTime.Now, IDUsuarios = VariaveisSistema.IdUsuarios };
                         cli.Contatos.Add(cliCon);
                     }
                 }
                 
-                Clientes.frmClientes frmCli = new Clientes.frmClientes(cli);
+                // The student screen is a module outside this tree: opened by name when its DLL is there.
+                Type tClientes = Type.GetType("Clientes.frmClientes, Clientes");
+                if (tClientes == null) return;
+                dynamic frmCli = Activator.CreateInstance(tClientes, cli);
                 frmCli.id_programa = this.frm.id_programa;
                 frmCli._id_usuario = this.frm._id_usuario;
                 frmCli._id_oper_logado = this.frm._id_oper_logado;
@@ -1370,7 +1375,7 @@ namespace Orcamentos
                 frmEsp.txtTelefone.Text = s.Valor;
             }
             // Only the most recent e-mail is considered, and only when it is already saved.
-            foreach (ClientesContatos s in cli.Contatos.Where(a => a.Tipo == TiposContato.Email).OrderByDescending(a => a.IDClientesContatos))
+            foreach (ClientesContatos s in cli.Contatos.Where(a => a.Tipo == TiposContato.EM).OrderByDescending(a => a.IDClientesContatos))
             {
                 if (s.IDClientesContatos > 0)
                 {

@@ -8,14 +8,13 @@ using NorviTro;
 using Util;
 
 using UtilCNHSystem.Enums;
-using blCnhSystem.Transferencia;
 using Dialogos;
 using PrintCnhSystem;
 using MenuBase;
 using System.Drawing;
 
 using ListaPesquisas;
-using ListaPesquisaCNH;
+using ListaPesquisasCnh;
 using BlModuloFinanceiro;
 
 namespace OrdemServicos
@@ -34,9 +33,9 @@ namespace OrdemServicos
             // The generic print button is hidden; this screen prints through btnImprimirOS.
             frmEsp.btnImprimir.Visible = false;
             frmEsp.btnImprimirOS.Click += btnImprimirOS_Click;
-            frmEsp.ldrInstrutor.ConfigPesquisa = new ConfigPesqInstrutor();
+            frmEsp.ldrInstrutor.ConfigPesquisa = new ConfigPesqColaborador();
             frmEsp.ldrVeiculo.ConfigPesquisa = new ConfigPesqVeiculos();
-            frmEsp.ldrFornecedor.ConfigPesquisa = new ConfigPesqFornecedores();
+            frmEsp.ldrFornecedor.ConfigPesquisa = new BlModuloFinanceiro.ConfigPesqs.ConfigPesqAgentes((char)TipoAgente.Fornecedor);
             frmEsp.cmbSituacao.Combo.DisplayMember = "Value";
             frmEsp.cmbSituacao.Combo.ValueMember = "Key";
             // The combo lists SituacaoOrdemServico entries, showing Value and storing Key.
@@ -64,7 +63,7 @@ namespace OrdemServicos
             // status; developers and reselecting the current status pass through.
             if (cmb.SelectedValue != null && ordem_servico != null && oper_logado.DESENVOLVEDOR != 'S' && cmb.SelectedValue.ToString() != ordem_servico.Situacao)
             {
-                if (cmb.SelectedValue.ToString() != SituacaoOrdemServico.Finalizado.ToString())
+                if (cmb.SelectedValue.ToString() != SituacaoOrdemServico.F.ToString())
                 {
                     DialogosCl.Show("Usuário só tem permissão para alterar a situação para \"Finalizado\"", "Atenção", frm.BackColor, TpDialogo.OK, frm);
                     // Putting back the stored status fires this handler again, but that value
@@ -163,7 +162,7 @@ namespace OrdemServicos
 
             // Printing is allowed only while the order's status equals SituacaoExame.Aberto as a
             // string.
-            if (ordem_servicos.Situacao == SituacaoExame.Aberto.ToString())
+            if (ordem_servicos.Situacao == SituacaoOrdemServico.A.ToString())
                 frmEsp.btnImprimirOS.Enabled = true;
             else
                 frmEsp.btnImprimirOS.Enabled = false;
@@ -177,7 +176,7 @@ namespace OrdemServicos
             {
                 // For non-developers an open order allows a status change but locks urgency; any
                 // other status locks the status and unlocks urgency.
-                if (ordem_servicos.Situacao == SituacaoExame.Aberto.ToString())
+                if (ordem_servicos.Situacao == SituacaoOrdemServico.A.ToString())
                 {
                     frmEsp.cmbSituacao.Enabled = true;
                     frmEsp.grpUrgencia.Enabled = false;

@@ -95,6 +95,10 @@ namespace Parametros2
             frm.Close();
         }
 
+        // The base (BaseForm.VisualErrorManager) finds the screen's fields on each check, so there
+        // is no list of fields to load here.
+        private void CarregaListaDeIcontrol(Control frm) { }
+
         private void CarregaFuncoeControles()
         {
             // The item-type ids are read once here, for the current user. The ConfigPesqItem

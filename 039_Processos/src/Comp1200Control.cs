@@ -35,7 +35,7 @@ namespace Processos
             {
                 if (obj1200.TpPag != null)
                 {
-                    if (obj1200.TpPag.Value == TipoPagamento.DAE_com_Codigo_de_Barras)
+                    if (obj1200.TpPag.Value == TipoPagamento.Um)
                     {
                         obj.Validacoes.Add(new Validacao("NumeroDAE", "Campo obrigatório"));
                     }

@@ -33,7 +33,7 @@ namespace Processos
             comp2000.Validacoes = new List<Validacao>();
 
             // Emitido_por_UF is rejected as if no type were chosen.
-            if (comp2000.TipoCertificado == null || comp2000.TipoCertificado == TipoCertificado.Emitido_por_UF)
+            if (comp2000.TipoCertificado == null || comp2000.TipoCertificado == TipoCertificado.S)
             {
                 obj.Validacoes.Add(new Validacao("TpCertificado", strMsgCampoObrigatorio));
             }

@@ -32,7 +32,7 @@ namespace Processos
         int TamanhoOriginaltbl;
         double ValorTotal;
         Servicos _Serv;
-        Clientes _Cli;
+        blCnhSystem.Clientes _Cli;
         public int IdAgentes;
         string strMouse = string.Empty;
 
@@ -54,7 +54,7 @@ namespace Processos
         #endregion
         #region Construtores
 
-        public dlgAdicaoItensControl(string NomeEntidade, busMaster obj, ControlMaster Control, string Acao, Color BackColor, dlgBase frm, Servicos Serv, Clientes Cli, string CategoriaPretendiada, frmBase frmParent)
+        public dlgAdicaoItensControl(string NomeEntidade, busMaster obj, ControlMaster Control, string Acao, Color BackColor, dlgBase frm, Servicos Serv, blCnhSystem.Clientes Cli, string CategoriaPretendiada, frmBase frmParent)
             : base(NomeEntidade, obj, Control, Acao, BackColor, frm)
         {
             Feriados = new FeriadosControl().GetDatasFeriadosContexto();
@@ -110,7 +110,7 @@ namespace Processos
             }
         }
 
-        public Clientes Cli
+        public blCnhSystem.Clientes Cli
         {
             set
             {

@@ -83,14 +83,14 @@ namespace Processos
         void Combo_SelectedValueChanged(object sender, EventArgs e)
         {
             // A null SelectedValue counts as Fora_da_Cnh, which keeps the DAE field hidden.
-            this.frmEsp.lblNumeroDAE.Visible = this.frmEsp.txtNumDAE.Visible = (TipoPagamento)(this.frmEsp.cmbTpPag.Combo.SelectedValue ?? TipoPagamento.Fora_da_Cnh) == TipoPagamento.DAE_com_Codigo_de_Barras;
+            this.frmEsp.lblNumeroDAE.Visible = this.frmEsp.txtNumDAE.Visible = (TipoPagamento)(this.frmEsp.cmbTpPag.Combo.SelectedValue ?? TipoPagamento.S) == TipoPagamento.Um;
         }
 
         protected override void CarregaObjeto()
         {
             TipoPagamento? tpPag = null;
             // Fora_da_Cnh is stored as a null TpPag, which validation then flags as missing.
-            if ((TipoPagamento)(this.frmEsp.cmbTpPag.Combo.SelectedValue ?? TipoPagamento.Fora_da_Cnh) != TipoPagamento.Fora_da_Cnh)
+            if ((TipoPagamento)(this.frmEsp.cmbTpPag.Combo.SelectedValue ?? TipoPagamento.S) != TipoPagamento.S)
                 tpPag = (TipoPagamento)this.frmEsp.cmbTpPag.Combo.SelectedValue;
 
             this.obj = new Comp1200()
@@ -109,7 +109,7 @@ namespace Processos
         protected override void CarregaTela()
         {
             Comp1200 obj1200 = (Comp1200)this.obj;
-            this.frmEsp.cmbTpPag.Combo.SelectedValue = obj1200.TpPag ?? TipoPagamento.Fora_da_Cnh;
+            this.frmEsp.cmbTpPag.Combo.SelectedValue = obj1200.TpPag ?? TipoPagamento.S;
         }
 
         protected override void FocusPrimeiroCampoEditor()

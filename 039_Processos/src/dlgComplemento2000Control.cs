@@ -58,7 +58,7 @@ namespace Processos
         {
             TipoCertificado? tpCert = null;
             // Emitido_por_UF is stored as a null type, which validation rejects.
-            if ((TipoCertificado)(this.frmEsp.cmbTpCertificado.Combo.SelectedValue ?? TipoCertificado.Emitido_por_UF) != TipoCertificado.Emitido_por_UF)
+            if ((TipoCertificado)(this.frmEsp.cmbTpCertificado.Combo.SelectedValue ?? TipoCertificado.S) != TipoCertificado.S)
                 tpCert = (TipoCertificado)this.frmEsp.cmbTpCertificado.Combo.SelectedValue;
 
             // Both colleagues must exist; a null result would fail when reading Inscricao.

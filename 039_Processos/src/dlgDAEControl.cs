@@ -13,6 +13,7 @@ using blCnhSystem.OperacoesXML;
 using UtilCNHSystem;
 using Util;
 using Dialogos;
+using Enums = UtilCNHSystem.Enums;
 using NorviTro;
 
 namespace Processos
@@ -32,11 +33,11 @@ namespace Processos
         public RetornoDAE23 obj_23 = new RetornoDAE23();
         public RetornoDAE26 obj_26 = new RetornoDAE26();
         public RetornoDAE15 obj_15 = new RetornoDAE15();
-        Clientes cli;
+        blCnhSystem.Clientes cli;
         byte[] _conteudo;
         ctlNotificacao notf;
 
-        public dlgDAEControl(string NomeEntidade, busMaster obj, ControlMaster Control, string Acao, System.Drawing.Color BackColor, dlgBase frm, Clientes Cli, string CategoriaPretendiada, frmBase frmParent)
+        public dlgDAEControl(string NomeEntidade, busMaster obj, ControlMaster Control, string Acao, System.Drawing.Color BackColor, dlgBase frm, blCnhSystem.Clientes Cli, string CategoriaPretendiada, frmBase frmParent)
             : base(NomeEntidade, obj, Control, Acao, BackColor, frm)
         {
             // A null client is rejected at once, because the CarregaDAE methods and the request
@@ -1168,7 +1169,7 @@ namespace Processos
                 MunicipioControl mc = new MunicipioControl();
                 // The municipality comes from the client's full address, so EndCompleto must not
                 // be null.
-                Municipios m = (Municipios)mc.getById(cli.EndCompleto.IDMunicipios);
+                Municipio m = (Municipio)mc.getById(cli.EndCompleto.IDMunicipios);
                 frmEsp.loaderForeignNewMunicipios.SetaValor(m);
             }
         }
@@ -1220,7 +1221,7 @@ namespace Processos
                 frmEsp.txtNome.Text = cli.Nome.ToString();
                 frmEsp.txtCPF.Text = cli.Inscricao;
                 MunicipioControl mc = new MunicipioControl();
-                Municipios m = (Municipios)mc.getById(cli.EndCompleto.IDMunicipios);
+                Municipio m = (Municipio)mc.getById(cli.EndCompleto.IDMunicipios);
                 frmEsp.loaderForeignNewMunicipios.SetaValor(m);
             }
         }
@@ -1272,7 +1273,7 @@ namespace Processos
                 frmEsp.txtNome.Text = cli.Nome.ToString();
                 frmEsp.txtCPF.Text = cli.Inscricao;
                 MunicipioControl mc = new MunicipioControl();
-                Municipios m = (Municipios)mc.getById(cli.EndCompleto.IDMunicipios);
+                Municipio m = (Municipio)mc.getById(cli.EndCompleto.IDMunicipios);
                 frmEsp.loaderForeignNewMunicipios.SetaValor(m);
             }
         }
@@ -1324,7 +1325,7 @@ namespace Processos
                 frmEsp.txtNome.Text = cli.Nome.ToString();
                 frmEsp.txtCPF.Text = cli.Inscricao;
                 MunicipioControl mc = new MunicipioControl();
-                Municipios m = (Municipios)mc.getById(cli.EndCompleto.IDMunicipios);
+                Municipio m = (Municipio)mc.getById(cli.EndCompleto.IDMunicipios);
                 frmEsp.loaderForeignNewMunicipios.SetaValor(m);
             }
         }
@@ -1376,7 +1377,7 @@ namespace Processos
                 frmEsp.txtNome.Text = cli.Nome.ToString();
                 frmEsp.txtCPF.Text = cli.Inscricao;
                 MunicipioControl mc = new MunicipioControl();
-                Municipios m = (Municipios)mc.getById(cli.EndCompleto.IDMunicipios);
+                Municipio m = (Municipio)mc.getById(cli.EndCompleto.IDMunicipios);
                 frmEsp.loaderForeignNewMunicipios.SetaValor(m);
             }
         }
@@ -1406,7 +1407,7 @@ namespace Processos
                 frmEsp.txtCNH.Text = cli.Cnh;
 
                 MunicipioControl mc = new MunicipioControl();
-                Municipios m = (Municipios)mc.getById(cli.IDMunicipiosNaturalidade);
+                Municipio m = (Municipio)mc.getById(cli.IDMunicipiosNaturalidade);
                 frmEsp.ldrMunicipio16.SetaValor(m);
 
             }

@@ -13,7 +13,7 @@ using Dialogos;
 using ListaPesquisas;
 using MenuBase;
 using NorviTro;
-using UtilCnhSystem;
+using UtilCNHSystem;
 using Util;
 using System.Windows.Forms;
 using IConfiguracaoPesquisa = ListaPesquisas.IConfiguracaoPesquisa;

@@ -17,8 +17,7 @@ using NorviTro;
 
 using Certificados;
 using ProjectControlsCnhSystem;
-using Menu;
-using Menudinamico;
+using MenuDinamico;
 using Mensagens;
 using Elegant.Ui;
 using ManutTitulos;

@@ -8,7 +8,6 @@ using BLBase;
 using blCnhSystem;
 using NorviTro;
 using Elegant.Ui;
-using Menu;
 using PrintCnhSystem;
 using RelRecibo;
 using UtilCNHSystem;
@@ -368,7 +367,7 @@ namespace Processos
             var aDataGridFields = new CamposDataGrid[]                               
                                 {new CamposDataGrid("Nome", "nome", "string"),
                                  new CamposDataGrid("Número", "numero_processo", "string"),
-                                 new CamposDataGrid("CPF", "cpf_formatado", "string",Formatacoes.FormataCpf),
+                                 new CamposDataGrid("CPF", "cpf_formatado", "string",new FormataTextoFiltro(Formatacoes.FormataCpf)),
                                  new CamposDataGrid("Serviço", "servico", "string"),
                                  new CamposDataGrid("Tipo", "tp_processo_formatado", "string"),
                                  new CamposDataGrid("Situação", "sit_formatada", "string"),

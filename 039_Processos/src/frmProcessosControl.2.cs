@@ -18,7 +18,7 @@ using PrintCnhSystem;
 using NorviTro;
 using blCnhSystem.OperacoesXML;
 using RelRecibo;
-using Menudinamico;
+using MenuDinamico;
 using ProjectControlsCnhSystem;
 using MenuBase;
 
@@ -82,7 +82,7 @@ namespace Processos
                     {
                         err = "Não foram encontrada informações para a consulta.";
                     }
-                    else if (retorno != Retorno.Sucesso)
+                    else if (retorno != Retorno.SUCESSO)
                     {
                         // A non-success return with no message from the reader falls back to a
                         // generic text so that err is never left empty on failure.
@@ -99,7 +99,7 @@ namespace Processos
                 }
                 catch { 
                     xmlReturn = null;
-                    retorno = Retorno.Desconhecido;
+                    retorno = Retorno.E999;
                     err = "Erro na leitura";
                 }
                 // The result layout is always [returned object or null, error text (empty means
@@ -362,6 +362,7 @@ namespace Processos
         {
             int IdExame1 = IdExame;
             DateTime Data1 = Data;
+            BindingList<ProcessosExames> lst1 = lst;
 
             if (Data1 != DateTime.MinValue)
             {
@@ -369,11 +370,11 @@ namespace Processos
                 // updated, and its realization date is left as it is.
                 if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1))
                 {
-                    ProcessosExames pe = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraAgendada == System.Linq.Enumerable.Min<ProcessosExames, DateTime>(lst.Where(t => t.IDItens == IdExame1), s => s.DataHoraAgendada));
+                    ProcessosExames pe = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == System.Linq.Enumerable.Min<ProcessosExames, DateTime>(lst1.Where(t => t.IDItens == IdExame1), s => s.DataHoraRealizacao));
                     pe.Situacao = Resultado.ToLower() == ResultadoCorreto ? "A" : SitAdversa;
                     pe.Alterou = true;
                 }
-                else if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue && p.DataHoraAgendada != DateTime.MinValue))
+                else if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue && p.DataHoraRealizacao != DateTime.MinValue))
                 {
                     ProcessosExames pe1 = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue);
                     pe1.Situacao = Resultado.ToLower() == ResultadoCorreto ? "A" : SitAdversa;
@@ -392,7 +393,7 @@ namespace Processos
                     pe.Situacao = Resultado.ToLower() == ResultadoCorreto ? "A" : SitAdversa;
                     pe.Tentativa = lst.Count(p => p.IDItens == IdExame1) + 1;
                     lst.Add(pe);
-                    foreach (var item in lst.Where(p => p.IDItens == IdExame1 && p.Tentativa > pe.Tentativa && p.Alterou == false && p.IDProcessosExame != pe.IDProcessosExame))
+                    foreach (var item in lst.Where(p => p.IDItens == IdExame1 && p.Tentativa > pe.Tentativa && p.Alterou == false && p.IDProcessosExames != pe.IDProcessosExames))
                     {
                         item.Tentativa++;
                         item.Alterou = true;

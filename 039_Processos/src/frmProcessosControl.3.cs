@@ -19,23 +19,16 @@ using BLBase;
 using MenuBase;
 using Util.Criptografia;
 
-using Relatorios;
 using Mensagens;
-using MensagensConfigControl;
 
 using System.Runtime.InteropServices;
 using RelRecibo;
 using PrintCnhSystem;
-using RecebimentosClientes;
 using System.IO;
 using Certificados;
 using NorviTro;
 
-using Relatorios.Classes;
-using Exportar;
-using Relatorios.Classes.Internal;
 using Integracao;
-using Processos.Classes;
 
 namespace Processos
 {

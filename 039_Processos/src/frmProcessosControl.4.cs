@@ -427,7 +427,7 @@ namespace Processos
             if (frmP.dgvDistrato.Rows.Count > 0)
             {
                 //Se tem distrato é porque atualmente esse serviço está distratado                    
-                return SituacaoProcesso.Distratado;
+                return SituacaoProcesso.Cancelado;
             }
             // With CONCLUIR_COM_CERTIFICADO set to "S", the process is finished by contract, exams
             // and conclusion, and lessons and fees do not count. With any other value it needs
@@ -442,17 +442,17 @@ namespace Processos
             {
                 // The checks run from most advanced to least advanced, so the first match wins. A
                 // finished contract alone is enough for "in progress".
-                return SituacaoProcesso.Concluido_;
+                return SituacaoProcesso.Concluido;
             }                       
             else if (frmP.etapaContrato.Situacao == UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida)
             {
                 //Se ta com os itens obrigatorios preenchidos então está em andamento
-                return SituacaoProcesso.Andamento_;
+                return SituacaoProcesso.Iniciado;
             }
             else if (frmP.etapaServico.Situacao == UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida
                 && frmP.etapaDados.Situacao == UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida)
             {
-                return SituacaoProcesso.Aberto_;
+                return SituacaoProcesso.NaoIniciado;
             }
             else { return default(SituacaoProcesso); }
         }

@@ -16,11 +16,9 @@ using UtilCNHSystem;
 using PrintCnhSystem;
 using Elegant.Ui;
 using ListaPesquisas;
-using RelatorioFinanceiro;
 using CsLibImag;
 using System.IO;
-using Menu;
-using Menudinamico;
+using MenuDinamico;
 using Integracao;
 using Clientes;
 

@@ -8,14 +8,14 @@ using System.Runtime.InteropServices;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using ListaPesquisas;
-using blIxleTo;
+using blCnhSystem;
 using Util;
-using PrintIxleTo;
+using PrintCnhSystem;
 using BLBase;
 using Dialogos;
 using MenuBase;
 using Certificados;
-using UtilIxleTo;
+using UtilCNHSystem;
 using BaseForm;
 using RelRecibo;
 using BlModuloFinanceiro;
@@ -344,7 +344,7 @@ namespace Processos
 
         private void AcertaTitulosAlteradosExternamente(ProcessosItensAgrupamento obj)
         {
-            List<Titulos> dlti = new TitulosControl().GetByIdOrigemChave(obj.GetPK(), TituloOrigem.prc.ToString());
+            List<Titulos> dlti = new TitulosControl().GetByIdOrigemChave(obj.GetPK(), ProcessosItensAgrupamento.ChaveTit);
             Titulos tit = null;
             for (int i = 0; i < obj.titAgr.Count; i++)
             {

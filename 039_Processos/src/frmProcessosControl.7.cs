@@ -13,8 +13,7 @@ using PrintCnhSystem;
 using ManutTitulos;
 using BLBase;
 using MapaAulasNovo;
-using Menu;
-using Menudinamico;
+using MenuDinamico;
 using ProjectControlsCnhSystem;
 using Dialogos;
 
@@ -120,7 +119,7 @@ namespace Processos
             TipoProcesso tp = ParseEnumTpCheck();
             // For an added-category case the lesson type is passed as a single space instead of
             // the case type name.
-            string tpVeic = tp == TipoProcesso.ADDcat ? " " : tp.ToString();
+            string tpVeic = tp == TipoProcesso.TP ? " " : tp.ToString();
 
             AulasAlunosControl BlAAC = new AulasAlunosControl();
             List<AulasAlunos> lst = BlAAC.GetAulasAlunosLiberadasByIdClientesTp(processoAtual.Cliente.GetPK(), tpVeic);

@@ -210,7 +210,7 @@ namespace Processos
             Validou = false;
 
             // processo nao esta cancelado, entao deve alterar a situação para o status de aberto
-            if (processoAtual.SitProcEnum != SituacaoProcesso.CANCELADO)
+            if (processoAtual.SitProcEnum != SituacaoProcesso.Cancelado)
                 processoAtual.SitProcEnum = GetSituacao();
         }
 
@@ -302,8 +302,8 @@ namespace Processos
 
             // Category, type and service stay editable unless the process is CONCLUIDO or
             // ENCERRADO.
-            frmP.cmbCategoria.Enabled = frmP.cmbTipoProcesso.Enabled = frmP.cmbServico.Enabled = processoAtual.SitProcEnum != SituacaoProcesso.CONCLUIDO && processoAtual.SitProcEnum != SituacaoProcesso.ENCERRADO;
-            frmP.btnReativarProcesso.Enabled = processoAtual.SitProcEnum == SituacaoProcesso.CANCELADO;
+            frmP.cmbCategoria.Enabled = frmP.cmbTipoProcesso.Enabled = frmP.cmbServico.Enabled = processoAtual.SitProcEnum != SituacaoProcesso.Concluido && processoAtual.SitProcEnum != SituacaoProcesso.Inativo;
+            frmP.btnReativarProcesso.Enabled = processoAtual.SitProcEnum == SituacaoProcesso.Cancelado;
             frmP.cmbCategoria.Combo.SelectedValue = processoAtual.CategoriaPretendida;
 
             frmP.txtRenach.Text = processoAtual.Renach;
@@ -386,7 +386,7 @@ namespace Processos
                 frmP.btnCancelarProcesso.Enabled = false;
             }
 
-            if (processoAtual.SitProcEnum == SituacaoProcesso.PENDENTE)
+            if (processoAtual.SitProcEnum == SituacaoProcesso.Pendente)
             {
                 frmP.btnCancelarProcesso.Enabled = false;
             }

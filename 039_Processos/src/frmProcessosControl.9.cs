@@ -5,20 +5,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Componentes;
 using BLBase;
 using UtilCNHSystem;
 using Processos.Properties;
 using BaseForm;
-using xPagto;
-using LibImpres;
 using blCnhSystem;
 using BlModuloFinanceiro;
 using Util;
 using ListaPesquisas;
-using Validacoes;
-using ControlesCriar;
-using System.Data.Objects;
 using Integracao;
 using System.Xml.Serialization;
 using Integracao.Consultas;
@@ -145,7 +139,7 @@ namespace Processos
         /// Signature of a reader that turns returned text into an Xmlzavel and reports the outcome
         /// through RET and MsgErro.
         /// </summary>
-        delegate Xmlzavel del_Read<Xmlzavel>(string ReturnData, out OperacoesXML.Retorno RET, out string MsgErro, bool StopOnRet = true);//assinatura do metodo
+        delegate Xmlzavel del_Read<Xmlzavel>(string ReturnData, out blCnhSystem.OperacoesXML.Retorno RET, out string MsgErro, bool StopOnRet = true);//assinatura do metodo
         delegate string del_write<Xmlzavel>(List<Xmlzavel> lst, string Usuario = "usuario@empresa.example", string Senha = "<SENHA>");//assinatura do metodo
     }
 }

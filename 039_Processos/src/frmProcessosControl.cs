@@ -9,7 +9,6 @@ using UtilCNHSystem.Enums;
 using BLBase;
 using BaseForm;
 using Dialogos;
-using Menu;
 using NorviTro;
 using MapaAulasNovo;
 using Clientes;
@@ -25,27 +24,21 @@ namespace Processos
         private ClientesControl cliControl = new ClientesControl();
         private ServicosControl serControl = new ServicosControl();
         
-        private Processo processoAtual;
-        private frmProcessos frmP;
         private CategoriasCNH categoriaAtual;
         private UtilCNHSystem.ItemEtapa LastEtapa;
-        private MenuBase.Usuarios usuario;
         private bool IniciarComDados;
         private dlgInfItens dlgInf;
         private dlgAdicaoItensControl dlgAddItCtl;
         private bool Validou;
         private bool InfItensOpen;
         private bool Carregando;
-        private dlgEntregaDocumentosControl dlgAnxDocControl;
         private dlgTaxaControl dlgTxtControl;
         private dlgExamesControl dlgExControl;
         private dlgComplemento2000Control dlgComp2000Ctl;
         private dlgInclusaoCandidatoControl dlgInclusaoCandidtoCtl;
         private dlgDAEControl dlgDae;
-        private BackgroundWorker bgWorkDetran;
         private TabPage tbTeorica;
         private TabPage tbPratica;
-        private NorviTro.Loading ldgDetran;
         private bool gerou_distrato;
         private bool cancelar_titulo;
         private bool baixar_titulo;
@@ -149,7 +142,7 @@ namespace Processos
             // A permission missing from the list yields a default pair with a null Key, which is
             // treated as allowed; this lookup runs before the null check below, so a null
             // PermissoesEspeciais list throws here.
-            KeyValuePair<string, bool> chAdicional = this.frmP.PermissoesEspeciais.FirstOrDefault(p => p.Key == "Carga Horária Adicional");
+            KeyValuePair<string, bool> chAdicional = (this.frmP.PermissoesEspeciais ?? new List<KeyValuePair<string, bool>>()).FirstOrDefault(p => p.Key == "Carga Horária Adicional");
             frmP.mskCHAdicionalPratica.Enabled = frmP.mskCHAdicionalTeorica.Enabled = (chAdicional.Value || chAdicional.Key == null);
 
             if (this.frmP.PermissoesEspeciais != null)

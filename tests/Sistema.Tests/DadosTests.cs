@@ -177,6 +177,8 @@ namespace Sistema.Tests
         public void TodasAsClassesGravamELeemNoEsquema()
         {
             var falhas = new List<string>();
+            // The rows the written ids (1) point at where a class reads back through a join.
+            SingleConnect.ExecuteCMDLivre("insert ignore into itens_tbl (id_itens, descricao) values (1, 'Item de teste')");
             foreach (Type t in TodasAsClasses().OrderBy(t => t.FullName))
             {
                 using (var dialogos = new DialogWatcher())

@@ -297,6 +297,8 @@ namespace Sistema.Tests
         {
             string antes = ServicosSet.Default.UrlHoraCorreta;
             ServicosSet.Default["UrlHoraCorreta"] = "http://127.0.0.1:1/HoraCorreta/Operacoes";
+            // No signed-in user (an MG developer skips the check).
+            MenuBase.VariaveisSistema.IdUsuarios = MenuBase.VariaveisSistema.idOperador = 0;
             try
             {
                 using (Form f = new Form())

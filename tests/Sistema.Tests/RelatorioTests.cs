@@ -196,7 +196,7 @@ namespace Sistema.Tests
         public void Visualizar_desligado_sem_linhas_ou_sem_direito_de_imprimir()
         {
             Titulos('P', 10);
-            using (frmRelTitulos semDireito = new frmRelTitulos())
+            using (frmRelTitulos semDireito = new frmRelTitulos { _Imprimir = false })
             using (frmRelTitulos vazio = new frmRelTitulos { _Imprimir = true })
             {
                 semDireito.Show();

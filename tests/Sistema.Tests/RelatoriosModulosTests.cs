@@ -90,7 +90,7 @@ namespace Sistema.Tests
         private static Processo Processo(Clientes aluno, Servicos servico, int cfc = 0, int vendedor = 0)
         {
             Processo p = new Processo { IDUsuarios = Usuario, Cliente = aluno, IdCliente = aluno.IDClientes, Servico = servico, IdServico = servico.IDServicos,
-                TpProc = TipoProcesso.Pratico, SitProcEnum = SituacaoProcesso.Iniciado, IdAgentesIndicacao = cfc, IdOperadoresVendedor = vendedor };
+                TpProc = TipoProcesso.Pratico, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B", IdAgentesIndicacao = cfc, IdOperadoresVendedor = vendedor };
             Assert.True(new ProcessoControl().write(p) > 0, string.Join(", ", p.Validacoes.Select(v => v.Campo)));
             return p;
         }
@@ -104,7 +104,7 @@ namespace Sistema.Tests
         /// <summary>An exam of the day with its students booked (instructor, vehicle).</summary>
         private static void Exame(char tipo, int instrutor, int veiculo, params string[] alunos)
         {
-            AgendaExames exame = new AgendaExames { DataExame = DateTime.Today, TipoExame = tipo, Categoria = "B", IDMunicipiosLocaisExames = 3106200, IDLocaisExames = 1, IDUsuariosInclusao = Usuario, DataHoraInclusao = DateTime.Now };
+            blCnhSystem.AgendaExames exame = new blCnhSystem.AgendaExames { DataExame = DateTime.Today, TipoExame = tipo, Categoria = "B", IDMunicipiosLocaisExames = 3106200, IDLocaisExames = 1, IDUsuariosInclusao = Usuario, DataHoraInclusao = DateTime.Now };
             exame.IDExames = new AgendaExamesControl().write(exame);
             foreach (string aluno in alunos)
                 Assert.True(new ExamesMarcacaoControl().write(new ExamesMarcacao { IDExames = exame.IDExames, IDClientes = Aluno(aluno).IDClientes, IDVeiculos = veiculo,

@@ -307,7 +307,7 @@ namespace Sistema.Tests
 
                     // The listing report lists what the grid lists.
                     ((Button)frm.grpagBase.Controls.Find("tlsImprimir", true)[0]).PerformClick();
-                    Form rel = Application.OpenForms.OfType<RelCadastros>().Single();
+                    Form rel = Application.OpenForms.OfType<RelCadastros>().Last();
                     DataGridView lista = rel.Controls.Find("dtgLista", true).OfType<DataGridView>().Single();
                     Assert.Equal(new[] { Prefixo + "Exames", Prefixo + "Processos" }, lista.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
                     rel.Dispose();

@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseForm;
-using ControlesCriar;
 using BLBase;
 using blCnhSystem;
 using UtilCNHSystem;
 using Util;
-using Transacao;
 using Integracao.Consultas;
 namespace Processos.Integracoes
 {
@@ -31,7 +29,7 @@ namespace Processos.Integracoes
 
             frmEsp.cmbTpPag.Combo.DisplayMember = "Value";
             frmEsp.cmbTpPag.Combo.ValueMember = "Key";
-            frmEsp.cmbTpPag.Combo.DataSource = EnumHelper.ToList(typeof(OperacoesXML.TipoPagamento));
+            frmEsp.cmbTpPag.Combo.DataSource = EnumHelper.ToList(typeof(blCnhSystem.OperacoesXML.TipoPagamento));
             frmEsp.cmbTpPag.Combo.SelectedValueChanged += new EventHandler(Combo_SelectedValueChanged);
 
             frmEsp.wbResultado.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wbResultado_DocumentCompleted);
@@ -54,7 +52,7 @@ namespace Processos.Integracoes
         {
             // The DAE number is asked for only with bank payment; a null SelectedValue counts as
             // Incompleto, which hides the field.
-            frmEsp.lblNumeroDAE.Visible = frmEsp.txtNumDAE.Visible = (OperacoesXML.TipoPagamento)(frmEsp.cmbTpPag.Combo.SelectedValue ?? OperacoesXML.TipoPagamento.Incompleto) == OperacoesXML.TipoPagamento.PagtoBanco;
+            frmEsp.lblNumeroDAE.Visible = frmEsp.txtNumDAE.Visible = (blCnhSystem.OperacoesXML.TipoPagamento)(frmEsp.cmbTpPag.Combo.SelectedValue ?? blCnhSystem.OperacoesXML.TipoPagamento.S) == blCnhSystem.OperacoesXML.TipoPagamento.Um;
         }
 
         protected override void CarregaObjeto()

@@ -18,7 +18,5 @@ namespace UtilCNHSystem.Enums
             C = 3,
           [Description("Finalizado")]
             F = 4,
-          [Description("Finalizado")]
-            Finalizado = F // the name 036 uses
       }
 }

@@ -1,0 +1,87 @@
+using System.Drawing;
+using System.Windows.Forms;
+using BaseForm;
+using BLBase;
+using blCnhSystem;
+using ListaPesquisas;
+using NorviTro;
+using Util.Annotations;
+
+namespace Clientes
+{
+    /// <summary>
+    /// Registration of the students: name, CPF, birth date, identity, mother's name and address.
+    /// Opened with a student it shows that student's record for editing.
+    /// </summary>
+    [ExtendedProperties("CLNTS")]
+    public class frmClientes : frmCadastroBaseNew
+    {
+        private readonly global::blCnhSystem.Clientes _cliente;
+
+        internal CRIARTextBox txtNome;
+        internal CRIARMaskEdit mskCPF;
+        internal CRIARMaskEdit mskNascimento;
+        internal CRIARTextBox txtRG;
+        internal CRIARTextBox txtNomeMae;
+        internal CRIARMaskEdit mskCep;
+        internal CRIARTextBox txtLogradouro;
+        internal CRIARTextBox txtNumero;
+        internal CRIARTextBox txtBairro;
+        internal LoaderForeignNew ldrMunicipio;
+        internal CRIARTextBox txtUF;
+
+        public frmClientes()
+        {
+            GroupBox grpDados = new GroupBox { Text = "Dados do aluno", Location = new Point(7, 7), Size = new Size(630, 300) };
+            txtNome = Texto(grpDados, "Nome", "Nome", 10, 36, 380, true);
+            mskCPF = Mascara(grpDados, "CPF", "CPF", 400, 36, 120, "000.000.000-00", true);
+            mskNascimento = Mascara(grpDados, "Nascimento", "DataNascimento", 530, 36, 90, "00/00/0000", false);
+            txtRG = Texto(grpDados, "Identidade", "RG", 10, 82, 150, false);
+            txtNomeMae = Texto(grpDados, "Nome da mãe", "NomeMae", 170, 82, 450, false);
+            mskCep = Mascara(grpDados, "CEP", "CEP", 10, 128, 90, "00000-000", false);
+            txtLogradouro = Texto(grpDados, "Logradouro", "Logradouro", 110, 128, 400, false);
+            txtNumero = Texto(grpDados, "Número", "Numero", 520, 128, 100, false);
+            txtBairro = Texto(grpDados, "Bairro", "Bairro", 10, 174, 240, false);
+            grpDados.Controls.Add(new CRIARLabel { Text = "Município", AutoSize = true, Location = new Point(260, 158) });
+            ldrMunicipio = new LoaderForeignNew { Location = new Point(260, 174), Size = new Size(300, 23), Name = "ldrMunicipio", Property = "Municipio", Obrigatorio = false };
+            grpDados.Controls.Add(ldrMunicipio);
+            txtUF = Texto(grpDados, "UF", "UF", 570, 174, 50, false);
+            pnlEditor.Controls.Add(grpDados);
+            btnNovo.Location = new Point(7, 320);
+            btnSalvar.Location = new Point(89, 320);
+            btnExcluir.Location = new Point(171, 320);
+            btnFecharEditor.Location = new Point(557, 320);
+            Size = new Size(660, 420);
+        }
+
+        /// <summary>Opens with the given student's record.</summary>
+        public frmClientes(global::blCnhSystem.Clientes cli)
+            : this()
+        {
+            _cliente = cli;
+        }
+
+        protected override void SetCadControl()
+        {
+            ControlerForm = new frmClientesControl(this, new global::blCnhSystem.Clientes(), new ClientesControl(), 14,
+                new[] { new CamposDataGrid("Nome", "nome", "string"), new CamposDataGrid("CPF", "inscricao", "string") },
+                TiposCompQuery.Where, "data_hora_exclusao", "Aluno", _cliente);
+        }
+
+        private static CRIARTextBox Texto(Control pai, string rotulo, string propriedade, int x, int y, int largura, bool obrigatorio)
+        {
+            pai.Controls.Add(new CRIARLabel { Text = rotulo, AutoSize = true, Location = new Point(x, y - 16) });
+            CRIARTextBox txt = new CRIARTextBox { Location = new Point(x, y), Size = new Size(largura, 22), Property = propriedade, Obrigatorio = obrigatorio, Name = "txt" + propriedade };
+            pai.Controls.Add(txt);
+            return txt;
+        }
+
+        private static CRIARMaskEdit Mascara(Control pai, string rotulo, string propriedade, int x, int y, int largura, string mascara, bool obrigatorio)
+        {
+            pai.Controls.Add(new CRIARLabel { Text = rotulo, AutoSize = true, Location = new Point(x, y - 16) });
+            CRIARMaskEdit msk = new CRIARMaskEdit { Location = new Point(x, y), Size = new Size(largura, 22), Mascara = mascara, Property = propriedade, Obrigatorio = obrigatorio, Name = "msk" + propriedade, mTextMaskFormat = MaskFormat.ExcludePromptAndLiterals };
+            pai.Controls.Add(msk);
+            return msk;
+        }
+    }
+}

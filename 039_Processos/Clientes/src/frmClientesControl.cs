@@ -1,0 +1,102 @@
+using System;
+using BaseForm;
+using BLBase;
+using blCnhSystem;
+using ListaPesquisas;
+
+namespace Clientes
+{
+    /// <summary>Controller of frmClientes.</summary>
+    public class frmClientesControl : CadControlMaster
+    {
+        private readonly frmClientes frm;
+
+        public frmClientesControl(frmCadastroBaseNew frm, busMaster obj, ControlMaster objControl, int RegistrosPorPagina, CamposDataGrid[] CamposGrid, TiposCompQuery tpQueryAdicional, string FieldInativacao, string nomeEntidade, global::blCnhSystem.Clientes cli)
+            : base(frm, obj, objControl, RegistrosPorPagina, CamposGrid, tpQueryAdicional, FieldInativacao, nomeEntidade)
+        {
+            this.frm = (frmClientes)frm;
+            this.frm.ldrMunicipio.ConfigPesquisa = new ConfigPesqPesqMunicipios();
+            this.frm.ldrMunicipio.ObjChanged += delegate
+            {
+                this.frm.txtUF.Text = this.frm.ldrMunicipio.Codigo == 0 ? string.Empty
+                    : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(this.frm.ldrMunicipio.Codigo)).Uf;
+            };
+            // Runs after the save of the base: a saved student is also the financial agent (type 'C',
+            // with the student's CPF) that the bills of the student's processes name.
+            this.frm.btnSalvar.Click += delegate { RegistraAgente(); };
+            // Opened with a student: its record is shown for editing.
+            if (cli != null && cli.GetPK() > 0)
+            {
+                this.obj = objControl.getById(cli.GetPK());
+                CarregaTela();
+                ShowEditor();
+            }
+        }
+
+        protected override void CarregaObjeto()
+        {
+            global::blCnhSystem.Clientes cli = (global::blCnhSystem.Clientes)obj;
+            cli.IDUsuarios = frm._id_usuario;
+            cli.Nome = frm.txtNome.Text;
+            cli.Inscricao = frm.mskCPF.Text;
+            cli.Nascimento = Util.Util.ParseDateTime(frm.mskNascimento.Text.Length == 8 ? frm.mskNascimento.Text.Insert(4, "/").Insert(2, "/") : string.Empty);
+            cli.Registro = frm.txtRG.Text;
+            cli.NomeMae = frm.txtNomeMae.Text;
+            cli.EndCompleto.Cep = frm.mskCep.Text;
+            cli.EndCompleto.Logradouro = frm.txtLogradouro.Text;
+            cli.EndCompleto.Numero = frm.txtNumero.Text;
+            cli.EndCompleto.Bairro = frm.txtBairro.Text;
+            cli.EndCompleto.IDMunicipios = frm.ldrMunicipio.Codigo;
+            cli.EndCompleto.Uf = frm.txtUF.Text;
+            if (cli.DataHoraInclusao == DateTime.MinValue)
+                cli.DataHoraInclusao = Functions.GetDataHoraAtual();
+            cli.IDOperadoresInclusao = cli.IDOperadoresInclusao == 0 ? frm._id_oper_logado : cli.IDOperadoresInclusao;
+        }
+
+        protected override void CarregaTela()
+        {
+            global::blCnhSystem.Clientes cli = (global::blCnhSystem.Clientes)obj;
+            frm.txtNome.Text = cli.Nome;
+            frm.mskCPF.Text = cli.Inscricao;
+            frm.mskNascimento.Text = cli.Nascimento == DateTime.MinValue ? string.Empty : cli.Nascimento.ToString("ddMMyyyy");
+            frm.txtRG.Text = cli.Registro;
+            frm.txtNomeMae.Text = cli.NomeMae;
+            frm.mskCep.Text = cli.EndCompleto.Cep;
+            frm.txtLogradouro.Text = cli.EndCompleto.Logradouro;
+            frm.txtNumero.Text = cli.EndCompleto.Numero;
+            frm.txtBairro.Text = cli.EndCompleto.Bairro;
+            frm.ldrMunicipio.SetaValor(new MenuBase.MunicipiosControl().getById(cli.EndCompleto.IDMunicipios));
+            frm.txtUF.Text = cli.EndCompleto.Uf;
+        }
+
+        private void RegistraAgente()
+        {
+            global::blCnhSystem.Clientes cli = (global::blCnhSystem.Clientes)obj;
+            if (cli.GetPK() == 0)
+                return;
+            BlModuloFinanceiro.AgentesControl ctl = new BlModuloFinanceiro.AgentesControl();
+            BlModuloFinanceiro.Agentes agente = ctl.GetByCpnjCpfUsuariosTp(cli.Inscricao, cli.IDUsuarios, 'C');
+            agente.IDUSUARIOS = cli.IDUsuarios;
+            agente.NOME = cli.Nome;
+            agente.CNPJCPF = cli.Inscricao;
+            agente.TIPO = 'F';
+            agente.TipoAgente = "C";
+            agente.ENDERECO = cli.EndCompleto.Logradouro;
+            agente.Numero = cli.EndCompleto.Numero;
+            agente.Bairro = cli.EndCompleto.Bairro;
+            agente.CEP = cli.EndCompleto.Cep;
+            agente.IDMUNICIPIOS = cli.EndCompleto.IDMunicipios;
+            ctl.write(agente);
+        }
+
+        protected override void FocusPrimeiroCampoEditor()
+        {
+            frm.txtNome.Focus();
+        }
+
+        protected override void TrataObjetoZerado(busMaster objZerado)
+        {
+            ((global::blCnhSystem.Clientes)objZerado).IDUsuarios = ((global::blCnhSystem.Clientes)obj).IDUsuarios;
+        }
+    }
+}

@@ -1,0 +1,575 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using blCnhSystem;
+using dbBase;
+using MenuBase;
+using Xunit;
+
+namespace Sistema.Tests
+{
+    /// <summary>
+    /// The lesson screens (issue 9) against MariaDB, on instructors, vehicles and students entered
+    /// through the business classes: 011 builds an instructor's grid of practical lessons for a
+    /// vehicle, 029 books a student into the practical map, moves and removes the lesson, 030 books
+    /// a student's lessons automatically, 057 shows the day's lessons per vehicle.
+    /// </summary>
+    public class AulasTests : IClassFixture<ServicosLocaisFixture>, IDisposable
+    {
+        private const int Usuario = 9729;
+        private const string P = "Aulas ";
+        private const BindingFlags Campos = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>Monday of the week after next: every lesson of the tests lies in the future.</summary>
+        private static readonly DateTime Segunda = Enumerable.Range(8, 7).Select(d => DateTime.Today.AddDays(d)).First(d => d.DayOfWeek == DayOfWeek.Monday);
+
+        private int funcaoPratico, funcaoTeorico;
+        private readonly int usuarioAntes = VariaveisSistema.IdUsuarios, operadorAntes = VariaveisSistema.idOperador;
+
+        public AulasTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            VariaveisSistema.IdUsuarios = Usuario;
+            VariaveisSistema.idOperador = 0;
+            Limpa();
+            funcaoPratico = Funcao(P + "Instrutor prático");
+            funcaoTeorico = Funcao(P + "Instrutor teórico");
+            int geral = Funcao(P + "Diretor geral"), ensino = Funcao(P + "Diretor de ensino");
+            // The rows a fresh install gets from db/seed.sql (the parameters screen sets most of them).
+            var parametros = new Dictionary<string, object>
+            {
+                { "TEMPO_AULA_PRATICA", "50" }, { "TEMPO_AULA_TEORICA", "50" }, { "TEMPO_AULA_SIMULADOR", "30" },
+                { "PERMITIR_AULAS_DOMINGOS", "N" }, { "PERMITIR_AULAS_FERIADOS", "N" }, { "INSTRUTOR_AULA_MESMO_TEMPO", "N" },
+                { "HORARIO_PRIMEIRA_AULA_MAPAS", "07" }, { "CAPACIDADE_MAPA_AULA_PRATICA", "1" }, { "FILTRARINSTRUTOR", "N" },
+                { "ID_FUNCAO_INSTRUTOR_PRATICO", funcaoPratico }, { "ID_FUNCAO_INSTRUTOR_TEORICO", funcaoTeorico },
+                { "ID_FUNCAO_INSTRUTOR_TEORICO_PRATICO", 0 }, { "ID_FUNCAO_DIRETOR_GERAL", geral }, { "ID_FUNCAO_DIRETOR_ENSINO", ensino },
+                { "ID_TIPO_ITENS_AULA", "1" }, { "ID_ARTEFATO_FOTO_CLIENTE", "1" }, { "ID_ARTEFATO_TEMPLATE_BIOMETRIA_CLIENTE", "1" }
+            };
+            foreach (var p in parametros)
+                Executa("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values (@c, @v, @u, now())", "@c", p.Key, "@v", p.Value.ToString(), "@u", Usuario);
+        }
+
+        public void Dispose()
+        {
+            VariaveisSistema.IdUsuarios = usuarioAntes;
+            VariaveisSistema.idOperador = operadorAntes;
+        }
+
+        // ---- rows and records the cases need ----
+
+        private static void Executa(string sql, params object[] pares)
+        {
+            IMyCommand cmd = dbUtil.GetMyCommand(sql);
+            cmd.ChangeCommandType(CommandType.Text);
+            for (int i = 0; i < pares.Length; i += 2)
+                cmd.AddParameter((string)pares[i], pares[i + 1] is int ? MyDbTypes.Int : MyDbTypes.VarChar, pares[i + 1]);
+            SingleConnect.ExecuteCMDLivre(cmd.GetCommand());
+        }
+
+        private static int Insere(string sql, params object[] pares)
+        {
+            Executa(sql, pares);
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+        }
+
+        private static DataTable Linhas(string sql)
+        {
+            return SingleConnect.ExecuteQueryLivreUnhandled(sql);
+        }
+
+        private static void Limpa()
+        {
+            foreach (string t in new[] { "mapas_alunos_pratico_tbl", "mapas_aulas_pratico_tbl", "mapas_pratico_tbl", "parametros_tbl", "colaboradores_tbl", "veiculos_tbl", "clientes_tbl", "processos_tbl", "funcoes_tbl" })
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + Usuario, false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from colaboradores_horarios_tbl where id_colaboradores not in (select id_colaboradores from colaboradores_tbl)", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from veiculos_modelos_tbl where descricao like 'Aulas %'", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from veiculos_fabricantes_tbl where descricao like 'Aulas %'", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from servicos_tbl where descricao like 'Aulas %'", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from processos_itens_tbl where id_processos not in (select id_processos from processos_tbl)", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from itens_tbl where descricao like 'Aulas %'", false);
+        }
+
+        private static int Funcao(string descricao)
+        {
+            var f = new blCnhSystem.Funcoes { Descricao = descricao, IDUsuarios = Usuario };
+            int id = new FuncoesControl().write(f);
+            Assert.True(id > 0);
+            return id;
+        }
+
+        private static int cpfs;
+
+        /// <summary>A valid CPF not used before in this run.</summary>
+        private static string Cpf()
+        {
+            var d = (Environment.TickCount % 100000000 * 10 + ++cpfs % 10).ToString("D9").Select(c => c - '0').ToList();
+            for (int k = 0; k < 2; k++)
+            {
+                int soma = 0;
+                for (int i = 0; i < d.Count; i++) soma += d[i] * (d.Count + 1 - i);
+                d.Add(soma % 11 < 2 ? 0 : 11 - soma % 11);
+            }
+            return string.Concat(d);
+        }
+
+        private static EnderecoCompleto Endereco()
+        {
+            return new EnderecoCompleto { Cep = "38000000", Logradouro = "Rua A", Numero = "10", Bairro = "Centro", Uf = "MG", IDMunicipios = 3170107 };
+        }
+
+        /// <summary>An instructor of the given function, working the given windows ("SE 08:00 12:00").</summary>
+        private Colaboradores Instrutor(string nome, int funcao, params string[] horarios)
+        {
+            var c = new Colaboradores
+            {
+                Nome = P + nome, IDUsuarios = Usuario, Inscricao = Cpf(), IDFuncoes = funcao, DataAdmissao = new DateTime(2015, 1, 5),
+                Situacao = 'A', EndCompleto = Endereco(), RegistroInstrutorVencimento = new DateTime(2030, 1, 1)
+            };
+            foreach (string h in horarios)
+            {
+                string[] x = h.Split(' ');
+                c.HorariosColaboradores.Add(new ColaboradoresHorarios { Frequencia = (DiasDaSemana)Enum.Parse(typeof(DiasDaSemana), x[0]), HoraInicio = x[1], HoraFim = x[2] });
+            }
+            c.IDColaboradores = new ColaboradoresControl().write(c);
+            Assert.True(c.IDColaboradores > 0, string.Join(", ", c.Validacoes.Select(v => v.Campo)));
+            return (Colaboradores)new ColaboradoresControl("", true).getById(c.IDColaboradores);
+        }
+
+        private static Veiculos Veiculo(string placa)
+        {
+            int fab = Insere("insert into veiculos_fabricantes_tbl (descricao) values (@d)", "@d", P + "Fiat");
+            int mod = Insere("insert into veiculos_modelos_tbl (descricao, id_veiculos_fabricantes) values (@d, @f)", "@d", P + "Uno", "@f", fab);
+            var v = new Veiculos { Placa = placa, IDVeiculosModelos = mod, Categoria = "B", Simulador = "N", Inativo = "N", IDUsuarios = Usuario, Opcionais = new List<VeiculosOpcCad>() };
+            v.IDVeiculos = new VeiculosControl("").write(v);
+            Assert.True(v.IDVeiculos > 0, string.Join(", ", v.Validacoes.Select(x => x.Campo)));
+            return (Veiculos)new VeiculosControl("").getById(v.IDVeiculos);
+        }
+
+
+        private static Clientes Aluno(string nome, TipoProcesso tipo = TipoProcesso.P)
+        {
+            Clientes c = new Clientes
+            {
+                Nome = P + nome, IDUsuarios = Usuario, Inscricao = Cpf(), Nascimento = new DateTime(1990, 5, 10),
+                Registro = "MG123", RegistroData = new DateTime(2008, 1, 2), CnhVencimento = new DateTime(2030, 1, 1),
+                DataPrimeiraHabilitacao = new DateTime(2010, 1, 1), EndCompleto = Endereco()
+            };
+            c.IDClientes = new ClientesControl().write(c);
+            Assert.True(c.IDClientes > 0, string.Join(", ", c.Validacoes.Select(v => v.Campo)));
+            Servicos s = new Servicos { Descricao = P + "1ª habilitação", CargaHorariaPratica = 20, CargaHorariaTeorica = 0 };
+            s.IDServicos = new ServicosControl().write(s);
+            Processo pr = new Processo { IDUsuarios = Usuario, Cliente = c, IdCliente = c.IDClientes, Servico = s, IdServico = s.IDServicos, TpProc = tipo, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B" };
+            Assert.True(new ProcessoControl().write(pr) > 0, string.Join(", ", pr.Validacoes.Select(v => v.Campo)));
+            // The practical lessons bought with the process: an item of the lesson type.
+            int item = Insere("insert into itens_tbl (descricao, cnh_categoria, id_tipos_itens, simulador) values (@d, 'B', 1, 'N')", "@d", P + "Aula prática");
+            Executa("insert into processos_itens_tbl (id_processos, id_itens, quantidade) values (@p, @i, 10)", "@p", pr.IDProcesso, "@i", item);
+            return (Clientes)new ClientesControl().getById(c.IDClientes);
+        }
+
+
+        /// <summary>Free practical lessons of the instructor in the vehicle on a day (as the grid creation writes them).</summary>
+        private static void Horarios(Colaboradores instrutor, Veiculos veiculo, DateTime dia, params string[] inicios)
+        {
+            var capas = new MapasPraticoControl();
+            var capa = capas.GetByIdEntidadePeriodo(veiculo.IDVeiculos, Segunda, Segunda.AddDays(5));
+            if (capa.GetPK() == 0)
+            {
+                capa.IDUsuarios = Usuario; capa.EntidadeCapa = veiculo; capa.DataInicio = Segunda; capa.DataFim = Segunda.AddDays(5); capa.DataHoraInclusao = DateTime.Now;
+                capa.SetPK(capas.write(capa));
+            }
+            foreach (string h in inicios)
+                Assert.True(new MapasAulasPraticoControl().write(new MapasAulasPratico
+                {
+                    Data = dia, HoraInicio = h, HoraFim = TimeSpan.Parse(h).Add(TimeSpan.FromMinutes(50)).ToString("hh':'mm"), IDUsuarios = Usuario,
+                    IDVeiculos = veiculo.IDVeiculos, Instrutor = instrutor, Placa = veiculo.Placa, IDMapasPratico = capa.GetPK()
+                }) > 0);
+        }
+
+        // ---- driving the screens ----
+
+        private static T F<T>(object frm, string nome)
+        {
+            for (Type t = frm.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nome, Campos);
+                if (f != null) return (T)f.GetValue(frm);
+            }
+            throw new ArgumentException(nome);
+        }
+
+        private static void Pump(Func<bool> pronto, int segundos = 60)
+        {
+            DateTime fim = DateTime.Now.AddSeconds(segundos);
+            do Application.DoEvents(); while (!pronto() && DateTime.Now < fim);
+        }
+
+        /// <summary>
+        /// While alive, each modal window the code opens is handed to the given action (which may
+        /// click its buttons and return true); the others are closed with OK. Their texts are kept.
+        /// </summary>
+        private sealed class Modais : IDisposable
+        {
+            public readonly List<string> Textos = new List<string>();
+            private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            private readonly HashSet<Form> tratados = new HashSet<Form>();
+
+            public Modais(Func<Form, bool> acao = null)
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !tratados.Contains(f)).ToList())
+                    {
+                        tratados.Add(f);
+                        Textos.Add(f.GetType().Name + ": " + f.Text + ": " + string.Join(" ", Todos(f).Select(c => c.Text)));
+                        if (acao == null || !acao(f))
+                        {
+                            f.DialogResult = DialogResult.OK;
+                            f.Close();
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            private static IEnumerable<Control> Todos(Control c)
+            {
+                foreach (Control filho in c.Controls)
+                {
+                    yield return filho;
+                    foreach (Control neto in Todos(filho)) yield return neto;
+                }
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        /// <summary>The message a field shows after a refusal (a lookup's box tip, or a masked field's text).</summary>
+        private static string Erro(Control campo)
+        {
+            if (campo is ListaPesquisas.LoaderForeignNew)
+            {
+                var caixa = F<NorviTro.CRIARTextBox>(campo, "ctxt");
+                return F<ToolTip>(caixa, "tip").GetToolTip(F<TextBox>(caixa, "txt"));
+            }
+            return F<bool>(campo, "_Erro") ? F<string>(campo, "men") : null;
+        }
+
+        // ---- 011 CriacaoGradeAulas ----
+
+        private static CriacaoGradeAulas.frmCriacaoGradeAulas Grade(Colaboradores instrutor, Veiculos veiculo, DateTime ini, DateTime fim)
+        {
+            var frm = new CriacaoGradeAulas.frmCriacaoGradeAulas { _id_usuario = Usuario, _Incluir = true };
+            frm.Show();
+            Application.DoEvents();
+            F<RadioButton>(frm, "rdbPratica").Checked = true;
+            F<ListaPesquisas.LoaderForeignNew>(frm, "ldrInstrutorPreferencial").SetaValor(instrutor);
+            F<ListaPesquisas.LoaderForeignNew>(frm, "ldrVeiculoPreferencial").SetaValor(veiculo);
+            F<NorviTro.CRIARMaskEdit>(frm, "mskDtIni").Text = ini.ToString("dd/MM/yyyy");
+            F<NorviTro.CRIARMaskEdit>(frm, "mskDtFim").Text = fim.ToString("dd/MM/yyyy");
+            F<NorviTro.CRIARMaskEdit>(frm, "mskIntervaloAulas").Text = "10";
+            F<CheckBox>(frm, "chkDupla").Checked = F<CheckBox>(frm, "chkTripla").Checked = false;
+            return frm;
+        }
+
+        [Fact]
+        public void Criacao_da_grade_cria_as_aulas_do_instrutor_no_veiculo()
+        {
+            var instrutor = Instrutor("Carlos", funcaoPratico, "SE 08:00 10:00", "TE 08:00 10:00");
+            var veiculo = Veiculo("AUL1A11");
+            using (var frm = Grade(instrutor, veiculo, Segunda, Segunda.AddDays(1)))
+            using (var modais = new Modais(f =>
+            {
+                if (!(f is CriacaoGradeAulas.dlgGradeAula)) return false;
+                Assert.Equal(new[] { "08:00", "09:00" }, ((CriacaoGradeAulas.dlgGradeAula)f).GetlstGridAulas().Where(l => l.Data == Segunda).Select(l => l.HoraInicio).ToArray());
+                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
+                return true;
+            }))
+            {
+                F<NorviTro.CRIARButton>(frm, "btnGerarMapa").PerformClick();
+                Pump(() => modais.Textos.Any(t => t.Contains("Aulas criadas com sucesso")));
+                Assert.Contains(modais.Textos, t => t.Contains("Aulas criadas com sucesso"));
+            }
+            // Two 50-minute lessons a day with a 10-minute break fit in 08:00-10:00 on Monday and Tuesday.
+            DataTable aulas = Linhas("select date_format(data, '%d/%m'), hora_inicio, hora_fim from mapas_aulas_pratico_tbl where id_colaboradores_instrutor = " + instrutor.IDColaboradores + " order by data, hora_inicio");
+            Assert.Equal(new[] { "08:00-08:50", "09:00-09:50", "08:00-08:50", "09:00-09:50" }, aulas.Rows.Cast<DataRow>().Select(r => r[1] + "-" + r[2]).ToArray());
+            Assert.Equal("1", Linhas("select count(*) from mapas_pratico_tbl where id_veiculos = " + veiculo.IDVeiculos).Rows[0][0].ToString());
+
+            // Asked again for the same days, every window is taken by those lessons: none is proposed.
+            using (var frm = Grade(instrutor, veiculo, Segunda, Segunda.AddDays(1)))
+            using (var modais = new Modais())
+            {
+                F<NorviTro.CRIARButton>(frm, "btnGerarMapa").PerformClick();
+                Pump(() => modais.Textos.Count > 0);
+                Assert.Contains("Nenhuma aula criada.", Assert.Single(modais.Textos));
+            }
+            Assert.Equal(4, Linhas("select * from mapas_aulas_pratico_tbl where id_colaboradores_instrutor = " + instrutor.IDColaboradores).Rows.Count);
+        }
+
+        [Fact]
+        public void Criacao_da_grade_recusa_instrutor_sem_horario_e_periodo_invertido()
+        {
+            var semHorario = Instrutor("Hugo", funcaoPratico);
+            var veiculo = Veiculo("AUL7G77");
+            using (var modais = new Modais())
+            using (var frm = Grade(semHorario, veiculo, Segunda.AddDays(2), Segunda))
+            {
+                F<NorviTro.CRIARButton>(frm, "btnGerarMapa").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("Instrutor sem carga horária", Erro(F<Control>(frm, "ldrInstrutorPreferencial")));
+                Assert.Equal("Período inválido", Erro(F<Control>(frm, "mskDtIni")));
+                Assert.True(frm.Enabled);
+                Assert.Empty(modais.Textos);
+
+                // An instructor whose function does not teach practical lessons (the general
+                // director) leaves only the theory lesson to choose.
+                var diretor = Instrutor("Iara", Convert.ToInt32(Linhas("select valor from parametros_tbl where chave = 'ID_FUNCAO_DIRETOR_GERAL' and id_usuarios = " + Usuario).Rows[0][0]), "SE 08:00 10:00");
+                F<ListaPesquisas.LoaderForeignNew>(frm, "ldrInstrutorPreferencial").SetaValor(diretor);
+                Assert.False(F<RadioButton>(frm, "rdbPratica").Enabled);
+                Assert.True(F<RadioButton>(frm, "rdbTeorica").Checked);
+            }
+            Assert.Equal(0, Linhas("select * from mapas_aulas_pratico_tbl where id_usuarios = " + Usuario).Rows.Count);
+        }
+
+        // ---- 029 MapaAulasNovo (practical map) ----
+
+        private static MapaAulasNovo.frmMapaAulasNovo Mapa(Veiculos veiculo)
+        {
+            var frm = new MapaAulasNovo.frmMapaAulasNovo { parametro = "Prático", _id_usuario = Usuario, _Incluir = true, _Alterar = true, _Excluir = true, PermissoesEspeciais = new List<KeyValuePair<string, bool>>() };
+            frm.Show();
+            Application.DoEvents();
+            frm.sldDtSemana.CurrentDate = Segunda;
+            ComboBox cmb = frm.cmbEntidade.Combo;
+            cmb.SelectedItem = cmb.Items.Cast<object>().First(v => ((Veiculos)v).IDVeiculos == veiculo.IDVeiculos);
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static object Chama(object alvo, string metodo, params object[] args)
+        {
+            for (Type t = alvo.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(Campos).FirstOrDefault(x => x.Name == metodo && x.GetParameters().Length == args.Length);
+                if (m != null) return m.Invoke(alvo, args);
+            }
+            throw new ArgumentException(metodo);
+        }
+
+        /// <summary>A click on a menu item (the menu's ItemClicked, as the mouse raises it).</summary>
+        private static void Clica(ToolStripDropDown menu, string item)
+        {
+            Chama(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item]));
+            menu.Close();
+            Application.DoEvents();
+        }
+
+        /// <summary>Point of the map (client) for a day of the week and a time (the grid starts at 07:00).</summary>
+        private static System.Drawing.Point Ponto(MapaAulasNovo.ctlMapa mapa, int dia, string hora)
+        {
+            var pos = F<List<MapaAulasNovo.MapPosition>>(mapa, "_MapPositions");
+            float valor = (float)(TimeSpan.Parse(hora).TotalMinutes - 7 * 60);
+            var p = pos.First(x => x.ColumnIndex == dia && x.RowValueIni <= valor && x.RowValueFin > valor);
+            return new System.Drawing.Point((int)p.Area.X + 5, (int)Math.Ceiling(p.Area.Y + (valor - p.RowValueIni) * p.Area.Height / p.RowValueByPosition));
+        }
+
+        /// <summary>Drags data over the map and drops it at the point, as the mouse does.</summary>
+        private static void Solta(MapaAulasNovo.ctlMapa mapa, object dados, System.Drawing.Point ponto)
+        {
+            var tela = mapa.PointToScreen(ponto);
+            var e = new DragEventArgs(new DataObject(dados), 1, tela.X, tela.Y, DragDropEffects.All, DragDropEffects.Move);
+            Chama(mapa, "OnDragEnter", e);
+            // The system repeats DragOver while the mouse rests over the target.
+            Chama(mapa, "OnDragOver", e);
+            Chama(mapa, "OnDragOver", e);
+            if (e.Effect != DragDropEffects.None)
+                Chama(mapa, "OnDragDrop", e);
+            Application.DoEvents();
+        }
+
+        private static string[] Aulas(Veiculos veiculo)
+        {
+            return Linhas("select concat(hora_inicio, '-', hora_fim, ' ', coalesce(group_concat(c.nome), '')) from mapas_aulas_pratico_tbl a left join mapas_alunos_pratico_tbl m using (id_mapas_aulas_pratico) left join clientes_tbl c using (id_clientes)"
+                + " where a.id_veiculos = " + veiculo.IDVeiculos + " and a.data_hora_exclusao is null group by a.id_mapas_aulas_pratico order by a.hora_inicio").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void Mapa_pratico_marca_move_e_remove_a_aula_do_aluno_e_recusa_horario_em_conflito()
+        {
+            var veiculo = Veiculo("AUL2B22");
+            var ana = Aluno("Ana");
+            var bia = Aluno("Bia");
+            using (var modais = new Modais())
+            using (var frm = Mapa(veiculo))
+            {
+                var mapa = frm.ctlMapa21;
+                Assert.Contains(frm.dtgClientes.Rows.Cast<DataGridViewRow>(), r => ((Clientes)r.DataBoundItem).IDClientes == ana.IDClientes);
+
+                // Ana dropped on Monday at 08:00: a 50-minute lesson with her, written by the save timer.
+                Solta(mapa, new List<Clientes> { ana }, Ponto(mapa, 0, "08:00"));
+                Pump(() => Aulas(veiculo).Length == 1, 10);
+                Assert.Equal(new[] { "08:00-08:50 Aulas Ana" }, Aulas(veiculo));
+
+                // Moved to 10:00 (dragged by its top).
+                var aula = (MapaAulasNovo.MapaPraticoContent)mapa.lstData.Single();
+                Solta(mapa, new object[] { aula, 0 }, Ponto(mapa, 0, "10:00"));
+                Pump(() => Aulas(veiculo)[0].StartsWith("10:00"), 10);
+                Assert.Equal(new[] { "10:00-10:50 Aulas Ana" }, Aulas(veiculo));
+
+                // Bia at 09:30 would overlap Ana's lesson: refused with the program's message.
+                Solta(mapa, new List<Clientes> { bia }, Ponto(mapa, 0, "09:30"));
+                Assert.Contains(modais.Textos, t => t.Contains("O horário conflita com um já adicionado no mapa e não será adicionado."));
+                Assert.Single(mapa.lstData);
+
+                // Removed through the lesson's menu.
+                Chama(mapa, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, (int)aula.AreaHold.X + 5, (int)aula.AreaHold.Y + 5, 0));
+                Clica(frm.cntMenuMapa, "cntMenuItExcluirAula");
+                // Closing the screen writes what its save timer still holds.
+                frm.Close();
+                Assert.Empty(Aulas(veiculo));
+                Assert.Empty(mapa.lstData);
+                Assert.Single(modais.Textos);
+            }
+        }
+
+        [Fact]
+        public void Mapa_pratico_pede_administrador_para_marcar_em_horario_passado()
+        {
+            var veiculo = Veiculo("AUL6F66");
+            var gabi = Aluno("Gabi");
+            DateTime passada = Segunda.AddDays(-21);
+            using (var modais = new Modais(f =>
+            {
+                if (!(f is MenuDinamico.dlgLoginAdministrador)) return false;
+                F<NorviTro.CRIARButton>(f, "btnCancelar").PerformClick();
+                return true;
+            }))
+            using (var frm = Mapa(veiculo))
+            {
+                frm.sldDtSemana.CurrentDate = passada;
+                // Refused at the administrator's login: nothing is booked.
+                Solta(frm.ctlMapa21, new List<Clientes> { gabi }, Ponto(frm.ctlMapa21, 0, "08:00"));
+                Assert.Contains(modais.Textos, t => t.StartsWith("dlgLoginAdministrador"));
+                Assert.Empty(frm.ctlMapa21.lstData);
+
+                // With the screen's special permission it is booked without asking.
+                int perguntas = modais.Textos.Count;
+                frm.PermissoesEspeciais.Add(new KeyValuePair<string, bool>("Marcar Aula em Horário Fechado", true));
+                Solta(frm.ctlMapa21, new List<Clientes> { gabi }, Ponto(frm.ctlMapa21, 0, "08:00"));
+                frm.Close();
+                Assert.Equal(perguntas, modais.Textos.Count);
+            }
+            Assert.Equal(new[] { "08:00-08:50 Aulas Gabi" }, Aulas(veiculo));
+        }
+
+        // ---- 030 MarcacaoAutomatica ----
+
+        [Fact]
+        public void Marcacao_automatica_marca_as_aulas_do_aluno_na_disponibilidade()
+        {
+            var instrutor = Instrutor("Davi", funcaoPratico, "SE 08:00 12:00");
+            var veiculo = Veiculo("AUL3C33");
+            Horarios(instrutor, veiculo, Segunda, "08:00", "09:00", "10:00", "11:00");
+            Horarios(instrutor, veiculo, Segunda.AddDays(1), "08:00");
+            var eva = Aluno("Eva");
+            var processo = new ProcessoControl().GetProcessosNaoCanceladosByClienteList(eva.IDClientes).Single();
+            using (var modais = new Modais(f =>
+            {
+                if (!(f is MarcacaoAutomatica.dlgGradeAula)) return false;
+                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
+                return true;
+            }))
+            using (var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                frm.ldrAluno.SetaValor(eva);
+                frm.ldrProcesso.SetaValor(processo);
+                frm.cmbCategoria.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNHIndividuais.B;
+                Assert.True(frm.rdbPratica.Checked);
+                frm.mskDtInicio.Text = Segunda.ToString("dd/MM/yyyy");
+                frm.mskDtFinal.Text = Segunda.AddDays(5).ToString("dd/MM/yyyy");
+
+                // Eva is free on Mondays from 09:00 to 11:00; an end before the start is refused.
+                frm.cmbFrequencia.Combo.SelectedValue = DiasDaSemana.SE;
+                frm.mskInicio.Text = "11:00"; frm.mskFinal.Text = "09:00";
+                frm.btnAddCargaHoraria.PerformClick();
+                Assert.Contains(modais.Textos, t => t.Contains("A hora início deve ser menor que a hora término."));
+                frm.cmbFrequencia.Combo.SelectedValue = DiasDaSemana.SE;
+                frm.mskInicio.Text = "09:00"; frm.mskFinal.Text = "11:00";
+                frm.btnAddCargaHoraria.PerformClick();
+                Assert.Equal(1, frm.dtgHorarios.Rows.Count);
+
+                frm.btnGerarGradeDeAulas.PerformClick();
+                Pump(() => modais.Textos.Any(t => t.Contains("foram marcados corretamente") || t.Contains("Nem todos")));
+                Assert.Contains(modais.Textos, t => t.Contains("Todos os horários do aluno foram marcados corretamente."));
+            }
+            // Booked into the Monday lessons inside her window (09:00-09:50 and 10:00-10:50).
+            Assert.Equal(new[] { "09:00", "10:00" }, Linhas("select a.hora_inicio from mapas_alunos_pratico_tbl m join mapas_aulas_pratico_tbl a using (id_mapas_aulas_pratico) where m.id_clientes = " + eva.IDClientes + " order by 1")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void Marcacao_automatica_exige_aluno_processo_e_disponibilidade()
+        {
+            using (var modais = new Modais())
+            using (var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                frm.btnGerarGradeDeAulas.PerformClick();
+                Assert.Contains("É necessário informar a disponibilidade do aluno.\r\nE preencher os campos obrigatórios", Assert.Single(modais.Textos));
+                Assert.Equal("Campo obrigatório", Erro(frm.ldrAluno));
+                Assert.Equal("Campo obrigatório", Erro(frm.mskDtInicio));
+                // The process is asked for only once a student is chosen.
+                Assert.False(frm.ldrProcesso.Enabled);
+                frm.ldrAluno.SetaValor(Aluno("Joana"));
+                Assert.True(frm.ldrProcesso.Enabled && frm.ldrProcesso.Obrigatorio);
+            }
+        }
+
+        // ---- 057 VisualizacaoGradeAula ----
+
+        [Fact]
+        public void Visualizacao_da_grade_mostra_as_aulas_do_dia_por_veiculo()
+        {
+            var instrutor = Instrutor("Edu", funcaoPratico, "SE 08:00 12:00");
+            var uno = Veiculo("AUL4D44");
+            var gol = Veiculo("AUL5E55");
+            DateTime terca = Segunda.AddDays(1);
+            Horarios(instrutor, uno, terca, "08:00", "09:00");
+            Horarios(instrutor, gol, terca, "10:00");
+            var fabi = Aluno("Fabi");
+            DataRow aula = Linhas("select id_mapas_aulas_pratico, id_mapas_pratico from mapas_aulas_pratico_tbl where id_veiculos = " + gol.IDVeiculos).Rows[0];
+            Assert.True(new MapasAlunosPraticoControl().write(new MapasAlunosPratico
+            {
+                IDClientes = fabi.IDClientes, IDMapasAulasPratico = Convert.ToInt32(aula[0]), IDMapasPratico = Convert.ToInt32(aula[1]), IDVeiculos = gol.IDVeiculos,
+                IDUsuarios = Usuario, DataHoraInclusao = DateTime.Now
+            }) > 0);
+
+            using (var frm = new VisualizacaoGradeAula.frmVisualizacaoGradeAula { _id_usuario = Usuario, _Imprimir = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                F<MapaAulasNovo.SliderDate>(frm, "sldSemana").CurrentDate = terca;
+                Application.DoEvents();
+                var mapa = frm.ctlMapa21;
+                Assert.Equal(new[] { "AUL4D44", "AUL5E55" }, mapa.Columns.ToArray());
+                var blocos = mapa.lstData.Cast<VisualizacaoGradeAula.MapVisuContent>().OrderBy(b => b.ValueColumn).ThenBy(b => b.ValueRow).ToList();
+                Assert.Equal(new[] { "0 08:00-08:50", "0 09:00-09:50", "1 10:00-10:50" }, blocos.Select(b => b.ValueColumn + " " + b.HoraInicio + "-" + b.HoraFim).ToArray());
+                // Fabi's lesson is occupied (blue), the others free (white).
+                Assert.Equal(new[] { 255, 255, 106 }, blocos.Select(b => (int)b.BackColor.R).ToArray());
+                // A day without lessons keeps one empty column.
+                F<MapaAulasNovo.SliderDate>(frm, "sldSemana").CurrentDate = terca.AddDays(1);
+                Assert.Equal(new[] { "Sem informações" }, mapa.Columns.ToArray());
+                Assert.Empty(mapa.lstData);
+            }
+        }
+    }
+}
