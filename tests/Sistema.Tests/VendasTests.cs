@@ -329,7 +329,7 @@ namespace Sistema.Tests
                     Assert.Contains("Email enviado com sucesso.", string.Join(" ", r.Textos));
                 }
                 Assert.Equal("Orçamento, " + P + "Primeira habilitação", assunto);
-                string mensagem = Directory.GetFiles(SmtpLocalFixture.Pasta, "*.txt").Select(File.ReadAllText).Last(t => t.Contains("Envelope-From: vendas2525@autoescola.local"));
+                string mensagem = Directory.GetFiles(SmtpLocalFixture.Pasta, "*.txt").OrderBy(File.GetLastWriteTimeUtc).Select(File.ReadAllText).Last(t => t.Contains("Envelope-From: vendas2525@autoescola.local"));
                 Assert.Contains("Envelope-To: ana.paula@exemplo.com.br", mensagem);
                 Assert.Contains("Subject: " + assunto, mensagem);
                 Assert.Contains("Ol&#225;, Ana!<br>Segue o or&#231;amento.", mensagem);
