@@ -19,11 +19,13 @@ if ! mysql -uroot -e "use criar_cnhsystem_db" >/dev/null 2>&1; then
 fi
 mysql -uroot < db/user.sql || exit 1
 
-if [ -z "${DISPLAY:-}" ]; then
-  if ! [ -e /tmp/.X11-unix/X99 ]; then
-    (Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 &)
-    sleep 2
+if [ -z "${DISPLAY:-}" ] || [ "${DISPLAY}" = ":99" ]; then
+  if ! pgrep -f "Xvfb :99" >/dev/null; then
+    rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
+    (Xvfb :99 -screen 0 1280x1024x24 -nolisten tcp >/tmp/xvfb.log 2>&1 &)
   fi
+  for i in $(seq 1 30); do [ -e /tmp/.X11-unix/X99 ] && break; sleep 1; done
+  [ -e /tmp/.X11-unix/X99 ] || { echo "Xvfb did not start"; cat /tmp/xvfb.log; exit 1; }
 fi
 
 # The local replacement for the outside servers (SOAP services, traffic portal, biometrics page).
