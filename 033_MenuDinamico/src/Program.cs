@@ -28,6 +28,8 @@ namespace MenuDinamico
 
             if (!ConexaoValida())
                 return;
+            // The financial module reads the system's parameters through this delegate.
+            BlModuloFinanceiro.VariaveisFinanceiro.GetValorParametro = new blCnhSystem.ParametrosControl().GetValorByChave;
             // The program's own system (criar_db holds the systems of several programs).
             int IdSistemas = new ConfiguracoesSisControl().Get().IdSistemas;
             if (PrimeiroUso(IdSistemas) && new frmWizard { id_programa = IdSistemas }.ShowDialog() != DialogResult.OK)
