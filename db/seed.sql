@@ -22,3 +22,12 @@ insert into criar_db.usuarios_tbl
 select 1, 'Autoescola', '2', '11.222.333/0001-81', 'ADMIN', md5('admin'), 'AUTOESCOLA', now()
   from dual
  where not exists (select 1 from criar_db.usuarios_tbl where id_sistemas = 1);
+-- 3. The account quotes are e-mailed from (dlgEnviaEmail lists email_tbl; no screen registers one):
+--    the local mail server replacement (stubs/SmtpLocal) on this machine, started by
+--    scripts/start-services.sh. Point smtp_servidor/porta at the school's server to send for real.
+insert into criar_cnhsystem_db.email_tbl
+  (email, usuario, senha, nome_envio, smtp_servidor, porta, permite_ssl, id_usuarios, data_hora_inclusao)
+select 'orcamentos@autoescola.local', '', '', 'Autoescola', '127.0.0.1', 2525, 'N', u.id_usuarios, now()
+  from criar_db.usuarios_tbl u
+ where u.id_sistemas = 1 and u.dominio = 'AUTOESCOLA'
+   and not exists (select 1 from criar_cnhsystem_db.email_tbl);
