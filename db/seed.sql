@@ -31,3 +31,13 @@ select 'orcamentos@autoescola.local', '', '', 'Autoescola', '127.0.0.1', 2525, '
   from criar_db.usuarios_tbl u
  where u.id_sistemas = 1 and u.dominio = 'AUTOESCOLA'
    and not exists (select 1 from criar_cnhsystem_db.email_tbl);
+-- 4. The lesson grid (frmCriacaoGradeAulas) reads the directors' job functions among its
+--    parameters; the Parâmetros screen sets the instructors' ones but has no field for these two.
+--    Empty: no job function is a director's until a value is set here (an id of funcoes_tbl).
+insert into criar_cnhsystem_db.parametros_tbl (chave, valor, id_usuarios, regulamentado, data_base)
+select k.chave, '', u.id_usuarios, 'N', now()
+  from criar_db.usuarios_tbl u
+  join (select 'ID_FUNCAO_DIRETOR_GERAL' as chave union all select 'ID_FUNCAO_DIRETOR_ENSINO') k
+ where u.id_sistemas = 1 and u.dominio = 'AUTOESCOLA'
+   and not exists (select 1 from criar_cnhsystem_db.parametros_tbl p
+                    where p.chave = k.chave and p.id_usuarios = u.id_usuarios);
