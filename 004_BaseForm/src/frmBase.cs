@@ -91,6 +91,16 @@ namespace BaseForm
             return ShowDialog();
         }
 
+        /// <summary>
+        /// A screen that closes itself while loading (frmTemplateParametros without a template) is
+        /// already disposed when Mono's MDI manager handles its first move, which would throw then.
+        /// </summary>
+        protected override void OnLocationChanged(EventArgs e)
+        {
+            if (!IsDisposed)
+                base.OnLocationChanged(e);
+        }
+
         private void Posiciona(FormWindowState state, int top, int left, Color backColor)
         {
             if (StartPosition != FormStartPosition.CenterScreen)
