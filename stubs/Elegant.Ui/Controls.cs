@@ -110,13 +110,14 @@ namespace Elegant.Ui
         }
 
         /// <summary>
-        /// Mono's button leaves out a text line taller than the space inside its border, so the
-        /// low buttons of the dialogs draw their text here.
+        /// Mono's button leaves out a centred text line taller than the space inside its border
+        /// (height less 8), so the low buttons of the dialogs draw their text here.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (Image == null && ClientSize.Height < 22 && !string.IsNullOrEmpty(Text))
+            if (Image == null && TextImageRelation == TextImageRelation.Overlay && !string.IsNullOrEmpty(Text)
+                && TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height - 8)
                 TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
