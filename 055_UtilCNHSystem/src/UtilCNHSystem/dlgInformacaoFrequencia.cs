@@ -10,7 +10,7 @@ namespace UtilCNHSystem
     /// </summary>
     public class dlgInformacaoFrequencia : dlgBase
     {
-        private Label lblInformacao;
+        protected Label lblInformacao;
 
         public dlgInformacaoFrequencia()
         {
