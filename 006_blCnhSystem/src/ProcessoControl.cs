@@ -227,7 +227,7 @@ namespace blCnhSystem
 
             // Indefinido is the value that counts as "not chosen", so it fails like an empty
             // field.
-            if (objeto.TpProc == TipoProcesso.Indefinido)
+            if (objeto.TpProc == TipoProcesso.S)
             {
                 obj.Validacoes.Add(new Validacao("TipoProcesso", mensagem));
             }

@@ -499,8 +499,7 @@ namespace CriacaoGradeAulas
 
         private void frmCriacaoGradeAulas_Load(object sender, EventArgs e)
         {
-            // The functions come back in the order requested here. The array indexes below depend
-            // on that order.
+            // The array indexes below depend on the order of these keys.
             string[] Chaves = new string[] { 
                     "ID_FUNCAO_INSTRUTOR_TEORICO", 
                     "ID_FUNCAO_INSTRUTOR_PRATICO",             

@@ -8,13 +8,15 @@ namespace Util
     public static class EnumHelper
     {
         /// <summary>
-        /// Text of the member's [Description], or its name when it has none.
+        /// Text of the member's [Description], or its name when it has none. An alias member
+        /// (another name for the same value) has none: the value's described name gives it.
         /// </summary>
         public static string GetDescription(this Enum valor)
         {
-            var campo = valor.GetType().GetField(valor.ToString());
-            if (campo != null)
+            foreach (var campo in valor.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
             {
+                if (!Equals(campo.GetValue(null), valor))
+                    continue;
                 var attrs = (DescriptionAttribute[])campo.GetCustomAttributes(typeof(DescriptionAttribute), false);
                 if (attrs.Length > 0) return attrs[0].Description;
             }

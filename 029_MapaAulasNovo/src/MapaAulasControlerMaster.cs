@@ -923,7 +923,7 @@ namespace MapaAulasNovo
         {
             if (e.ClickedItem.Name == "cntMenuItAbrirAluno")
             {
-                // The student screen is a module outside this tree: opened by name when its DLL is there.
+                // The student screen (Clientes) is a module of its own: opened by name when its DLL is there.
                 Type tClientes = Type.GetType("Clientes.frmClientes, Clientes");
                 if (tClientes == null) return;
                 Form frmCli = (Form)Activator.CreateInstance(tClientes, (Clientes)_frm.cntMenuAlunos.Tag);

@@ -122,9 +122,9 @@ namespace MarcacaoAutomatica
             if (frm.grpTipoAula.Visible)
             {
                 Processo p = (Processo)prc.getById(frm.ldrProcesso.Codigo);
-                frm.rdbPratica.Visible = p.TpProc == TipoProcesso.Pratico || p.TpProc == TipoProcesso.Ambos;
-                frm.rdbTeorica.Visible = p.TpProc == TipoProcesso.Teorico || p.TpProc == TipoProcesso.Ambos;
-                frm.rdbTeoricaPratica.Visible = p.TpProc == TipoProcesso.Ambos;
+                frm.rdbPratica.Visible = p.TpProc == TipoProcesso.P || p.TpProc == TipoProcesso.TP;
+                frm.rdbTeorica.Visible = p.TpProc == TipoProcesso.T || p.TpProc == TipoProcesso.TP;
+                frm.rdbTeoricaPratica.Visible = p.TpProc == TipoProcesso.TP;
 
                 // This checks the first visible radio button, so a lesson type valid for the
                 // process is always selected after the visibility changes.
@@ -390,7 +390,7 @@ namespace MarcacaoAutomatica
                 IdInstrutorPreferencial = frm.ldrInstrutorPreferencial.Codigo,
                 IdVeiculoPreferencial = frm.ldrVeiculoPreferencial.Codigo,
                 IdProcessos = frm.ldrProcesso.Codigo,
-                TpProcesso = frm.rdbTeoricaPratica.Checked ? TipoProcesso.Ambos : frm.rdbTeorica.Checked ? TipoProcesso.Teorico : TipoProcesso.Pratico,
+                TpProcesso = frm.rdbTeoricaPratica.Checked ? TipoProcesso.TP : frm.rdbTeorica.Checked ? TipoProcesso.T : TipoProcesso.P,
                 lstDisponibilidade = GetlstGridHorarios(),
                 SomenteInstrutorInformado = frm.chkSomenteInstrutor.Checked,
                 SomenteVeiculoInformado = frm.chkSomenteVeiculo.Checked,

@@ -10,7 +10,7 @@ namespace MenuDinamico
     public static class Program
     {
         /// <summary>
-        /// The program's start: the connection of the settings (frmConfiguracoes while it fails),
+        /// The program's start: the connection of the settings (frmConfiguracoes when it fails),
         /// the first-run wizard while the system has no user, profile or operator, then the main
         /// window, which asks for the sign-in.
         /// </summary>
@@ -28,8 +28,13 @@ namespace MenuDinamico
 
             if (!ConexaoValida())
                 return;
-            // The financial module reads the system's parameters through this delegate.
+            // The financial module reads the system's parameters through this delegate, and keeps
+            // a payment method or condition that processes or quotes still use from being deleted.
             BlModuloFinanceiro.VariaveisFinanceiro.GetValorParametro = new blCnhSystem.ParametrosControl().GetValorByChave;
+            blCnhSystem.ProcessosItensAgrupamentoControl agrupamentos = new blCnhSystem.ProcessosItensAgrupamentoControl();
+            blCnhSystem.OrcamentosControl orcamentos = new blCnhSystem.OrcamentosControl();
+            BlModuloFinanceiro.VariaveisFinanceiro.lstFuncoesisValidDelFormasPag.AddRange(new BlModuloFinanceiro.delIsValidFunction[] { agrupamentos.FormPagLivre, orcamentos.FormPagLivre });
+            BlModuloFinanceiro.VariaveisFinanceiro.lstFuncoesisValidDelCondicoesPag.AddRange(new BlModuloFinanceiro.delIsValidFunction[] { agrupamentos.CondPagLivre, orcamentos.CondPagLivre });
             // The program's own system (criar_db holds the systems of several programs).
             int IdSistemas = new ConfiguracoesSisControl().Get().IdSistemas;
             if (PrimeiroUso(IdSistemas) && new frmWizard { id_programa = IdSistemas }.ShowDialog() != DialogResult.OK)

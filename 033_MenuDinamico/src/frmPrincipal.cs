@@ -37,7 +37,7 @@ namespace MenuDinamico
             ribPrincipal.Dock = DockStyle.Top;
             ribPrincipal.Height = 130;
             ribPrincipal.ApplicationMenu = appMenu;
-            // Bottom status bar; its right panel is where other parts put their status.
+            // Bottom status bar; its right panel shows the integration's state (StatusIntegracao).
             pnlStatus.Dock = DockStyle.Bottom;
             pnlStatus.Height = 23;
             lblOperador.Dock = DockStyle.Fill;
@@ -80,6 +80,8 @@ namespace MenuDinamico
             VariaveisSistema.idOperador = oper.ID_OPERADORES;
             VariaveisSistema.IdUsuarios = oper.ID_USUARIOS;
             VariaveisSistema.IdSistemas = oper.ID_SISTEMAS;
+            // Regulated records may be altered by administrators only (CadControlMaster).
+            BaseForm.VariaveisDesign.UsuarioAdministrador = oper.DESENVOLVEDOR == 'S';
             if (VariaveisSistema.TempoTravarSesssao <= 0)
                 VariaveisSistema.TempoTravarSesssao = 600;
             SingleOperOnline.StartSend(oper.ID_OPERADORES);
@@ -99,6 +101,9 @@ namespace MenuDinamico
                 AdicionaItem("Configurações", delegate { new frmConfiguracoes(this) { MdiParent = this }.Show(); });
             }
             SingleMenuManager.GeraMenu(oper.ID_OPERADORES, oper.ID_USUARIOS, oper.ID_SISTEMAS, this, appMenu, ribPrincipal);
+            // A school with the traffic department's integration sees its service's state there.
+            if (new blCnhSystem.ParametrosControl().GetValorByChave("POSSUI_INTEGRACAO", oper.ID_USUARIOS) == "S")
+                new blCnhSystem.StatusIntegracao();
             AdicionaItem("Sair", delegate { Close(); });
             UltimaAtividade = DateTime.Now;
             Application.AddMessageFilter(this);

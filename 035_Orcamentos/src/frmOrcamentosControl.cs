@@ -1299,7 +1299,7 @@ namespace Orcamentos
                     }
                 }
                 
-                // The student screen is a module outside this tree: opened by name when its DLL is there.
+                // The student screen (Clientes) is a module of its own: opened by name when its DLL is there.
                 Type tClientes = Type.GetType("Clientes.frmClientes, Clientes");
                 if (tClientes == null) return;
                 dynamic frmCli = Activator.CreateInstance(tClientes, cli);

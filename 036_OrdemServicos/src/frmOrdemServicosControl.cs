@@ -160,8 +160,7 @@ namespace OrdemServicos
             frmEsp.ldrFornecedor.SetaValor(new AgentesControl().getById(ordem_servicos.IDAgentes));
             frmEsp.txtOperador.Text = ((Operadores)new OperadoresControl().getById(ordem_servicos.IDOperadores)).NOME.ToString();
 
-            // Printing is allowed only while the order's status equals SituacaoExame.Aberto as a
-            // string.
+            // Printing is allowed only while the order is open (SituacaoOrdemServico.A).
             if (ordem_servicos.Situacao == SituacaoOrdemServico.A.ToString())
                 frmEsp.btnImprimirOS.Enabled = true;
             else

@@ -550,9 +550,9 @@ namespace Processos
                 frmP.etapaConclusao.Situacao = GetIdServico() == 0 ? UtilCNHSystem.ItemEtapa.SituacaoEtapa.nao_concluida
                                                                 :UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida;
             //Habilita ou desabilita conforme as regras por modelo
-            frmP.btnEmitirCertificado.Enabled = ((processoAtual.TpProc == TipoProcesso.PRATICA && CargaPraticaConcluida())
-                                                || (processoAtual.TpProc == TipoProcesso.TEORICA && CargaTeoricaConcluida())
-                                                || (processoAtual.TpProc == TipoProcesso.TEO_PRAT && CargaTeoricaConcluida() && CargaPraticaConcluida()))
+            frmP.btnEmitirCertificado.Enabled = ((processoAtual.TpProc == TipoProcesso.P && CargaPraticaConcluida())
+                                                || (processoAtual.TpProc == TipoProcesso.T && CargaTeoricaConcluida())
+                                                || (processoAtual.TpProc == TipoProcesso.TP && CargaTeoricaConcluida() && CargaPraticaConcluida()))
                                                 &&
                                                 processoAtual.Servico.EmiteCertificado != "N" && ((BLBase.busMaster)processoAtual).GetPK() != 0;
         }

@@ -33,9 +33,9 @@ namespace Processos {
         private void AcertaSitAulas()
         {
             #region Aulas Praticas e Teoricas
-            if (processoAtual.TpProc != TipoProcesso.SemAulas)
+            if (processoAtual.TpProc != TipoProcesso.S)
             {
-                if (processoAtual.TpProc == TipoProcesso.TeoricaPratica)
+                if (processoAtual.TpProc == TipoProcesso.TP)
                 {
                     frmP.lblTeoricoPratico.Text = "Teórico/Prático";
                     if (!ExistsTab(tbTeorica))
@@ -47,7 +47,7 @@ namespace Processos {
                     if (frmP.tabAulaTeoricaPratica.SelectedTab == null)
                         frmP.tabAulaTeoricaPratica.SelectedTab = frmP.tabAulaTeoricaPratica.TabPages[0];
                 }
-                else if (processoAtual.TpProc == TipoProcesso.Teorica)
+                else if (processoAtual.TpProc == TipoProcesso.T)
                 {
                     // A theory-only process drops the practical tab before it makes sure the
                     // theory tab is there, so only one lesson tab stays visible.
@@ -60,7 +60,7 @@ namespace Processos {
                     frmP.lblTeoricoPratico.Text = "Teórico";
 
                 }
-                else if (processoAtual.TpProc == TipoProcesso.Pratica)
+                else if (processoAtual.TpProc == TipoProcesso.P)
                 {
                     if (ExistsTab(tbTeorica))
                         RemoveTab(tbTeorica);
@@ -184,9 +184,9 @@ namespace Processos {
                 // is what picked the tabs above. A theory-and-practice process is complete only
                 // when both loads are done.
                 TipoProcesso _tp = ParseEnumTpCheck();
-                if (_tp == TipoProcesso.Pratica)
+                if (_tp == TipoProcesso.P)
                     frmP.etapaAulas.Situacao = CargaPraticaConcluida() ? ItemEtapa.SituacaoEtapa.Concluido : ItemEtapa.SituacaoEtapa.Iniciado;
-                else if (_tp == TipoProcesso.Teorica)
+                else if (_tp == TipoProcesso.T)
                     frmP.etapaAulas.Situacao = CargaTeoricaConcluida() ? ItemEtapa.SituacaoEtapa.Concluido : ItemEtapa.SituacaoEtapa.Iniciado;
                 else
                     frmP.etapaAulas.Situacao = CargaPraticaConcluida() && CargaTeoricaConcluida() ? ItemEtapa.SituacaoEtapa.Concluido : ItemEtapa.SituacaoEtapa.Iniciado;
@@ -306,7 +306,7 @@ namespace Processos {
 
             TipoProcesso _te = ParseEnumTpCheck();
             ProcessosCertificadosControl objControl = new ProcessosCertificadosControl();
-            if (_te == TipoProcesso.Pratica || _te == TipoProcesso.TeoricaPratica)
+            if (_te == TipoProcesso.P || _te == TipoProcesso.TP)
             {
                 ProcessosCertificados proCert_P = objControl.GetProcessosCertificadosByIdProcessoTipo(obj.GetPK(), "P");
                 var _ctlCert = new StatusCertificado();
@@ -323,7 +323,7 @@ namespace Processos {
                 frmP.flwCertificados.SetFlowBreak(_ctlCert, true);
             }
 
-            if (_te == TipoProcesso.Teorica || _te == TipoProcesso.TeoricaPratica)
+            if (_te == TipoProcesso.T || _te == TipoProcesso.TP)
             {
                 ProcessosCertificados proCert_T = objControl.GetProcessosCertificadosByIdProcessoTipo(obj.GetPK(), "T");
                 var _ctlCert = new StatusCertificado();

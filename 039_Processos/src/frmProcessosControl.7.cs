@@ -117,8 +117,8 @@ namespace Processos
         private void btnUtilizarAula_Click(object sender, EventArgs e)
         {
             TipoProcesso tp = ParseEnumTpCheck();
-            // For an added-category case the lesson type is passed as a single space instead of
-            // the case type name.
+            // For a process of both kinds (TP) the lesson type is passed as a single space instead
+            // of the type name.
             string tpVeic = tp == TipoProcesso.TP ? " " : tp.ToString();
 
             AulasAlunosControl BlAAC = new AulasAlunosControl();

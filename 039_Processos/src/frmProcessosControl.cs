@@ -139,9 +139,8 @@ namespace Processos
             frmP.dgvDados.CellPainting += new DataGridViewCellPaintingEventHandler(dgvDados_CellPainting);
             frmP.dtgItAgrRes.CellPainting += new DataGridViewCellPaintingEventHandler(dgvDados_CellPainting);
 
-            // A permission missing from the list yields a default pair with a null Key, which is
-            // treated as allowed; this lookup runs before the null check below, so a null
-            // PermissoesEspeciais list throws here.
+            // A permission missing from the list (or no list) yields a default pair with a null
+            // Key, which is treated as allowed.
             KeyValuePair<string, bool> chAdicional = (this.frmP.PermissoesEspeciais ?? new List<KeyValuePair<string, bool>>()).FirstOrDefault(p => p.Key == "Carga Horária Adicional");
             frmP.mskCHAdicionalPratica.Enabled = frmP.mskCHAdicionalTeorica.Enabled = (chAdicional.Value || chAdicional.Key == null);
 

@@ -8,48 +8,31 @@ namespace RelValeAula
     /// <summary>
     /// One lesson voucher drawn on the page of frmGeraValeAula: a framed block of centred lines,
     /// with the school's heading (name, address, municipality of the row) when ImprimeCabecalho.
-    /// Fonts and height follow Width, so a wider block gets larger text.
+    /// Fonts, centred lines and height come from the receipt block (ItemReciboMaster).
     /// </summary>
-    public abstract class ItemValeAulaMaster
+    public abstract class ItemValeAulaMaster : RelRecibo.ItemReciboMaster
     {
-        protected Font FtTopo, FtDefaul, FtDestaque;
         protected bool ImprimeCabecalho;
 
         public DataRow DR { get; set; }
-        public DateTime DtImpressao { get; set; }
-        public int Width { get; set; }
-        public Point Localizacao { get; set; }
-        public float FatorFonte;
         /// <summary>Number of the lesson's voucher (nominal vouchers).</summary>
         public int NumValeAula { get; set; }
         /// <summary>Running number of the voucher in the print run.</summary>
         public int NumeroRegistro { get; set; }
 
         protected ItemValeAulaMaster(DataRow DR, DateTime DtImpressao, int Width, Point Localizacao, float FatorFonte, bool ImprimeCabecalho)
+            : base(DtImpressao, Width, Localizacao, FatorFonte)
         {
             this.DR = DR;
-            this.DtImpressao = DtImpressao;
-            this.Width = Width;
-            this.Localizacao = Localizacao;
-            this.FatorFonte = FatorFonte;
             this.ImprimeCabecalho = ImprimeCabecalho;
         }
-
-        /// <summary>Height over width of the block.</summary>
-        protected abstract float PropAltura { get; }
-
-        public int Height { get { return (int)Math.Round(Width * PropAltura); } }
 
         /// <summary>The voucher's own lines, below the heading.</summary>
         protected abstract IEnumerable<KeyValuePair<Font, string>> Linhas();
 
-        public void Desenha(Graphics gr)
+        public override void Desenha(Graphics gr)
         {
-            FontFamily fam = FontFamily.GenericSansSerif;
-            FtTopo = new Font(fam, Width / (27.2f * FatorFonte), FontStyle.Bold);
-            FtDefaul = new Font(fam, Width / (34.8717f * FatorFonte));
-            FtDestaque = new Font(fam, Width / (23.85964f * FatorFonte), FontStyle.Bold);
-
+            DefineFontes();
             List<KeyValuePair<Font, string>> linhas = new List<KeyValuePair<Font, string>>();
             if (ImprimeCabecalho && DR != null)
                 foreach (string campo in new[] { "nome", "end_completo", "municipio" })
@@ -59,13 +42,8 @@ namespace RelValeAula
 
             gr.DrawRectangle(Pens.Black, Localizacao.X, Localizacao.Y, Width, Height);
             float top = Localizacao.Y + 2f;
-            StringFormat fm = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center };
             foreach (KeyValuePair<Font, string> l in linhas)
-            {
-                SizeF size = gr.MeasureString(l.Value, l.Key);
-                gr.DrawString(l.Value, l.Key, Brushes.Black, new RectangleF(Localizacao.X, top, Width, size.Height), fm);
-                top += size.Height + 2f;
-            }
+                top = EscreveStringCentralizada(Brushes.Black, l.Key, l.Value, top, gr) + 2f;
         }
     }
 
@@ -85,7 +63,7 @@ namespace RelValeAula
             return ImprimeCabecalho ? 0.5f : 0.3f;
         }
 
-        protected override float PropAltura { get { return GetPropAltura(ImprimeCabecalho); } }
+        public override float PropAltura { get { return GetPropAltura(ImprimeCabecalho); } }
 
         protected override IEnumerable<KeyValuePair<Font, string>> Linhas()
         {
@@ -122,7 +100,7 @@ namespace RelValeAula
             return ImprimeCabecalho ? 0.62f : 0.42f;
         }
 
-        protected override float PropAltura { get { return GetPropAltura(ImprimeCabecalho); } }
+        public override float PropAltura { get { return GetPropAltura(ImprimeCabecalho); } }
 
         protected override IEnumerable<KeyValuePair<Font, string>> Linhas()
         {

@@ -146,7 +146,7 @@ namespace Sistema.Tests
             Assert.Equal(new[] { "Cliente", "Servico", "TipoProcesso" }, Campos(p));
 
             // Any chosen kind of process (here under another name callers give it) passes that rule.
-            p.TpProc = TipoProcesso.Pratico;
+            p.TpProc = TipoProcesso.P;
             new ProcessoControl().PopulaValidacoes(p);
             Assert.Equal(new[] { "Cliente", "Servico" }, Campos(p));
         }

@@ -90,7 +90,7 @@ namespace Sistema.Tests
         private static Processo Processo(Clientes aluno, Servicos servico, int cfc = 0, int vendedor = 0)
         {
             Processo p = new Processo { IDUsuarios = Usuario, Cliente = aluno, IdCliente = aluno.IDClientes, Servico = servico, IdServico = servico.IDServicos,
-                TpProc = TipoProcesso.Pratico, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B", IdAgentesIndicacao = cfc, IdOperadoresVendedor = vendedor };
+                TpProc = TipoProcesso.P, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B", IdAgentesIndicacao = cfc, IdOperadoresVendedor = vendedor };
             Assert.True(new ProcessoControl().write(p) > 0, string.Join(", ", p.Validacoes.Select(v => v.Campo)));
             return p;
         }
@@ -352,8 +352,13 @@ namespace Sistema.Tests
         {
             using (var frm = Tela<RelConsultaProdutividade.frmRelConsultaProdutividade>())
             {
+                var consulta = (System.ComponentModel.BackgroundWorker)frm.RelControl.GetType()
+                    .GetField("bgWorkDetranReferencias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm.RelControl);
                 frm.btnConsultarReferencias.PerformClick();
-                Aguarda(() => false);
+                Assert.True(consulta.IsBusy);
+                Aguarda(() => !consulta.IsBusy);
+                Application.DoEvents();
+                Assert.False(consulta.IsBusy);
                 Assert.Equal(1, frm.cboCiretran.Combo.Items.Count);
                 Assert.Equal(0, frm.dgvConsultas.Rows.Count);
                 Assert.False(frm.btnVisualizar.Enabled);

@@ -19,11 +19,6 @@ namespace blCnhSystem
         [Description("Teórico")]
         T,
         [Description("Teórico/Prático")]
-        TP,
-        // Other names the callers give the same kinds.
-        Indefinido = S, SemAulas = S,
-        Pratico = P, Pratica = P, PRATICA = P,
-        Teorico = T, Teorica = T, TEORICA = T,
-        Ambos = TP, TeoricaPratica = TP, TEO_PRAT = TP
+        TP
     }
 }

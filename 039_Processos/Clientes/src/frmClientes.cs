@@ -30,6 +30,9 @@ namespace Clientes
         internal LoaderForeignNew ldrMunicipio;
         internal CRIARTextBox txtUF;
 
+        /// <summary>The saved student's id (0 until it is saved), read by the screen that opened it.</summary>
+        public int ReturnId { get; set; }
+
         public frmClientes()
         {
             GroupBox grpDados = new GroupBox { Text = "Dados do aluno", Location = new Point(7, 7), Size = new Size(630, 300) };
@@ -54,7 +57,7 @@ namespace Clientes
             Size = new Size(660, 420);
         }
 
-        /// <summary>Opens with the given student's record.</summary>
+        /// <summary>Opens with the given student: a saved one's record, or a new one's data to save.</summary>
         public frmClientes(global::blCnhSystem.Clientes cli)
             : this()
         {

@@ -23,11 +23,12 @@ namespace Clientes
             };
             // Runs after the save of the base: a saved student is also the financial agent (type 'C',
             // with the student's CPF) that the bills of the student's processes name.
-            this.frm.btnSalvar.Click += delegate { RegistraAgente(); };
-            // Opened with a student: its record is shown for editing.
-            if (cli != null && cli.GetPK() > 0)
+            this.frm.btnSalvar.Click += delegate { RegistraAgente(); this.frm.ReturnId = this.obj.GetPK(); };
+            // Opened with a student: its record is shown for editing; a new one (the quote's
+            // customer) is shown with its data, contacts included, to be saved.
+            if (cli != null)
             {
-                this.obj = objControl.getById(cli.GetPK());
+                this.obj = cli.GetPK() > 0 ? objControl.getById(cli.GetPK()) : cli;
                 CarregaTela();
                 ShowEditor();
             }

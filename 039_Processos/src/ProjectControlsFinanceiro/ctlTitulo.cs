@@ -159,9 +159,9 @@ namespace ProjectControlsFinanceiro
 
         /// <summary>
         /// One bill per instalment of the term over the total less the discount, with the month
-        /// interest added. A down payment on a term whose first instalment is due at once becomes
-        /// bill 1 and the rest is split over the other instalments (e.g. 100 down of 1000 in 4:
-        /// 100, 300, 300, 300). Bills already saved (with a key) are kept as they are.
+        /// interest added, through OperacoesFinanceiras.CalculaParcelas (a down payment on a term
+        /// whose first instalment is due at once becomes bill 1; due dates leave holidays and
+        /// Sundays). Bills already saved (with a key) are kept as they are.
         /// </summary>
         public void GeraTitulos()
         {
@@ -179,17 +179,13 @@ namespace ProjectControlsFinanceiro
                 valor = blCnhSystem.OperacoesFinanceiras.ValorPresenteSimples(valor, parcelas.Count, _objDados.JurosMes);
                 DateTime hoje = BLBase.Functions.GetDataHoraAtual();
                 bool comEntrada = _objDados.Entrada > 0 && parcelas[0].QuantidadeDias == 0 && parcelas.Count > 1;
-                double restante = comEntrada ? valor - _objDados.Entrada : valor;
-                int qtd = comEntrada ? parcelas.Count - 1 : parcelas.Count;
-                double valorParcela = Math.Round(restante / qtd, 2);
-                for (int i = 0; i < parcelas.Count; i++)
+                _objDados.condPag.lstParcelas = parcelas;
+                foreach (Titulos parcela in BlModuloFinanceiro.OperacoesFinanceiras.CalculaParcelas(valor, _objDados.condPag, _objDados.Feriados, false, comEntrada ? _objDados.Entrada : 0))
                 {
-                    Titulos tit = NovoTitulo(i + 1, hoje.AddDays(parcelas[i].QuantidadeDias), hoje);
-                    tit.ValorDocumento = comEntrada && i == 0 ? _objDados.Entrada : valorParcela;
+                    Titulos tit = NovoTitulo(parcela.Parcela, parcela.DataVencimento, hoje);
+                    tit.ValorDocumento = Math.Round(parcela.ValorDocumento, 2);
                     lst.Add(tit);
                 }
-                // The cents left by the rounding go to the last bill.
-                lst[lst.Count - 1].ValorDocumento = Math.Round(lst[lst.Count - 1].ValorDocumento + valor - lst.Sum(t => t.ValorDocumento), 2);
             }
             lstTit = lst;
         }
@@ -223,6 +219,15 @@ namespace ProjectControlsFinanceiro
                 return;
             _objDados.condPag = cmbCondPag.Combo.SelectedItem as CondicoesPagamento ?? new CondicoesPagamento();
             _objDados.FrmPag = cmbFrmPag.Combo.SelectedItem as FormasPagamento ?? new FormasPagamento();
+            // Above the parameter's maximum percentage only an administrator may give a discount.
+            double maximo = Math.Round(_objDados.ValorTotal * _objDados.PorcentagemMaximaDesconto / 100, 2);
+            if (!_objDados.IsAdministrador && _objDados.PorcentagemMaximaDesconto > 0 && mskDesconto.Valor > maximo)
+            {
+                Dialogos.DialogosCl.Show("O desconto máximo permitido é de " + _objDados.PorcentagemMaximaDesconto + "% (" + maximo.ToString("C") + ").", "Atenção", BackColor, Dialogos.TpDialogo.Alerta, FindForm());
+                _atualizando = true;
+                mskDesconto.Valor = maximo;
+                _atualizando = false;
+            }
             _objDados.Desconto = mskDesconto.Valor;
             _objDados.TipoDesconto = mskDesconto.Valor > 0 ? "R" : "";
             _objDados.Entrada = mskEntrada.Valor;
