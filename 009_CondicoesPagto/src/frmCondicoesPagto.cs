@@ -79,7 +79,7 @@ namespace CondicoesPagto
             frmEsp.btnRemoverParcela.Click += new EventHandler(btnRemoverParcela_Click);
             frmEsp.bsGridParcela.CurrentChanged += new EventHandler(bsGridParcela_CurrentChanged);
             frmEsp.mskDiasParaPagamento.txtChanged += new EventHandler(mskDiasParaPagamento_TextChanged);
-            frmEsp.mskDiasParaPagamento.KeyDown += new KeyEventHandler(mskDiasParaPagamento_KeyDown);
+            frmEsp.mskDiasParaPagamento.txtKeyDown += delegate (object s, EventArgs e) { mskDiasParaPagamento_KeyDown(s, (KeyEventArgs)e); };
             frmEsp.mskDiasParaPagamento.Enter += new EventHandler(mskDiasParaPagamento_Enter);
             frmEsp.chkPadrao.CheckedChanged += new EventHandler(chkPadrao_CheckedChanged);
 

@@ -29,6 +29,7 @@ namespace RelFluxoCaixaDiario
 
             frmEsp.ldrCategoria.ConfigPesquisa = new BlModuloFinanceiro.ConfigPesqs.ConfigPesqCentrosCustos();
             frmEsp.ldrCaixa.ConfigPesquisa = new BlModuloFinanceiro.ConfigPesqs.ConfigPesqCaixas();
+            frmEsp.ldrCaixa.setIdUsuario(frm._id_usuario);
 
             objDetalControl = new FluxoCaixaDetalhadoDiarioControl(frm._id_usuario);
             frmEsp.btnConsultar.Click += new EventHandler(btnConsultar_Click);
