@@ -518,7 +518,7 @@ create table if not exists criar_cnhsystem_db.mala_direta_tbl (
   primary key (id_mala_direta)
 );
 create table if not exists criar_cnhsystem_db.mapas_alunos_pratico_tbl (
-  id_mapas_alunos_pratico int not null auto_increment, data datetime, data_hora_exclusao datetime,
+  id_mapas_alunos_pratico int not null auto_increment, data date, data_hora_exclusao datetime,
   data_hora_inclusao datetime, data_sincronizacao datetime, faltou char(1), id_clientes int, id_mapas_alunos int,
   id_mapas_aulas int, id_mapas_aulas_pratico int, id_mapas_pratico int, id_operadores int,
   id_operadores_inclusao int, id_processos int, id_processos_matriculas int, id_usuarios int, id_veiculos int,
@@ -531,13 +531,13 @@ create table if not exists criar_cnhsystem_db.mapas_alunos_tbl (
   id_processos_matriculas int, id_usuarios int, primary key (id_mapas_alunos)
 );
 create table if not exists criar_cnhsystem_db.mapas_aulas_pratico_tbl (
-  id_mapas_aulas_pratico int not null auto_increment, data datetime, data_hora_exclusao datetime,
+  id_mapas_aulas_pratico int not null auto_increment, data date, data_hora_exclusao datetime,
   data_sincronizacao datetime, descricao varchar(255), hora_fim varchar(255), hora_inicio varchar(255),
   id_colaboradores_instrutor int, id_mapas_aulas int, id_mapas_pratico int, id_usuarios int, id_veiculos int,
   indice int, placa varchar(255), qtd_aulas int, primary key (id_mapas_aulas_pratico)
 );
 create table if not exists criar_cnhsystem_db.mapas_aulas_tbl (
-  id_mapas_aulas int not null auto_increment, data datetime, data_hora_exclusao datetime,
+  id_mapas_aulas int not null auto_increment, data date, data_hora_exclusao datetime,
   data_sincronizacao datetime, descricao varchar(255), hora_fim varchar(255), hora_inicio varchar(255),
   id_colaboradores_instrutor int, id_disciplinas int, id_mapas int, id_usuarios int, id_veiculos int, indice int,
   placa varchar(255), qtd_aulas int, primary key (id_mapas_aulas)
@@ -549,13 +549,13 @@ create table if not exists criar_cnhsystem_db.mapas_configuracoes_tbl (
   primary key (id_mapas_configuracoes)
 );
 create table if not exists criar_cnhsystem_db.mapas_pratico_tbl (
-  id_mapas_pratico int not null auto_increment, data_fim datetime, data_hora_inclusao datetime,
-  data_hora_ultima_alteracao datetime, data_inicio datetime, data_sincronizacao datetime,
+  id_mapas_pratico int not null auto_increment, data_fim date, data_hora_inclusao datetime,
+  data_hora_ultima_alteracao datetime, data_inicio date, data_sincronizacao datetime,
   id_operadores_cadastro int, id_usuarios int, id_veiculos int, primary key (id_mapas_pratico)
 );
 create table if not exists criar_cnhsystem_db.mapas_tbl (
-  id_mapas int not null auto_increment, data_fim datetime, data_hora_inclusao datetime,
-  data_hora_ultima_alteracao datetime, data_inicio datetime, data_sincronizacao datetime,
+  id_mapas int not null auto_increment, data_fim date, data_hora_inclusao datetime,
+  data_hora_ultima_alteracao datetime, data_inicio date, data_sincronizacao datetime,
   id_operadores_cadastro int, id_salas int, id_usuarios int, primary key (id_mapas)
 );
 create table if not exists criar_cnhsystem_db.margem_tbl (
@@ -872,7 +872,7 @@ create table if not exists criar_cnhsystem_db.titulos_artefatos_tbl (
 );
 create table if not exists criar_cnhsystem_db.titulos_baixa_tbl (
   id_titulos_baixa int not null auto_increment, agencia_cheque int, conta_cheque int,
-  custo_bancario decimal(15,2), custo_processos decimal(15,2), data datetime, data_sincronizacao datetime,
+  custo_bancario decimal(15,2), custo_processos decimal(15,2), data date, data_sincronizacao datetime,
   desconto decimal(15,2), id_agentes int, id_contas int, id_formas_pagamento int, id_locais_baixa int,
   id_movimento_bancario int, id_operador_baixa int, id_operador_ultima_acao int, id_titulos int, id_usuarios int,
   juros decimal(15,2), numero_cheque int, valor decimal(15,2), primary key (id_titulos_baixa)
@@ -885,13 +885,13 @@ create table if not exists criar_cnhsystem_db.titulos_protestos_tbl (
 );
 create table if not exists criar_cnhsystem_db.titulos_tbl (
   id_titulos int not null auto_increment, agencia_cheque int, chave_origem varchar(255), conta_cheque int,
-  custos_cartao_credito decimal(15,2), data_emissao datetime, data_hora_cancelamento_baixa datetime,
+  custos_cartao_credito decimal(15,2), data_emissao date, data_hora_cancelamento_baixa datetime,
   data_hora_inclusao datetime, data_hora_ultima_alteracao datetime, data_sincronizacao datetime,
-  data_vencimento datetime, emitente_cheque varchar(255), gerado char(1), historico varchar(255), id_agentes int,
+  data_vencimento date, emitente_cheque varchar(255), gerado char(1), historico varchar(255), id_agentes int,
   id_centro_custo int, id_contas int, id_formas_pagamento int, id_operador_ultima_acao int,
   id_operadores_cancelamento_baixa int, id_operadores_inclusao int, id_origem int, id_usuarios int,
   imprimir char(1), multa decimal(15,2), nome_relacionado varchar(255), nosso_numero varchar(255),
-  nota_fiscal varchar(255), nova_data_vencimento datetime, numero varchar(255), numero_cheque int, parcela int,
+  nota_fiscal varchar(255), nova_data_vencimento date, numero varchar(255), numero_cheque int, parcela int,
   percentual_juros decimal(15,2), prorrogado char(1), serie varchar(255), situacao char(1), tipo char(1),
   tipo_multa char(1), valor_custo_bancario decimal(15,2), valor_desconto decimal(15,2),
   valor_documento decimal(15,2), valor_juros_atual decimal(15,2), valor_juros_pago decimal(15,2),

@@ -612,8 +612,8 @@ namespace MapaAulasNovo
             Clientes aluno = (Clientes)e.Data.GetData(typeof(Clientes));
             List<Clientes> LstAluno = (List<Clientes>)e.Data.GetData(typeof(List<Clientes>));
 
-            //Se não houver objeto sendo arrastado.
-            if (disciplina == null && instrutor == null && aluno == null && LstAluno == null)
+            //Se não houver objeto sendo arrastado para um horário ainda não gravado.
+            if (disciplina == null && instrutor == null && aluno == null && LstAluno == null && TargetContent.objData.GetPK() == 0)
                 return;
 
             if (TargetContent.objAula != null && TargetContent.objAula.IDAulas > 0)

@@ -84,7 +84,7 @@ namespace Sistema.Tests
 
         private static void Limpa()
         {
-            foreach (string t in new[] { "mapas_alunos_pratico_tbl", "mapas_aulas_pratico_tbl", "mapas_pratico_tbl", "parametros_tbl", "colaboradores_tbl", "veiculos_tbl", "clientes_tbl", "processos_tbl", "funcoes_tbl" })
+            foreach (string t in new[] { "mapas_alunos_pratico_tbl", "mapas_aulas_pratico_tbl", "mapas_pratico_tbl", "mapas_aulas_tbl", "mapas_tbl", "salas_tbl", "parametros_tbl", "colaboradores_tbl", "veiculos_tbl", "clientes_tbl", "processos_tbl", "funcoes_tbl" })
                 SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + Usuario, false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from colaboradores_horarios_tbl where id_colaboradores not in (select id_colaboradores from colaboradores_tbl)", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from veiculos_modelos_tbl where descricao like 'Aulas %'", false);
@@ -92,6 +92,7 @@ namespace Sistema.Tests
             SingleConnect.ExecuteCMDLivreUnhandled("delete from servicos_tbl where descricao like 'Aulas %'", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from processos_itens_tbl where id_processos not in (select id_processos from processos_tbl)", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from itens_tbl where descricao like 'Aulas %'", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from disciplinas_tbl where descricao like 'Aulas %'", false);
         }
 
         private static int Funcao(string descricao)
@@ -340,14 +341,15 @@ namespace Sistema.Tests
 
         // ---- 029 MapaAulasNovo (practical map) ----
 
-        private static MapaAulasNovo.frmMapaAulasNovo Mapa(Veiculos veiculo)
+        /// <summary>The practical map of a vehicle, or the theory map ("Teórico") of a room.</summary>
+        private static MapaAulasNovo.frmMapaAulasNovo Mapa(BLBase.busMaster entidade, string parametro = "Prático")
         {
-            var frm = new MapaAulasNovo.frmMapaAulasNovo { parametro = "Prático", _id_usuario = Usuario, _Incluir = true, _Alterar = true, _Excluir = true, PermissoesEspeciais = new List<KeyValuePair<string, bool>>() };
+            var frm = new MapaAulasNovo.frmMapaAulasNovo { parametro = parametro, _id_usuario = Usuario, _Incluir = true, _Alterar = true, _Excluir = true, PermissoesEspeciais = new List<KeyValuePair<string, bool>>() };
             frm.Show();
             Application.DoEvents();
             frm.sldDtSemana.CurrentDate = Segunda;
             ComboBox cmb = frm.cmbEntidade.Combo;
-            cmb.SelectedItem = cmb.Items.Cast<object>().First(v => ((Veiculos)v).IDVeiculos == veiculo.IDVeiculos);
+            cmb.SelectedItem = cmb.Items.Cast<BLBase.busMaster>().First(v => v.GetType() == entidade.GetType() && v.GetPK() == entidade.GetPK());
             Application.DoEvents();
             return frm;
         }
@@ -569,6 +571,86 @@ namespace Sistema.Tests
                 F<MapaAulasNovo.SliderDate>(frm, "sldSemana").CurrentDate = terca.AddDays(1);
                 Assert.Equal(new[] { "Sem informações" }, mapa.Columns.ToArray());
                 Assert.Empty(mapa.lstData);
+            }
+        }
+
+        // ---- issue 19: lessons dated with a time, a moved theory lesson ----
+
+        [Fact]
+        public void Aula_marcada_e_movida_no_mapa_pratico_aparece_na_visualizacao_do_dia()
+        {
+            var veiculo = Veiculo("AUL8H88");
+            DateTime terca = Segunda.AddDays(1);
+            using (new Modais())
+            using (var frm = Mapa(veiculo))
+            {
+                // Booked on Tuesday at 08:00 (the map keeps the time in the lesson's date), moved to 10:00.
+                Solta(frm.ctlMapa21, new List<Clientes> { Aluno("Ivo") }, Ponto(frm.ctlMapa21, 1, "08:00"));
+                Pump(() => Aulas(veiculo).Length == 1, 10);
+                Solta(frm.ctlMapa21, new object[] { frm.ctlMapa21.lstData.Single(), 0 }, Ponto(frm.ctlMapa21, 1, "10:00"));
+                frm.Close();
+            }
+            using (var frm = new VisualizacaoGradeAula.frmVisualizacaoGradeAula { _id_usuario = Usuario, _Imprimir = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                F<MapaAulasNovo.SliderDate>(frm, "sldSemana").CurrentDate = terca;
+                Assert.Equal(new[] { "AUL8H88" }, frm.ctlMapa21.Columns.ToArray());
+                Assert.Equal(new[] { "10:00-10:50" }, frm.ctlMapa21.lstData.Cast<VisualizacaoGradeAula.MapVisuContent>().Select(b => b.HoraInicio + "-" + b.HoraFim).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Marcacao_automatica_oferece_aula_livre_com_horario_no_ultimo_dia()
+        {
+            var instrutor = Instrutor("Lia", funcaoPratico, "SE 08:00 12:00");
+            var veiculo = Veiculo("AUL9J99");
+            // A free lesson as the map's "Adicionar horário" writes it: its day plus its start time.
+            Horarios(instrutor, veiculo, Segunda.AddHours(9), "09:00");
+            var joao = Aluno("João");
+            using (var modais = new Modais(f =>
+            {
+                if (!(f is MarcacaoAutomatica.dlgGradeAula)) return false;
+                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
+                return true;
+            }))
+            using (var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true })
+            {
+                frm.Show();
+                Application.DoEvents();
+                frm.ldrAluno.SetaValor(joao);
+                frm.ldrProcesso.SetaValor(new ProcessoControl().GetProcessosNaoCanceladosByClienteList(joao.IDClientes).Single());
+                frm.cmbCategoria.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNHIndividuais.B;
+                // The period ends on the lesson's day.
+                frm.mskDtInicio.Text = frm.mskDtFinal.Text = Segunda.ToString("dd/MM/yyyy");
+                frm.cmbFrequencia.Combo.SelectedValue = DiasDaSemana.SE;
+                frm.mskInicio.Text = "09:00"; frm.mskFinal.Text = "11:00";
+                frm.btnAddCargaHoraria.PerformClick();
+                frm.btnGerarGradeDeAulas.PerformClick();
+                Pump(() => modais.Textos.Any(t => t.Contains("foram marcados corretamente") || t.Contains("Nem todos")));
+            }
+            Assert.Equal(new[] { "09:00" }, Linhas("select a.hora_inicio from mapas_alunos_pratico_tbl m join mapas_aulas_pratico_tbl a using (id_mapas_aulas_pratico) where m.id_clientes = " + joao.IDClientes)
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+        }
+
+        [Fact]
+        public void Aula_teorica_movida_no_mapa_fica_no_novo_horario_ao_reabrir()
+        {
+            var sala = new Salas { IDSalas = Insere("insert into salas_tbl (descricao, id_usuarios, quantidade_vagas) values (@d, @u, 20)", "@d", P + "Sala 1", "@u", Usuario) };
+            var legislacao = new DisciplinasControl("").getById(Insere("insert into disciplinas_tbl (descricao, carga_horaria) values (@d, 18)", "@d", P + "Legislação"));
+            Func<string[]> aulas = () => Linhas("select hora_inicio from mapas_aulas_tbl where data_hora_exclusao is null and id_usuarios = " + Usuario).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            using (new Modais())
+            {
+                using (var frm = Mapa(sala, "Teórico"))
+                {
+                    Solta(frm.ctlMapa21, legislacao, Ponto(frm.ctlMapa21, 0, "08:00"));
+                    Pump(() => aulas().Length == 1, 10);
+                    Solta(frm.ctlMapa21, new object[] { frm.ctlMapa21.lstData.Single(), 0 }, Ponto(frm.ctlMapa21, 0, "10:00"));
+                    frm.Close();
+                }
+                Assert.Equal(new[] { "10:00" }, aulas());
+                using (var frm = Mapa(sala, "Teórico"))
+                    Assert.Equal("10:00", ((MapaAulasNovo.MapaTeoricoContent)frm.ctlMapa21.lstData.Single()).objData.HoraInicio);
             }
         }
     }

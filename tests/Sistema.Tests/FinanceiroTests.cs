@@ -27,7 +27,7 @@ namespace Sistema.Tests
         public FinanceiroTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
-            foreach (string t in new[] { "titulos_baixa_tbl", "titulos_tbl", "agentes_tbl", "centro_custo_tbl", "despesas_fixas_tbl", "formas_pagamento_tbl" })
+            foreach (string t in new[] { "titulos_baixa_tbl", "titulos_tbl", "agentes_tbl", "centro_custo_tbl", "despesas_fixas_tbl", "formas_pagamento_tbl", "locais_baixa_tbl" })
                 SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where " + (t == "formas_pagamento_tbl" ? "descricao like 'FinTest%'" : "id_usuarios = " + Usuario), false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from criar_db.operadores_tbl where nome like 'FinTest%'", false);
             // No parameter reader and no extra delete checks unless a test sets them.
@@ -273,6 +273,55 @@ namespace Sistema.Tests
 
             Assert.Equal("11912345678", SingleConnect.ExecuteQueryLivreUnhandled("select valor from agentes_contatos_tbl where id_agentes_contatos = " + id).Rows[0][0]);
             Assert.Equal("(11) 91234-5678", ((AgentesContatos)ctl.getById(id)).Valor);
+        }
+
+        [Fact]
+        public void Baixa_em_lote_paga_hoje_o_titulo_emitido_hoje()
+        {
+            int local = Insere("insert into locais_baixa_tbl (descricao, tipo, caixa, id_contas, id_usuarios) values ('FinTest Caixa', 'C', 'S', 1, " + Usuario + ")");
+            Titulos tit = Titulo(Agente("FinTest Hoje"));
+            // Issued at this moment, as the sales screens issue a bill.
+            tit.DataEmissao = DateTime.Now;
+            tit.DataVencimento = DateTime.Today.AddDays(30);
+            new TitulosControl().write(tit);
+            int usuarioAntes = MenuBase.VariaveisSistema.IdUsuarios;
+            MenuBase.VariaveisSistema.IdUsuarios = Usuario;
+            var textos = new List<string>();
+            var vistos = new HashSet<Form>();
+            using (var frm = new BaixaLote.frmBaixaLote { _id_usuario = Usuario, _Incluir = true, _Alterar = true })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // The settlement dialog gets today and the cash desk; if it stays open it refused them.
+                // The other dialogs' titles are kept.
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        if (f is BaixaLote.dlgRealizarBaixa && vistos.Add(f))
+                        {
+                            f.Controls.Find("mskDtBaixa", true)[0].Text = DateTime.Today.ToString("dd/MM/yyyy");
+                            ((LoaderForeignNew)f.Controls.Find("ldrLocalBaixa", true)[0]).SetaValor(new LocaisBaixaControl().getById(local));
+                            ((IButtonControl)f.Controls.Find("btnBaixa", true)[0]).PerformClick();
+                        }
+                        else
+                        {
+                            textos.Add(f.Text);
+                            f.Close();
+                        }
+                };
+                timer.Start();
+                frm.Show();
+                Func<string, Control> campo = nome => frm.Controls.Find(nome, true)[0];
+                Func<bool> pronto = () => frm.Enabled && ((DataGridView)campo("dtgTitulosBaixar")).Rows.Count == 1 - textos.Count;
+                ((LoaderForeignNew)campo("ldrAgente")).SetaValor(new AgentesControl().getById(tit.IDAgentes));
+                ((IButtonControl)campo("btnPesquisar")).PerformClick();
+                for (int i = 0; i < 200 && !pronto(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                ((IButtonControl)campo("btnSelecionarTodos")).PerformClick();
+                ((IButtonControl)campo("btnBaixarSelecionados")).PerformClick();
+                for (int i = 0; i < 200 && !(textos.Count > 0 && pronto()); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            }
+            MenuBase.VariaveisSistema.IdUsuarios = usuarioAntes;
+            Assert.Equal(new[] { "Sucesso" }, textos);
+            Assert.Equal(DateTime.Today, new TitulosBaixaControl().GetByIdTitulo(tit.IDTitulos).Data);
         }
     }
 }
