@@ -128,7 +128,8 @@ namespace BaixaLote
                     }
 
                     // This compares the full DateTime, unlike the .Date comparison for retroactive
-                    // dates, so a time part in _DtBaixaMinima takes part.
+                    // dates; the bills' issue dates are stored without a time, so a bill issued today
+                    // may be settled today.
                     if (Util.Util.ParseDateTime(this.mskDtBaixa.Text) < this._DtBaixaMinima)
                     {
                         this.mskDtBaixa.SetaErro(true, "Data da baixa anterior à menor data de emissão");
