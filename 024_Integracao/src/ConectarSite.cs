@@ -175,13 +175,14 @@ namespace Integracao
         }
 
         /// <summary>
-        /// Runs the helper tool through a redirected cmd.exe from the application folder. The tool
-        /// writes the signature to certprodesp.ret, which is then read back.
+        /// Runs the helper tool through the redirected command interpreter from the application
+        /// folder (both settings of blCnhSystem.ServicosSet: Interpretador, ComandoCertificado). The
+        /// tool writes the signature to certprodesp.ret, which is then read back.
         /// </summary>
         public void GetStringCertificado()
         {
             
-                ProcessStartInfo pInfo = new ProcessStartInfo("cmd.exe");
+                ProcessStartInfo pInfo = new ProcessStartInfo(blCnhSystem.ServicosSet.Default.Interpretador);
             pInfo.RedirectStandardInput = true;
             pInfo.RedirectStandardOutput = true;
             pInfo.UseShellExecute = false;
@@ -189,8 +190,7 @@ namespace Integracao
             Process process = Process.Start(pInfo);
 
                 string apppath = System.Windows.Forms.Application.StartupPath;
-                process.StandardInput.WriteLine("cd /d \"" + apppath + "\"");
-                process.StandardInput.WriteLine("certificado_prodesp.exe CODIGO_PLACEHOLDER USUARIO_PLACEHOLDER SENHA_PLACEHOLDER http://portal.example/cnhsystem/cnhsystem.html");
+                process.StandardInput.WriteLine(string.Format(blCnhSystem.ServicosSet.Default.ComandoCertificado, apppath, Urls.UrlDetran));
 
                 process.StandardInput.Flush();
                 process.StandardInput.Close();
@@ -199,12 +199,11 @@ namespace Integracao
 
 
                 string result = "";
-                // The helper may still be running after cmd exits, so its process is looked up by
-                // name and awaited. If it already exited, FirstOrDefault yields null and
-                // WaitForExit throws.
+                // The helper may still be running after the interpreter exits, so its process is
+                // looked up by name and awaited; when it has already exited there is none to await.
                 Process certificado = Process.GetProcessesByName("certificado_prodesp").FirstOrDefault();
 
-                certificado.WaitForExit();
+                certificado?.WaitForExit();
                 result = File.ReadAllText(apppath + @"\certprodesp.ret");
 
                 // This form body becomes the Content-Length and payload of the raw socket request,

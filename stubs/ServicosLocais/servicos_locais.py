@@ -178,7 +178,9 @@ class Servicos(BaseHTTPRequestHandler):
         self.responde(pagina(url.path, campos))
 
     def log_message(self, formato, *args):
-        pass
+        # One line per request on stderr (scripts/start-services.sh: /tmp/servicos_locais.log).
+        sys.stderr.write("%s %s\n" % (datetime.now().strftime("%H:%M:%S"), formato % args))
+        sys.stderr.flush()
 
 
 if __name__ == "__main__":

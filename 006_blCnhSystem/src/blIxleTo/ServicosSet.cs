@@ -64,5 +64,30 @@ namespace blCnhSystem
         {
             get { return (string)this["UrlPortal"]; }
         }
+
+        /// <summary>
+        /// The command interpreter Integracao.ConectarSite.GetStringCertificado runs the certificate
+        /// tool through (cmd.exe on Windows).
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("/bin/sh")]
+        public string Interpretador
+        {
+            get { return (string)this["Interpretador"]; }
+        }
+
+        /// <summary>
+        /// The line the interpreter is given to run the certificate tool, which signs with the
+        /// school's digital certificate and writes certprodesp.ret in the program's folder: {0}
+        /// receives that folder and {1} the portal's address (UrlPortal). On Windows e.g.
+        /// cd /d "{0}" &amp; certificado_prodesp.exe CODIGO USUARIO SENHA {1}/cnhsystem/cnhsystem.html;
+        /// here the stand-in stubs/CertificadoDigital, copied beside the program.
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("cd \"{0}\" && python3 certificado_prodesp.py 0001 AUTOESCOLA autoescola {1}/cnhsystem/cnhsystem.html")]
+        public string ComandoCertificado
+        {
+            get { return (string)this["ComandoCertificado"]; }
+        }
     }
 }

@@ -65,6 +65,7 @@ namespace Processos.Integracoes
             incCand.CarregarCertificado();
             retorno_pagina = incCand.PreIncluirCandidato();
             frmEsp.wbResultado.DocumentText = retorno_pagina;
+            frmEsp.txtResultado.Text = retorno_pagina; // where the browser cannot draw it (Mono)
             // Confirmation appears only after the pre-registration page is shown.
             frmEsp.grpConfirmacao.Visible = true;
         }

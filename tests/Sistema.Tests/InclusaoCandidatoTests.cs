@@ -1,0 +1,71 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using blCnhSystem;
+using dbBase;
+using Integracao;
+using Processos.Integracoes;
+using Xunit;
+
+namespace Sistema.Tests
+{
+    /// <summary>
+    /// 039's "Incluir candidato" dialog (dlgInclusaoCandidatoControl, as frmProcessos opens it): the
+    /// certificate tool run through the command interpreter of the settings (its stand-in,
+    /// stubs/CertificadoDigital), the pre-registration on the local portal stand-in and the
+    /// confirmation.
+    /// </summary>
+    public class InclusaoCandidatoTests : IClassFixture<ServicosLocaisFixture>
+    {
+        private const int Usuario = 9762;
+
+        private static int Insere(string sql, params object[] pares)
+        {
+            IMyCommand cmd = dbUtil.GetMyCommand(sql);
+            cmd.ChangeCommandType(CommandType.Text);
+            for (int i = 0; i < pares.Length; i += 2)
+                cmd.AddParameter((string)pares[i], pares[i + 1] is int ? MyDbTypes.Int : MyDbTypes.VarChar, pares[i + 1]);
+            SingleConnect.ExecuteCMDLivre(cmd.GetCommand());
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+        }
+
+        [Fact]
+        public void Pre_inclui_com_DAE_mostra_a_resposta_do_portal_e_confirma()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+            Urls.UrlDetran = ServicosSet.Default.UrlPortal;
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from clientes_tbl where id_usuarios = " + Usuario, false);
+            int cliente = Insere("insert into clientes_tbl (nome, inscricao, nome_mae, nascionalidade, nascimento, sexo, id_usuarios) " +
+                "values ('Bia Lima', '52998224725', 'Rita Lima', 10, '2001-05-06', 'F', @u)", "@u", Usuario);
+            Insere("insert into clientes_contatos_tbl (id_clientes, tipo, principal, valor, id_usuarios) values (@c, 'TL', 'S', '31988887777', @u)",
+                "@c", cliente, "@u", Usuario);
+
+            using (var dlg = new dlgInclusaoCandidato())
+            {
+                new dlgInclusaoCandidatoControl("Inclusão de candidato no Detran", new Processo(), new ProcessoControl(), "Preenchendo",
+                    Color.White, dlg, new Processo { IdCliente = cliente, CategoriaPretendida = "B" });
+                dlg.Show();
+                Application.DoEvents();
+                dlg.cmbTpPag.Combo.SelectedValue = blCnhSystem.OperacoesXML.TipoPagamento.Um;
+                Assert.True(dlg.txtNumDAE.Visible);
+                dlg.txtNumDAE.Text = "778899";
+                ((NorviTro.CRIARButton)typeof(BaseForm.dlgBase).GetField("btnConcluido", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dlg)).PerformClick();
+
+                // The tool's signature (certprodesp.ret beside the program) went to the portal's login.
+                string assinatura = File.ReadAllText(Path.Combine(Application.StartupPath, "certprodesp.ret")).Trim();
+                Assert.Matches("^[0-9A-F]{64}$", assinatura);
+                Assert.StartsWith("dados=" + assinatura + "&Empresa=detran&quantEmpresas=1", Strings.str_socket);
+                Assert.Contains("<title>/sdaf/paginas/sdaf0404.asp</title>", dlg.txtResultado.Text);
+                Assert.Contains("name='nrdae' value='778899'", dlg.txtResultado.Text);
+                Assert.Contains("name='tipopagto' value='1'", dlg.txtResultado.Text);
+                Assert.True(dlg.grpConfirmacao.Visible);
+
+                dlg.btnConfirmarInclusao.PerformClick();
+            }
+        }
+    }
+}
