@@ -31,8 +31,9 @@ namespace MenuDinamico
             this.IdSistemas = IdSistemas;
             Text = "Sistema";
             IsMdiContainer = true;
-            // The size where no window manager maximizes it (Xvfb).
-            Size = new System.Drawing.Size(1024, 700);
+            // Where no window manager maximizes it (Xvfb), it takes the screen's working area.
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             ribPrincipal.Dock = DockStyle.Top;
             ribPrincipal.Height = 130;

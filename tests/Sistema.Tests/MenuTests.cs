@@ -325,6 +325,22 @@ namespace Sistema.Tests
             }
         }
 
+        [Fact]
+        public void JanelaPrincipalTomaATelaEOEditorDeAlunosMostraSeusBotoes()
+        {
+            // No window manager maximizes it here (Xvfb): it takes the working area itself.
+            frmPrincipal frm = fx.Principal();
+            Assert.Equal(Screen.PrimaryScreen.WorkingArea, frm.Bounds);
+            using (BaseForm.frmCadastroBaseNew cad = (BaseForm.frmCadastroBaseNew)Activator.CreateInstance(Type.GetType("Clientes.frmClientes,Clientes", true)))
+            {
+                cad.MdiParent = frm;
+                cad.Show(FormWindowState.Maximized, 0, 0, frm.BackColor);
+                Controle<MenuStrip>(cad, "menu").Items.Find("novoTs", true)[0].PerformClick();
+                Application.DoEvents();
+                Assert.True(frm.RectangleToScreen(frm.ClientRectangle).Contains(cad.btnSalvar.RectangleToScreen(cad.btnSalvar.ClientRectangle)));
+            }
+        }
+
         /// <summary>An access screen as the application menu opens it, with a new record started.</summary>
         private T Tela<T>(T frm) where T : BaseForm.frmCadastroBaseNew
         {

@@ -50,6 +50,9 @@ namespace Clientes
             grpDados.Controls.Add(ldrMunicipio);
             txtUF = Texto(grpDados, "UF", "UF", 570, 174, 50, false);
             pnlEditor.Controls.Add(grpDados);
+            // The buttons keep their distance to the editor's bottom and right edges as it fills
+            // the window: the editor takes its size before they are placed.
+            pnlEditor.Size = new Size(650, 347);
             btnNovo.Location = new Point(7, 320);
             btnSalvar.Location = new Point(89, 320);
             btnExcluir.Location = new Point(171, 320);
