@@ -171,7 +171,12 @@ namespace Sistema.Tests
                 Assert.Equal(new[] { busca }, frm.grpagBase.bsGrid.Cast<DataRowView>().Select(r => r.Row[1].ToString()).ToArray());
                 Clica(frm, "editarts");
                 Assert.True(frm.pnlEditor.Visible);
-                altera();
+            }
+            // The change runs unwatched: a dialog it opens is the case's own to answer, and a
+            // watcher's timer ticking before the case's would close it unanswered.
+            altera();
+            using (new DialogWatcher(DialogResult.No))
+            {
                 frm.btnSalvar.PerformClick();
                 alterado();
             }
