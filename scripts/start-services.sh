@@ -39,3 +39,9 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
   (python3 stubs/SmtpLocal/smtp_local.py 2525 /tmp/smtp_local >/tmp/smtp_local.log 2>&1 &)
   sleep 1
 fi
+
+# The local replacement for the traffic department's socket service (parameter IP_SND_DETRAN).
+if ! (exec 3<>/dev/tcp/127.0.0.1/3334) 2>/dev/null; then
+  (python3 stubs/SocketDetran/socket_detran.py 3334 >/tmp/socket_detran.log 2>&1 &)
+  sleep 1
+fi
