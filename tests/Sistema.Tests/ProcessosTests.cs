@@ -109,7 +109,7 @@ namespace Sistema.Tests
         }
 
         /// <summary>A field of a screen or dialog (the designers keep them internal).</summary>
-        private static T F<T>(object frm, string nome)
+        internal static T F<T>(object frm, string nome)
         {
             for (Type t = frm.GetType(); t != null; t = t.BaseType)
             {
@@ -180,7 +180,7 @@ namespace Sistema.Tests
         /// Answers the modal windows the screen opens: a dialog of a type given a step gets that step
         /// (which closes it); any other (the messages) is recorded in Textos and closed with Yes.
         /// </summary>
-        private sealed class Janelas : IDisposable
+        internal sealed class Janelas : IDisposable
         {
             public readonly List<string> Textos = new List<string>();
             private readonly Dictionary<Type, Action<Form>> passos = new Dictionary<Type, Action<Form>>();

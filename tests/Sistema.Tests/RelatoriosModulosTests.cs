@@ -161,16 +161,6 @@ namespace Sistema.Tests
             return linhas.Skip(cab + 1).TakeWhile(l => l.Length > 0 && !l.StartsWith("Tabela: ")).Select(l => l.Split('\t')[ix]).ToArray();
         }
 
-        /// <summary>Lets the screen's background work (the DETRAN socket calls) finish.</summary>
-        private static void Aguarda(Func<bool> pronto)
-        {
-            for (int i = 0; i < 100 && !pronto(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-        }
-
         // ---- one test per report ----
 
         [Fact]
@@ -344,41 +334,6 @@ namespace Sistema.Tests
                 Assert.Contains("  valor = 150,50", rel);
                 Assert.Equal(new[] { "RelTest Recibo" }, Coluna(rel, "nome"));
                 Assert.Equal(new[] { "150.50" }, Coluna(rel, "valor").Select(v => v.Replace(",", ".")));
-            }
-        }
-
-        [Fact]
-        public void ConsultaProdutividade_sem_o_servico_do_detran_nao_lista_nada()
-        {
-            using (var frm = Tela<RelConsultaProdutividade.frmRelConsultaProdutividade>())
-            {
-                var consulta = (System.ComponentModel.BackgroundWorker)frm.RelControl.GetType()
-                    .GetField("bgWorkDetranReferencias", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm.RelControl);
-                frm.btnConsultarReferencias.PerformClick();
-                Assert.True(consulta.IsBusy);
-                Aguarda(() => !consulta.IsBusy);
-                Application.DoEvents();
-                Assert.False(consulta.IsBusy);
-                Assert.Equal(1, frm.cboCiretran.Combo.Items.Count);
-                Assert.Equal(0, frm.dgvConsultas.Rows.Count);
-                Assert.False(frm.btnVisualizar.Enabled);
-            }
-        }
-
-        [Fact]
-        public void ControleFrequencia_pede_o_aluno_e_avisa_sem_o_servico_do_detran()
-        {
-            Clientes aluno = Aluno("RelTest Frequência");
-            using (var frm = Tela<RelControleFrequencia.frmRelControleFrequencia>())
-            using (DialogWatcher d = new DialogWatcher())
-            {
-                frm.ldrAluno.SetaValor(aluno);
-                Assert.True(frm.btnConsultaFrequencia.Enabled);
-                frm.btnConsultaFrequencia.PerformClick();
-                Aguarda(() => frm.groupBox1.Enabled && d.Textos.Count > 0);
-                Assert.Contains(d.Textos, t => t.Contains("Dado inválidos"));
-                Assert.Equal(0, frm.dgvConsultas.Rows.Count);
-                Assert.False(frm.btnVisualizar.Enabled);
             }
         }
 
