@@ -997,8 +997,7 @@ namespace Processos
         }
 
         /// <summary>
-        /// A non-null reply leaves the overlay shown and the group state unchanged; only a null
-        /// reply hides it.
+        /// Like bgWork18_RunWorkerCompleted: a parsed reply closes the dialog with OK.
         /// </summary>
         private void bgWork23_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -1016,6 +1015,10 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
+            frmEsp.groupBox1.Enabled = true;
+            ldgDetran.Hide();
+            frmEsp.DialogResult = DialogResult.OK;
+            frmEsp.Close();
         }
 
         private void bgWork26_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1034,6 +1037,10 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
+            frmEsp.groupBox1.Enabled = true;
+            ldgDetran.Hide();
+            frmEsp.DialogResult = DialogResult.OK;
+            frmEsp.Close();
         }
 
         private void bgWork15_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1052,6 +1059,10 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
+            frmEsp.groupBox1.Enabled = true;
+            ldgDetran.Hide();
+            frmEsp.DialogResult = DialogResult.OK;
+            frmEsp.Close();
         }
 
         /// <summary>
@@ -1094,6 +1105,10 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
+            frmEsp.groupBox1.Enabled = true;
+            ldgDetran.Hide();
+            frmEsp.DialogResult = DialogResult.OK;
+            frmEsp.Close();
         }
         #endregion
         #region Métodos herdados

@@ -213,7 +213,7 @@ namespace Sistema.Tests
         }
 
         [Fact]
-        public void Dae_do_primeiro_exame_volta_do_servico()
+        public void Dae_da_inscricao_para_exame_volta_do_servico_e_fecha_o_dialogo()
         {
             int servico = Insere("insert into servicos_tbl (descricao) values ('Detran 1ª habilitação')");
             Processo p = new Processo { IDUsuarios = Usuario, Cliente = aluno, IdCliente = aluno.IDClientes, IdServico = servico, Servico = (Servicos)new ServicosControl().getById(servico),
@@ -224,7 +224,7 @@ namespace Sistema.Tests
                 ProcessosTests.Janelas j;
                 using (j = new ProcessosTests.Janelas().Quando<dlgDAE>(dlg =>
                 {
-                    dlg.cboTpDae.Combo.SelectedValue = UtilCNHSystem.Enums.TipoDAE.exame_primeira;
+                    dlg.cboTpDae.Combo.SelectedValue = UtilCNHSystem.Enums.TipoDAE.inscricao_exame_habilitacao;
                     Assert.Equal(aluno.Inscricao, dlg.txtCPF.Text);
                     dlg.btnConcluirF.PerformClick();
                     // Without an answer the dialog stays open for a retry: closed later, the test fails.
