@@ -33,7 +33,7 @@ from xml.sax.saxutils import escape
 PORTA = int(sys.argv[1]) if len(sys.argv) > 1 else 3334
 HORAS = ["%02d:00" % h for h in range(8, 18)]
 trava = threading.Lock()
-candidatos = {}      # cpf -> fields of the last DAE/certificate received, with municipio and date
+candidatos = {}      # cpf -> fields of the last DAE received for it, with the day it came
 agendamentos = []    # dicts: municipio, registro, data_exame, hora_exame, categoria, operacao
 certificados = []
 ladvs = []
