@@ -25,12 +25,6 @@ namespace Sistema.Tests
                 SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + Usuario, false);
         }
 
-        /// <summary>One of RelatoriosModulosTests' report steps (Visualiza, Coluna).</summary>
-        private static string[] Rel(string passo, params object[] args)
-        {
-            return (string[])typeof(RelatoriosModulosTests).GetMethod(passo, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
-
         /// <summary>A key pressed in a control, raised as the control's own KeyDown.</summary>
         private static void Tecla(Control c, Keys k)
         {
@@ -55,9 +49,9 @@ namespace Sistema.Tests
                 Assert.Equal("Eventos Caixa", frm.ldrCaixa.Descricao);
                 frm.btnConsultar.PerformClick();
                 Assert.Equal(string.Format("{0:c}", 100), frm.lblValRecebido.Text);
-                string[] rel = Rel("Visualiza", frm);
+                string[] rel = RelatoriosModulosTests.Visualiza(frm);
                 Assert.Contains("  id_caixa = " + caixa, rel);
-                Assert.Equal(new[] { "100" }, Rel("Coluna", rel, "TotalRecebido"));
+                Assert.Equal(new[] { "100" }, RelatoriosModulosTests.Coluna(rel, "TotalRecebido"));
             }
         }
 

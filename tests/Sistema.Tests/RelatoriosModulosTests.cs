@@ -134,7 +134,7 @@ namespace Sistema.Tests
         }
 
         /// <summary>Clicks Visualizar and returns the lines of the listing the viewer shows.</summary>
-        private static string[] Visualiza(frmRelatorioBase frm)
+        internal static string[] Visualiza(frmRelatorioBase frm)
         {
             Assert.True(frm.btnVisualizar.Enabled);
             frm.btnVisualizar.PerformClick();
@@ -153,7 +153,7 @@ namespace Sistema.Tests
         }
 
         /// <summary>The values of a column in the rows of the listing's first table.</summary>
-        private static string[] Coluna(string[] linhas, string coluna)
+        internal static string[] Coluna(string[] linhas, string coluna)
         {
             int cab = Array.FindIndex(linhas, l => l.StartsWith("Tabela: ")) + 1;
             int ix = Array.IndexOf(linhas[cab].Split('\t'), coluna);
