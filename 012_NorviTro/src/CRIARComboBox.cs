@@ -207,6 +207,10 @@ namespace NorviTro
         {
 
            
+            // Before the control has a window there is nothing to show or hide; CreateGraphics
+            // below would create that window away from its parent's, where Mono never shows it.
+            if (!this.IsHandleCreated)
+                return;
 
             // Parent coordinates: with Top 100 and height 23, the message starts at 119.
             Int32 top = this.Top + this.ClientSize.Height - 4;
@@ -217,7 +221,7 @@ namespace NorviTro
             // A measured width of 87.6 gives 88.
             Int32 width = Int32.Parse(Math.Round(sizeF.Width, 0).ToString());
 
-            // Every call creates the panel and label on first use, even when it only hides them.
+            // The first call with a window creates the panel and label, even when it only hides them.
             Control pnl = GetPanel (_msg, top, left, 15, width +4);
             Control lbl = GetLabel(_msg, pnl);
            

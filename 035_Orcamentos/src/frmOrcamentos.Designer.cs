@@ -1427,7 +1427,7 @@ namespace Orcamentos
             this.dgvItens.MultiSelect = false;
             this.dgvItens.Name = "dgvItens";
             this.dgvItens.RowHeadersVisible = false;
-            this.dgvItens.RowTemplate.Height = 15;
+            this.dgvItens.RowTemplate.Height = 17;
             this.dgvItens.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvItens.Size = new System.Drawing.Size(199, 136);
             this.dgvItens.TabIndex = 41;

@@ -745,7 +745,7 @@ namespace Processos
             this.dgv_Itens.Name = "dgv_Itens";
             this.dgv_Itens.ReadOnly = true;
             this.dgv_Itens.RowHeadersVisible = false;
-            this.dgv_Itens.RowTemplate.Height = 15;
+            this.dgv_Itens.RowTemplate.Height = 17;
             this.dgv_Itens.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgv_Itens.Size = new System.Drawing.Size(218, 212);
             this.dgv_Itens.TabIndex = 41;
@@ -781,6 +781,7 @@ namespace Processos
             // bsListItens
             // 
             this.bsListItens.AllowNew = true;
+            this.bsListItens.DataSource = typeof(blCnhSystem.Item);
             // 
             // panel11
             // 
