@@ -46,7 +46,7 @@ namespace Sistema.Tests
             Executa("insert into servicos_categorias_tbl (id_servicos, categoria) values (" + servico + ", 'A'), (" + servico + ", 'B')");
             aluno = new Clientes
             {
-                Nome = "ItensP Bia", IDUsuarios = Usuario, Inscricao = "39710429027", Nascimento = new DateTime(1995, 3, 4), Registro = "MG123", RegistroData = new DateTime(2012, 1, 2),
+                Nome = "ItensP Bia", IDUsuarios = Usuario, Inscricao = "12345678062", Nascimento = new DateTime(1995, 3, 4), Registro = "MG123", RegistroData = new DateTime(2012, 1, 2),
                 EndCompleto = new EnderecoCompleto { Cep = "38000000", Logradouro = "Rua A", Numero = "10", Bairro = "Centro", Uf = "MG", IDMunicipios = 3170107 }
             };
             aluno.IDClientes = new ClientesControl().write(aluno);
