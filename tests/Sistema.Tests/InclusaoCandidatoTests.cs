@@ -23,25 +23,15 @@ namespace Sistema.Tests
     {
         private const int Usuario = 9762;
 
-        private static int Insere(string sql, params object[] pares)
-        {
-            IMyCommand cmd = dbUtil.GetMyCommand(sql);
-            cmd.ChangeCommandType(CommandType.Text);
-            for (int i = 0; i < pares.Length; i += 2)
-                cmd.AddParameter((string)pares[i], pares[i + 1] is int ? MyDbTypes.Int : MyDbTypes.VarChar, pares[i + 1]);
-            SingleConnect.ExecuteCMDLivre(cmd.GetCommand());
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
-        }
-
         [Fact]
         public void Pre_inclui_com_DAE_mostra_a_resposta_do_portal_e_confirma()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             Urls.UrlDetran = ServicosSet.Default.UrlPortal;
             SingleConnect.ExecuteCMDLivreUnhandled("delete from clientes_tbl where id_usuarios = " + Usuario, false);
-            int cliente = Insere("insert into clientes_tbl (nome, inscricao, nome_mae, nascionalidade, nascimento, sexo, id_usuarios) " +
+            int cliente = NegocioTests.Insere("insert into clientes_tbl (nome, inscricao, nome_mae, nascionalidade, nascimento, sexo, id_usuarios) " +
                 "values ('Bia Lima', '52998224725', 'Rita Lima', 10, '2001-05-06', 'F', @u)", "@u", Usuario);
-            Insere("insert into clientes_contatos_tbl (id_clientes, tipo, principal, valor, id_usuarios) values (@c, 'TL', 'S', '31988887777', @u)",
+            NegocioTests.Insere("insert into clientes_contatos_tbl (id_clientes, tipo, principal, valor, id_usuarios) values (@c, 'TL', 'S', '31988887777', @u)",
                 "@c", cliente, "@u", Usuario);
 
             using (var dlg = new dlgInclusaoCandidato())

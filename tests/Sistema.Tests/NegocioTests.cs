@@ -52,7 +52,7 @@ namespace Sistema.Tests
     {
         // ---- helpers (parameterised SQL for the rows a case needs) ----
 
-        private static int Insere(string sql, params object[] pares)
+        internal static int Insere(string sql, params object[] pares)
         {
             IMyCommand cmd = dbUtil.GetMyCommand(sql);
             cmd.ChangeCommandType(CommandType.Text);
