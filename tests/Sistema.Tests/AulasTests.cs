@@ -62,19 +62,18 @@ namespace Sistema.Tests
 
         // ---- rows and records the cases need ----
 
-        private static void Executa(string sql, params object[] pares)
+        private static object Executa(string sql, params object[] pares)
         {
             IMyCommand cmd = dbUtil.GetMyCommand(sql);
             cmd.ChangeCommandType(CommandType.Text);
             for (int i = 0; i < pares.Length; i += 2)
                 cmd.AddParameter((string)pares[i], pares[i + 1] is int ? MyDbTypes.Int : MyDbTypes.VarChar, pares[i + 1]);
-            SingleConnect.ExecuteCMDLivre(cmd.GetCommand());
+            return SingleConnect.ExecuteCMDLivreEscalar(cmd.GetCommand());
         }
 
         private static int Insere(string sql, params object[] pares)
         {
-            Executa(sql, pares);
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+            return Convert.ToInt32(Executa(sql + "; select last_insert_id()", pares));
         }
 
         private static DataTable Linhas(string sql)

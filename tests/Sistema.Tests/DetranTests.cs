@@ -62,8 +62,7 @@ namespace Sistema.Tests
 
         private static int Insere(string sql)
         {
-            Executa(sql);
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
         }
 
         /// <summary>A valid CPF made from n (a new one for each test).</summary>

@@ -32,12 +32,11 @@ namespace Sistema.Tests
 
         private static int Insere(string sql, params object[] pares)
         {
-            IMyCommand cmd = dbUtil.GetMyCommand(sql);
+            IMyCommand cmd = dbUtil.GetMyCommand(sql + "; select last_insert_id()");
             cmd.ChangeCommandType(CommandType.Text);
             for (int i = 0; i < pares.Length; i += 2)
                 cmd.AddParameter((string)pares[i], pares[i + 1] is int ? MyDbTypes.Int : MyDbTypes.VarChar, pares[i + 1]);
-            SingleConnect.ExecuteCMDLivre(cmd.GetCommand());
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(cmd.GetCommand()));
         }
 
         /// <summary>A candidate as the registration screen leaves it (phone stored as digits); with or without a phone.</summary>

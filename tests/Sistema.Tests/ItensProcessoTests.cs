@@ -59,8 +59,7 @@ namespace Sistema.Tests
 
         private static int Insere(string sql)
         {
-            Executa(sql);
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
         }
 
         /// <summary>Lets the screen and the X server draw.</summary>

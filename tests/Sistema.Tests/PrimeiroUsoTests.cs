@@ -58,10 +58,8 @@ namespace Sistema.Tests
         [Fact]
         public void ParametrosDaEscolaNovaAbremPreenchidosEGravamOValorAlterado()
         {
-            SingleConnect.ExecuteCMDLivre("insert into funcoes_tbl (descricao, id_usuarios) values ('PrimeiroUso Instrutor', " + U + ")");
-            int funcao = Convert.ToInt32(Valor("select last_insert_id()"));
-            SingleConnect.ExecuteCMDLivre("insert into condicoes_pagamento_tbl (descricao, parcelas, padrao) values ('PrimeiroUso À vista', 1, 'N')");
-            int condicao = Convert.ToInt32(Valor("select last_insert_id()"));
+            int funcao = Convert.ToInt32(Valor("insert into funcoes_tbl (descricao, id_usuarios) values ('PrimeiroUso Instrutor', " + U + "); select last_insert_id()"));
+            int condicao = Convert.ToInt32(Valor("insert into condicoes_pagamento_tbl (descricao, parcelas, padrao) values ('PrimeiroUso À vista', 1, 'N'); select last_insert_id()"));
             string historico = "select count(*) from parametros_valores_tbl where id_usuarios = " + U;
             long antes = Convert.ToInt64(Valor(historico));
             using (Parametros2.frmParametros2 frm = new Parametros2.frmParametros2 { _id_usuario = U, _id_oper_logado = 1 })

@@ -94,8 +94,7 @@ namespace Sistema.Tests
 
         private static int Insere(string sql)
         {
-            Executa(sql);
-            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select last_insert_id()"));
+            return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
         }
 
         private static void Parametro(string chave, int valor)
