@@ -385,8 +385,6 @@ namespace Sistema.Tests
         {
             Executa("delete from clientes_tbl where inscricao = '39710429108'");
             Executa("delete from agentes_tbl where cnpj_cpf = '39710429108'");
-            Executa("delete from criar_db.municipios_tbl where municipio = 'Processos Uberaba'");
-            int uberaba = Insere("insert into criar_db.municipios_tbl (municipio, uf) values ('Processos Uberaba', 'MG')");
             // The students' registration, named as the student lookups and the menu name it.
             using (frmCadastroBaseNew cad = (frmCadastroBaseNew)Activator.CreateInstance(Type.GetType("Clientes.frmClientes,Clientes", true)))
             {
@@ -405,7 +403,7 @@ namespace Sistema.Tests
                 F<NorviTro.CRIARTextBox>(cad, "txtLogradouro").Text = "Rua Alaor Prata";
                 F<NorviTro.CRIARTextBox>(cad, "txtNumero").Text = "12";
                 F<NorviTro.CRIARTextBox>(cad, "txtBairro").Text = "Centro";
-                F<ListaPesquisas.LoaderForeignNew>(cad, "ldrMunicipio").SetaValor(new MunicipiosControl().getById(uberaba));
+                F<ListaPesquisas.LoaderForeignNew>(cad, "ldrMunicipio").SetaValor(new MunicipiosControl().getById(3106200)); // the seed's
                 cad.btnSalvar.PerformClick();
                 Assert.Equal(P + "Davi", Linhas("select nome from clientes_tbl where inscricao = '39710429108' and id_usuarios = " + Usuario).Rows[0][0]);
                 // The student is also the financial agent the bills of the student's processes name.
