@@ -166,9 +166,9 @@ select p.id_parametros, p.valor, p.data_base, now(), p.id_usuarios
   join criar_db.usuarios_tbl u on u.id_usuarios = p.id_usuarios
  where u.id_sistemas = 1 and u.dominio = 'AUTOESCOLA' and p.valor <> ''
    and not exists (select 1 from criar_cnhsystem_db.parametros_valores_tbl v where v.id_parametros = p.id_parametros);
--- 7. A municipality (criar_db.municipios_tbl, id = IBGE code; no screen registers them): the students'
---    and agents' address lookups choose from it, and a student is also saved as the financial agent
---    only with a municipality. Add the school's others here the same way.
+-- 7. A municipality (criar_db.municipios_tbl, id = IBGE code; no screen registers them): the address
+--    lookups choose from it; an instructor's address requires one, and a student is also saved as
+--    the financial agent only with one. Add the school's others here the same way.
 insert into criar_db.municipios_tbl (id_municipios, municipio, uf, data_ultima_alteracao)
 select 3106200, 'Belo Horizonte', 'MG', now()
   from dual
