@@ -1,10 +1,29 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Xunit.Sdk;
+
+[assembly: Sistema.Tests.ContextoDeTela]
 
 namespace Sistema.Tests
 {
+    /// <summary>
+    /// Each test runs with the UI thread's synchronization context, as the program's screens do under
+    /// Application.Run: their BackgroundWorkers then report back on this thread (while the test lets
+    /// it draw) instead of on a pool thread.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public sealed class ContextoDeTelaAttribute : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo metodo)
+        {
+            if (!(System.Threading.SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+    }
+
     /// <summary>
     /// Answers the modal dialogs that the code under test opens: each one's texts are recorded and
     /// it is closed with the given answer, so a test can read what the program told the user.
