@@ -997,6 +997,17 @@ namespace Processos
         }
 
         /// <summary>
+        /// A parsed reply, as in bgWork18_RunWorkerCompleted: the overlay goes and the dialog closes with OK.
+        /// </summary>
+        private void FechaComOk()
+        {
+            frmEsp.groupBox1.Enabled = true;
+            ldgDetran.Hide();
+            frmEsp.DialogResult = DialogResult.OK;
+            frmEsp.Close();
+        }
+
+        /// <summary>
         /// Like bgWork18_RunWorkerCompleted: a parsed reply closes the dialog with OK.
         /// </summary>
         private void bgWork23_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1015,10 +1026,7 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
-            frmEsp.groupBox1.Enabled = true;
-            ldgDetran.Hide();
-            frmEsp.DialogResult = DialogResult.OK;
-            frmEsp.Close();
+            FechaComOk();
         }
 
         private void bgWork26_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1037,10 +1045,7 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
-            frmEsp.groupBox1.Enabled = true;
-            ldgDetran.Hide();
-            frmEsp.DialogResult = DialogResult.OK;
-            frmEsp.Close();
+            FechaComOk();
         }
 
         private void bgWork15_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -1059,10 +1064,7 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
-            frmEsp.groupBox1.Enabled = true;
-            ldgDetran.Hide();
-            frmEsp.DialogResult = DialogResult.OK;
-            frmEsp.Close();
+            FechaComOk();
         }
 
         /// <summary>
@@ -1105,10 +1107,7 @@ namespace Processos
                 ldgDetran.Hide();
                 return;
             }
-            frmEsp.groupBox1.Enabled = true;
-            ldgDetran.Hide();
-            frmEsp.DialogResult = DialogResult.OK;
-            frmEsp.Close();
+            FechaComOk();
         }
         #endregion
         #region Métodos herdados

@@ -471,6 +471,29 @@ namespace Sistema.Tests
 
         // ---- 030 MarcacaoAutomatica ----
 
+        /// <summary>Answers the lesson-grid dialog of the automatic booking with "Marcar aulas".</summary>
+        private static Modais MarcaAulasNaGrade()
+        {
+            return new Modais(f =>
+            {
+                if (!(f is MarcacaoAutomatica.dlgGradeAula)) return false;
+                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
+                return true;
+            });
+        }
+
+        /// <summary>The automatic booking screen, opened with the student, its process and category B.</summary>
+        private static MarcacaoAutomatica.frmMarcacaoAutomatica Marcacao(Clientes aluno)
+        {
+            var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true };
+            frm.Show();
+            Application.DoEvents();
+            frm.ldrAluno.SetaValor(aluno);
+            frm.ldrProcesso.SetaValor(new ProcessoControl().GetProcessosNaoCanceladosByClienteList(aluno.IDClientes).Single());
+            frm.cmbCategoria.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNHIndividuais.B;
+            return frm;
+        }
+
         [Fact]
         public void Marcacao_automatica_marca_as_aulas_do_aluno_na_disponibilidade()
         {
@@ -479,20 +502,9 @@ namespace Sistema.Tests
             Horarios(instrutor, veiculo, Segunda, "08:00", "09:00", "10:00", "11:00");
             Horarios(instrutor, veiculo, Segunda.AddDays(1), "08:00");
             var eva = Aluno("Eva");
-            var processo = new ProcessoControl().GetProcessosNaoCanceladosByClienteList(eva.IDClientes).Single();
-            using (var modais = new Modais(f =>
+            using (var modais = MarcaAulasNaGrade())
+            using (var frm = Marcacao(eva))
             {
-                if (!(f is MarcacaoAutomatica.dlgGradeAula)) return false;
-                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
-                return true;
-            }))
-            using (var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true })
-            {
-                frm.Show();
-                Application.DoEvents();
-                frm.ldrAluno.SetaValor(eva);
-                frm.ldrProcesso.SetaValor(processo);
-                frm.cmbCategoria.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNHIndividuais.B;
                 Assert.True(frm.rdbPratica.Checked);
                 frm.mskDtInicio.Text = Segunda.ToString("dd/MM/yyyy");
                 frm.mskDtFinal.Text = Segunda.AddDays(5).ToString("dd/MM/yyyy");
@@ -607,19 +619,9 @@ namespace Sistema.Tests
             // A free lesson as the map's "Adicionar horário" writes it: its day plus its start time.
             Horarios(instrutor, veiculo, Segunda.AddHours(9), "09:00");
             var joao = Aluno("João");
-            using (var modais = new Modais(f =>
+            using (var modais = MarcaAulasNaGrade())
+            using (var frm = Marcacao(joao))
             {
-                if (!(f is MarcacaoAutomatica.dlgGradeAula)) return false;
-                F<NorviTro.CRIARButton>(f, "btnMarcarAulas").PerformClick();
-                return true;
-            }))
-            using (var frm = new MarcacaoAutomatica.frmMarcacaoAutomatica { _id_usuario = Usuario, _Incluir = true })
-            {
-                frm.Show();
-                Application.DoEvents();
-                frm.ldrAluno.SetaValor(joao);
-                frm.ldrProcesso.SetaValor(new ProcessoControl().GetProcessosNaoCanceladosByClienteList(joao.IDClientes).Single());
-                frm.cmbCategoria.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNHIndividuais.B;
                 // The period ends on the lesson's day.
                 frm.mskDtInicio.Text = frm.mskDtFinal.Text = Segunda.ToString("dd/MM/yyyy");
                 frm.cmbFrequencia.Combo.SelectedValue = DiasDaSemana.SE;
