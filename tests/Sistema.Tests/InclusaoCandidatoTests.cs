@@ -28,11 +28,18 @@ namespace Sistema.Tests
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
             Urls.UrlDetran = ServicosSet.Default.UrlPortal;
-            SingleConnect.ExecuteCMDLivreUnhandled("delete from clientes_tbl where id_usuarios = " + Usuario, false);
-            int cliente = NegocioTests.Insere("insert into clientes_tbl (nome, inscricao, nome_mae, nascionalidade, nascimento, sexo, id_usuarios) " +
-                "values ('Bia Lima', '52998224725', 'Rita Lima', 10, '2001-05-06', 'F', @u)", "@u", Usuario);
-            NegocioTests.Insere("insert into clientes_contatos_tbl (id_clientes, tipo, principal, valor, id_usuarios) values (@c, 'TL', 'S', '31988887777', @u)",
-                "@c", cliente, "@u", Usuario);
+            foreach (string t in new[] { "clientes_contatos_tbl", "clientes_tbl", "agentes_tbl", "parametros_tbl" })
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + Usuario, false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from clientes_tbl where inscricao = '86420975310'", false);
+            NegocioTests.Insere("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values ('ID_ARTEFATO_FOTO_CLIENTE', '0', @u, '2000-01-01')", "@u", Usuario);
+            // The candidate, registered through the students' screen with every field.
+            using (BaseForm.frmCadastroBaseNew cad = ProcessosTests.NovoAluno(Usuario))
+            {
+                ProcessosTests.PreencheAluno(cad, "Bruno Lima", "86420975310");
+                ProcessosTests.F<NorviTro.CRIARComboBox>(cad, "cmbNacionalidade").Combo.SelectedValue = 10;
+                cad.btnSalvar.PerformClick();
+            }
+            int cliente = Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("select id_clientes from clientes_tbl where inscricao = '86420975310'"));
 
             using (var dlg = new dlgInclusaoCandidato())
             {
@@ -52,6 +59,9 @@ namespace Sistema.Tests
                 Assert.Contains("<title>/sdaf/paginas/sdaf0404.asp</title>", dlg.txtResultado.Text);
                 Assert.Contains("name='nrdae' value='778899'", dlg.txtResultado.Text);
                 Assert.Contains("name='tipopagto' value='1'", dlg.txtResultado.Text);
+                foreach (string campo in new[] { "nacionalidade' value='2", "sexo' value='1", "nomePai' value='Jose Lima", "orgaoexp' value='SSP", "ufexp' value='MG",
+                    "naturalidade' value='3106200", "ufNat' value='MG", "ddd' value='31", "telefone' value='988887777" })
+                    Assert.Contains("name='" + campo + "'", dlg.txtResultado.Text);
                 Assert.True(dlg.grpConfirmacao.Visible);
 
                 dlg.btnConfirmarInclusao.PerformClick();

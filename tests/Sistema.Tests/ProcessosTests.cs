@@ -38,7 +38,7 @@ namespace Sistema.Tests
             Executa("delete from titulos_tbl where id_usuarios = " + Usuario);
             foreach (string t in new[] { "processos_itens_tbl", "processos_itens_agrupamento_tbl", "processos_documentos_tbl", "processos_taxas_tbl", "processos_exames_tbl", "processos_complementares_tbl", "processos_aulas_adicionais_tbl" })
                 Executa("delete from " + t + " where id_processos in (select id_processos from processos_tbl where id_usuarios = " + Usuario + ")");
-            foreach (string t in new[] { "processos_tbl", "clientes_tbl", "agentes_tbl", "parametros_tbl" })
+            foreach (string t in new[] { "processos_tbl", "clientes_contatos_tbl", "clientes_tbl", "agentes_tbl", "parametros_tbl" })
                 Executa("delete from " + t + " where id_usuarios = " + Usuario);
             Executa("delete from servicos_itens_tbl where id_servico in (select id_servicos from servicos_tbl where descricao like 'Processos %')");
             Executa("delete from servicos_categorias_tbl where id_servicos in (select id_servicos from servicos_tbl where descricao like 'Processos %')");
@@ -97,7 +97,7 @@ namespace Sistema.Tests
             return Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
         }
 
-        private static void Parametro(string chave, int valor)
+        private static void Parametro(string chave, object valor)
         {
             Executa(string.Format("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values ('{0}', '{1}', {2}, '2000-01-01')", chave, valor, Usuario));
         }
@@ -385,14 +385,8 @@ namespace Sistema.Tests
         {
             Executa("delete from clientes_tbl where inscricao = '39710429108'");
             Executa("delete from agentes_tbl where cnpj_cpf = '39710429108'");
-            // The students' registration, named as the student lookups and the menu name it.
-            using (frmCadastroBaseNew cad = (frmCadastroBaseNew)Activator.CreateInstance(Type.GetType("Clientes.frmClientes,Clientes", true)))
+            using (frmCadastroBaseNew cad = NovoAluno(Usuario))
             {
-                cad._Incluir = cad._Alterar = cad._Excluir = cad._Imprimir = true;
-                cad._id_usuario = Usuario;
-                cad.Show();
-                Application.DoEvents();
-                Clica(cad, "novoTs");
                 F<NorviTro.CRIARTextBox>(cad, "txtNome").Text = P + "Davi";
                 NorviTro.CRIARMaskEdit cpf = F<NorviTro.CRIARMaskEdit>(cad, "mskCPF");
                 cpf.Text = "39710429100";
@@ -412,6 +406,63 @@ namespace Sistema.Tests
                 cad.grpagBase.Controls.Find("txtFiltro", true)[0].Text = P + "Davi";
                 Assert.Equal(new[] { P + "Davi" }, cad.grpagBase.bsGrid.Cast<DataRowView>().Select(r => r.Row["nome"].ToString()));
             }
+        }
+
+        [Fact]
+        public void ComCamposObrigatoriosAlunoSemNacionalidadeERecusadoECompletoESalvo()
+        {
+            Parametro("CAMPOS_OBRIGATORIOS_PROCESSO", "N"); // "Obrigatórios apenas para conclusão": Não
+            Executa("delete from clientes_tbl where inscricao = '24681357928'");
+            using (frmCadastroBaseNew cad = NovoAluno(Usuario))
+            {
+                PreencheAluno(cad, P + "Lia", "24681357928");
+                NorviTro.CRIARComboBox nacionalidade = F<NorviTro.CRIARComboBox>(cad, "cmbNacionalidade");
+                cad.btnSalvar.PerformClick();
+                Assert.True(F<bool>(nacionalidade, "_erro"));
+                Assert.Equal("Campo obrigatório", F<string>(nacionalidade, "_msg"));
+                Assert.Equal(0, Linhas("select id_clientes from clientes_tbl where inscricao = '24681357928'").Rows.Count);
+
+                nacionalidade.Combo.SelectedValue = 10; // Brasileira, the seed's
+                cad.btnSalvar.PerformClick();
+                Assert.Equal("10 M Jose Lima SSP MG 3106200 MG 31988887777", string.Join(" ", Linhas("select c.nascionalidade, c.sexo, c.nome_pai, c.registro_orgao, c.registro_uf, " +
+                    "c.id_municipios_naturalidade, c.uf_naturalidade, t.valor from clientes_tbl c join clientes_contatos_tbl t on t.id_clientes = c.id_clientes and t.tipo = 'TL' and t.principal = 'S' " +
+                    "where c.inscricao = '24681357928'").Rows[0].ItemArray));
+                // Shown again as saved, the phone read back from the student's contact.
+                Assert.Equal("31988887777", F<NorviTro.CRIARMaskEdit>(cad, "mskTelefone").Text);
+            }
+        }
+
+        /// <summary>The students' registration, named as the student lookups and the menu name it, on a new student.</summary>
+        internal static frmCadastroBaseNew NovoAluno(int usuario)
+        {
+            frmCadastroBaseNew cad = (frmCadastroBaseNew)Activator.CreateInstance(Type.GetType("Clientes.frmClientes,Clientes", true));
+            cad._Incluir = cad._Alterar = cad._Excluir = cad._Imprimir = true;
+            cad._id_usuario = usuario;
+            cad.Show();
+            Application.DoEvents();
+            Clica(cad, "novoTs");
+            return cad;
+        }
+
+        /// <summary>Fills every field of the students' registration but the nationality (a man born and living in the seed's municipality).</summary>
+        internal static void PreencheAluno(frmCadastroBaseNew cad, string nome, string cpf)
+        {
+            F<NorviTro.CRIARTextBox>(cad, "txtNome").Text = nome;
+            F<NorviTro.CRIARMaskEdit>(cad, "mskCPF").Text = cpf;
+            F<NorviTro.CRIARMaskEdit>(cad, "mskNascimento").Text = "06052001";
+            F<NorviTro.CRIARTextBox>(cad, "txtRG").Text = "MG1234567";
+            F<NorviTro.CRIARTextBox>(cad, "txtRegistroOrgao").Text = "SSP";
+            F<NorviTro.CRIARTextBox>(cad, "txtRegistroUf").Text = "MG";
+            F<NorviTro.CRIARComboBox>(cad, "cmbSexo").Combo.SelectedIndex = 0; // Masculino
+            F<NorviTro.CRIARTextBox>(cad, "txtNomePai").Text = "Jose Lima";
+            F<NorviTro.CRIARTextBox>(cad, "txtNomeMae").Text = "Rita Lima";
+            F<NorviTro.CRIARMaskEdit>(cad, "mskCep").Text = "30130000";
+            F<NorviTro.CRIARTextBox>(cad, "txtLogradouro").Text = "Rua Bahia";
+            F<NorviTro.CRIARTextBox>(cad, "txtNumero").Text = "100";
+            F<NorviTro.CRIARTextBox>(cad, "txtBairro").Text = "Centro";
+            F<ListaPesquisas.LoaderForeignNew>(cad, "ldrMunicipio").SetaValor(new MunicipiosControl().getById(3106200));
+            F<ListaPesquisas.LoaderForeignNew>(cad, "ldrNaturalidade").SetaValor(new MunicipiosControl().getById(3106200));
+            F<NorviTro.CRIARMaskEdit>(cad, "mskTelefone").Text = "31988887777";
         }
     }
 }

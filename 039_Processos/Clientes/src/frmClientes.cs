@@ -10,7 +10,8 @@ using Util.Annotations;
 namespace Clientes
 {
     /// <summary>
-    /// Registration of the students: name, CPF, birth date, identity, mother's name and address.
+    /// Registration of the students: name, CPF, birth date, identity and its issuer, parents' names,
+    /// address, sex, nationality, place of birth and main phone.
     /// Opened with a student it shows that student's record for editing.
     /// </summary>
     [ExtendedProperties("CLNTS")]
@@ -29,6 +30,14 @@ namespace Clientes
         internal CRIARTextBox txtBairro;
         internal LoaderForeignNew ldrMunicipio;
         internal CRIARTextBox txtUF;
+        internal CRIARTextBox txtRegistroOrgao;
+        internal CRIARTextBox txtRegistroUf;
+        internal CRIARComboBox cmbSexo;
+        internal CRIARTextBox txtNomePai;
+        internal CRIARComboBox cmbNacionalidade;
+        internal LoaderForeignNew ldrNaturalidade;
+        internal CRIARTextBox txtUFNaturalidade;
+        internal CRIARMaskEdit mskTelefone;
 
         /// <summary>The saved student's id (0 until it is saved), read by the screen that opened it.</summary>
         public int ReturnId { get; set; }
@@ -49,6 +58,17 @@ namespace Clientes
             ldrMunicipio = new LoaderForeignNew { Location = new Point(260, 174), Size = new Size(300, 23), Name = "ldrMunicipio", Property = "Municipio", Obrigatorio = false };
             grpDados.Controls.Add(ldrMunicipio);
             txtUF = Texto(grpDados, "UF", "UF", 570, 174, 50, false);
+            txtRegistroOrgao = Texto(grpDados, "Órgão emissor", "RegistroOrgao", 10, 220, 100, false);
+            txtRegistroUf = Texto(grpDados, "UF emissor", "RegistroUf", 120, 220, 60, false);
+            cmbSexo = Combo(grpDados, "Sexo", "Sexo", 190, 220, 100);
+            cmbSexo.Item.AddRange(new object[] { "Masculino", "Feminino" });
+            txtNomePai = Texto(grpDados, "Nome do pai", "NomePai", 300, 220, 320, false);
+            cmbNacionalidade = Combo(grpDados, "Nacionalidade", "Nacionalidade", 10, 266, 140);
+            grpDados.Controls.Add(new CRIARLabel { Text = "Naturalidade", AutoSize = true, Location = new Point(160, 250) });
+            ldrNaturalidade = new LoaderForeignNew { Location = new Point(160, 266), Size = new Size(260, 23), Name = "ldrNaturalidade", Property = "Naturalidade", Obrigatorio = false };
+            grpDados.Controls.Add(ldrNaturalidade);
+            txtUFNaturalidade = Texto(grpDados, "UF", "UFNaturalidade", 430, 266, 50, false);
+            mskTelefone = Mascara(grpDados, "Telefone", "Telefone", 490, 266, 130, "(99) 999999999", false);
             pnlEditor.Controls.Add(grpDados);
             // The buttons keep their distance to the editor's bottom and right edges as it fills
             // the window: the editor takes its size before they are placed.
@@ -80,6 +100,14 @@ namespace Clientes
             CRIARTextBox txt = new CRIARTextBox { Location = new Point(x, y), Size = new Size(largura, 22), Property = propriedade, Obrigatorio = obrigatorio, Name = "txt" + propriedade };
             pai.Controls.Add(txt);
             return txt;
+        }
+
+        private static CRIARComboBox Combo(Control pai, string rotulo, string propriedade, int x, int y, int largura)
+        {
+            pai.Controls.Add(new CRIARLabel { Text = rotulo, AutoSize = true, Location = new Point(x, y - 16) });
+            CRIARComboBox cmb = new CRIARComboBox { Location = new Point(x, y), Size = new Size(largura, 23), Property = propriedade, Obrigatorio = false, Name = "cmb" + propriedade };
+            pai.Controls.Add(cmb);
+            return cmb;
         }
 
         private static CRIARMaskEdit Mascara(Control pai, string rotulo, string propriedade, int x, int y, int largura, string mascara, bool obrigatorio)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BaseForm;
 using BLBase;
 using blCnhSystem;
@@ -21,6 +22,15 @@ namespace Clientes
                 this.frm.txtUF.Text = this.frm.ldrMunicipio.Codigo == 0 ? string.Empty
                     : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(this.frm.ldrMunicipio.Codigo)).Uf;
             };
+            this.frm.ldrNaturalidade.ConfigPesquisa = new ConfigPesqPesqMunicipios();
+            this.frm.ldrNaturalidade.ObjChanged += delegate
+            {
+                this.frm.txtUFNaturalidade.Text = this.frm.ldrNaturalidade.Codigo == 0 ? string.Empty
+                    : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(this.frm.ldrNaturalidade.Codigo)).Uf;
+            };
+            this.frm.cmbNacionalidade.Combo.DisplayMember = "Descricao";
+            this.frm.cmbNacionalidade.Combo.ValueMember = "IDNacionalidades";
+            this.frm.cmbNacionalidade.Combo.DataSource = new NacionalidadesControl().GetNacionalidades();
             // Runs after the save of the base: a saved student is also the financial agent (type 'C',
             // with the student's CPF) that the bills of the student's processes name.
             this.frm.btnSalvar.Click += delegate { RegistraAgente(); this.frm.ReturnId = this.obj.GetPK(); };
@@ -49,6 +59,24 @@ namespace Clientes
             cli.EndCompleto.Bairro = frm.txtBairro.Text;
             cli.EndCompleto.IDMunicipios = frm.ldrMunicipio.Codigo;
             cli.EndCompleto.Uf = frm.txtUF.Text;
+            cli.RegistroOrgao = frm.txtRegistroOrgao.Text;
+            cli.RegistroUf = frm.txtRegistroUf.Text;
+            cli.Sexo = frm.cmbSexo.Combo.SelectedIndex < 0 ? '\0' : frm.cmbSexo.Combo.Text[0];
+            cli.NomePai = frm.txtNomePai.Text;
+            cli.IDNacionalidade = frm.cmbNacionalidade.Combo.SelectedValue != null ? (int)frm.cmbNacionalidade.Combo.SelectedValue : 0;
+            cli.IDMunicipiosNaturalidade = frm.ldrNaturalidade.Codigo;
+            cli.UfNaturalidade = frm.txtUFNaturalidade.Text;
+            // The main phone is the student's principal TL contact (stored as digits); emptied, it
+            // is left out of the contacts, which the save then deletes.
+            ClientesContatos tel = cli.Contatos.FirstOrDefault(c => c.Tipo == TiposContato.TL && c.Principal == "S");
+            if (frm.mskTelefone.Text == string.Empty)
+                cli.Contatos.Remove(tel);
+            else
+            {
+                if (tel == null)
+                    cli.Contatos.Add(tel = new ClientesContatos { Tipo = TiposContato.TL, Principal = "S", IDUsuarios = cli.IDUsuarios, DataHoraInclusao = Functions.GetDataHoraAtual() });
+                tel.Valor = frm.mskTelefone.Text;
+            }
             if (cli.DataHoraInclusao == DateTime.MinValue)
                 cli.DataHoraInclusao = Functions.GetDataHoraAtual();
             cli.IDOperadoresInclusao = cli.IDOperadoresInclusao == 0 ? frm._id_oper_logado : cli.IDOperadoresInclusao;
@@ -68,6 +96,15 @@ namespace Clientes
             frm.txtBairro.Text = cli.EndCompleto.Bairro;
             frm.ldrMunicipio.SetaValor(new MenuBase.MunicipiosControl().getById(cli.EndCompleto.IDMunicipios));
             frm.txtUF.Text = cli.EndCompleto.Uf;
+            frm.txtRegistroOrgao.Text = cli.RegistroOrgao;
+            frm.txtRegistroUf.Text = cli.RegistroUf;
+            frm.cmbSexo.Combo.SelectedIndex = cli.Sexo == 'M' ? 0 : cli.Sexo == 'F' ? 1 : -1;
+            frm.txtNomePai.Text = cli.NomePai;
+            frm.cmbNacionalidade.Combo.SelectedValue = cli.IDNacionalidade;
+            frm.ldrNaturalidade.SetaValor(new MenuBase.MunicipiosControl().getById(cli.IDMunicipiosNaturalidade));
+            frm.txtUFNaturalidade.Text = cli.UfNaturalidade;
+            ClientesContatos tel = cli.Contatos.FirstOrDefault(c => c.Tipo == TiposContato.TL && c.Principal == "S");
+            frm.mskTelefone.Text = tel == null ? string.Empty : tel.Valor;
         }
 
         private void RegistraAgente()
