@@ -732,7 +732,7 @@ create table if not exists criar_cnhsystem_db.processos_taxas_tbl (
 create table if not exists criar_cnhsystem_db.processos_tbl (
   id_processos int not null auto_increment, carga_horaria_adicional_pratica int,
   carga_horaria_adicional_teorica int, data_hora_alteracao datetime, data_hora_exclusao datetime,
-  data_hora_fechamento datetime, data_hora_inclusao datetime, data_processo datetime,
+  data_hora_fechamento datetime, data_hora_inclusao datetime default current_timestamp, data_processo datetime,
   data_sincronizacao datetime, id_agentes_indicacao int, id_clientes int, id_motivos_cancelamento int,
   id_operador_ultima_acao int, id_operadores int, id_operadores_inclusao int, id_operadores_vendedor int,
   id_orcamentos int, id_servicos int, id_usuarios int, mostrar_msg_itens_nao_inclusos varchar(255),

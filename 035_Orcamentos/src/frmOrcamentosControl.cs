@@ -2152,6 +2152,9 @@ namespace Orcamentos
             fundoText6.Dock = DockStyle.Fill;
             fundoText6.Visible = false;
             frmEsp.tblGrid.Controls.Add(fundoText6);
+            // Under Mono a hidden control still takes a cell: spanning the last two columns, the
+            // six fill the 7-column header row, so each item row starts under its headers.
+            frmEsp.tblGrid.SetColumnSpan(fundoText6, 2);
         }
 
         protected override void CarregaTela()

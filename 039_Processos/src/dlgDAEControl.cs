@@ -305,8 +305,8 @@ namespace Processos
             bool ret_ok = true;
             string MSG_OBRIGATORIO = "Campo obrigatório";
 
-            // The type combo has been selected at index 0 since construction. SelectedValue is
-            // expected to be non-null here.
+            // The type combo has been selected at index 0 since the dialog opened (CarregaTela).
+            // SelectedValue is expected to be non-null here.
             string id_tipo_dae = frmEsp.cboTpDae.Combo.SelectedValue.ToString();
             if (id_tipo_dae =="adicao_categoria")
             {
@@ -431,8 +431,8 @@ namespace Processos
                     ret_ok = false;
                 }
 
-                // Index 0 counts as no choice. The first hour in the list can therefore never be
-                // submitted, so the hour list is expected to start with a placeholder entry.
+                // Index 0 counts as no choice: the hour list starts with a placeholder entry
+                // (Retorno3016.Read).
                 if (frmEsp.cbHoras.Combo.SelectedIndex <= 0 || !Validacoes.ValidarHora(frmEsp.cbHoras.Combo.SelectedValue.ToString()))
                 {
                     frmEsp.cbHoras.SetaErro(true, MSG_OBRIGATORIO);
@@ -1123,6 +1123,10 @@ namespace Processos
 
         protected override void CarregaTela()
         {
+            // The base's Load has just cleared every combo to index -1 (.NET moves a bound combo
+            // back to its first entry, Mono leaves it empty), so the type is set back to
+            // "Selecione...", which ValidaCampos refuses with the field marked.
+            frmEsp.cboTpDae.Combo.SelectedIndex = 0;
         }
         protected override void FocusPrimeiroCampoEditor()
         {

@@ -105,9 +105,16 @@ namespace Sistema.Tests
             return frm;
         }
 
-        /// <summary>The process screen with a new process of the student (or the student's saved one).</summary>
+        /// <summary>The process screen with a new process of the student (or a saved one of a service, opened).</summary>
         private frmProcessos Processo(bool salvo = false)
         {
+            if (salvo)
+            {
+                int servico = Insere("insert into servicos_tbl (descricao) values ('Detran 1ª habilitação')");
+                Processo p = new Processo { IDUsuarios = Usuario, Cliente = aluno, IdCliente = aluno.IDClientes, IdServico = servico, Servico = (Servicos)new ServicosControl().getById(servico),
+                    TpProc = TipoProcesso.P, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B" };
+                Assert.True(new ProcessoControl().write(p) > 0);
+            }
             frmProcessos frm = new frmProcessos { _id_usuario = Usuario, _id_oper_logado = Operador };
             frm._Incluir = frm._Alterar = frm._Excluir = frm._Imprimir = true;
             frm.Show();
@@ -214,10 +221,6 @@ namespace Sistema.Tests
         [Fact]
         public void Dae_da_inscricao_para_exame_volta_do_servico_e_fecha_o_dialogo()
         {
-            int servico = Insere("insert into servicos_tbl (descricao) values ('Detran 1ª habilitação')");
-            Processo p = new Processo { IDUsuarios = Usuario, Cliente = aluno, IdCliente = aluno.IDClientes, IdServico = servico, Servico = (Servicos)new ServicosControl().getById(servico),
-                TpProc = TipoProcesso.P, SitProcEnum = SituacaoProcesso.Iniciado, CategoriaPretendida = "B" };
-            Assert.True(new ProcessoControl().write(p) > 0);
             using (frmProcessos frm = Processo(true))
             {
                 ProcessosTests.Janelas j;
@@ -233,6 +236,46 @@ namespace Sistema.Tests
                 }))
                     Detran(frm.btnEmitirDAE);
                 Assert.Contains("PDF aberto no navegador", j.Textos.Single());
+            }
+        }
+
+        [Fact]
+        public void Dae_sem_tipo_e_recusada_e_a_primeira_hora_livre_do_exame_e_marcada()
+        {
+            using (frmProcessos frm = Processo(true))
+            {
+                var j = new ProcessosTests.Janelas();
+                using (j.Quando<dlgDAE>(dlg =>
+                {
+                    dlg.btnConcluirF.PerformClick();
+                    Assert.True(ProcessosTests.F<bool>(dlg.cboTpDae, "_erro"));
+                    Assert.Equal("Campo obrigatório", ProcessosTests.F<string>(dlg.cboTpDae, "_msg"));
+                    dlg.cboTpDae.Combo.SelectedValue = UtilCNHSystem.Enums.TipoDAE.adicao_categoria;
+                    dlg.txtCNH.Text = "MG" + aluno.IDClientes;
+                    dlg.cmbCategoriaAtual.Combo.SelectedValue = UtilCNHSystem.Enums.CategoriasCNH.B;
+                    dlg.mskDataNascimento.Text = "04/03/1995";
+                    dlg.ldrMunicipio16.SetaValor(new MunicipiosControl().getById(aluno.EndCompleto.IDMunicipios));
+                    dlg.mskDataDae16.Text = DateTime.Today.AddDays(7).ToString("dd/MM/yyyy");
+                    dlg.btnBuscarHorarios.PerformClick();
+                    // Once the E034 reply's message is answered, the day's first free hour is chosen and
+                    // booked; a dialog still open after 15 s is closed and the test fails.
+                    var passo = new System.Windows.Forms.Timer { Interval = 100 };
+                    int n = 0;
+                    passo.Tick += delegate
+                    {
+                        if (++n > 150) dlg.Close();
+                        else if (j.Textos.Count == 1 && dlg.cbHoras.Combo.SelectedIndex == 0)
+                        {
+                            dlg.cbHoras.Combo.SelectedValue = "08:00";
+                            dlg.btnConcluirF.PerformClick();
+                        }
+                    };
+                    dlg.FormClosed += delegate { passo.Dispose(); };
+                    passo.Start();
+                }))
+                    Detran(frm.btnEmitirDAE);
+                Assert.Equal(2, j.Textos.Count);
+                Assert.Contains("PDF aberto no navegador", j.Textos[1]);
             }
         }
 

@@ -43,7 +43,8 @@ namespace blCnhSystem.OperacoesXML
 
     /// <summary>
     /// Reply of 3016/3031 (category addition exam booking): its return code and, for E034 (hour
-    /// not free), the free hours of the day, each as Key (the hour sent back) and Value (shown).
+    /// not free), the free hours of the day, each as Key (the hour sent back) and Value (shown),
+    /// after the placeholder "Selecione..." that the hour combo shows as no choice.
     /// </summary>
     public class Retorno3016 : Xmlzavel
     {
@@ -70,6 +71,7 @@ namespace blCnhSystem.OperacoesXML
             retorno.XmlResolver = null;
             retorno.LoadXml(XTR);
             codigo_retorno = XmlControl.ReadTag(retorno, "codigo_retorno");
+            lsthora_exame.Add(new KeyValuePair<string, string>(string.Empty, "Selecione..."));
             foreach (XmlNode hora in retorno.GetElementsByTagName("hora_exame"))
                 lsthora_exame.Add(new KeyValuePair<string, string>(hora.InnerText, hora.InnerText));
         }
