@@ -74,6 +74,13 @@ select i.descricao, t.id_tipos_itens, d.id_tipos_documentos, 0, 'N'
   join criar_cnhsystem_db.tipos_itens_tbl t on t.descricao = i.tipo
   left join criar_cnhsystem_db.tipos_documentos_tbl d on d.descricao = i.documento
  where not exists (select 1 from criar_cnhsystem_db.itens_tbl x where x.descricao = i.descricao);
+-- The practical lesson items' licence category (the lesson map counts a student's bought lessons by
+-- it and by the simulator flag).
+update criar_cnhsystem_db.itens_tbl
+   set cnh_categoria = case descricao when 'Aula prática carro' then 'B' when 'Aula prática moto' then 'A'
+                                      when 'Aula prática caminhão' then 'C' else 'D' end, simulador = 'N'
+ where descricao in ('Aula prática carro', 'Aula prática moto', 'Aula prática caminhão', 'Aula prática ônibus')
+   and cnh_categoria is null;
 insert into criar_cnhsystem_db.nacionalidades_tbl (id_nacionalidades, descricao)
 select 10, 'Brasileira' from dual
  where not exists (select 1 from criar_cnhsystem_db.nacionalidades_tbl where descricao = 'Brasileira');
@@ -173,3 +180,28 @@ insert into criar_db.municipios_tbl (id_municipios, municipio, uf, data_ultima_a
 select 3106200, 'Belo Horizonte', 'MG', now()
   from dual
  where not exists (select 1 from criar_db.municipios_tbl where id_municipios = 3106200);
+-- 8. The vehicles' reference rows (no screen registers them): manufacturers and segments a vehicle
+--    model requires, colours, fuels and gearboxes the vehicle screen offers. Add others the same way.
+insert into criar_cnhsystem_db.veiculos_fabricantes_tbl (descricao)
+select t.descricao
+  from (select 'Chevrolet' as descricao union all select 'Fiat' union all select 'Honda'
+        union all select 'Volkswagen' union all select 'Yamaha') t
+ where not exists (select 1 from criar_cnhsystem_db.veiculos_fabricantes_tbl x where x.descricao = t.descricao);
+insert into criar_cnhsystem_db.veiculos_segmentos_tbl (descricao)
+select t.descricao
+  from (select 'Automóvel' as descricao union all select 'Motocicleta') t
+ where not exists (select 1 from criar_cnhsystem_db.veiculos_segmentos_tbl x where x.descricao = t.descricao);
+insert into criar_cnhsystem_db.veiculos_cores_tbl (descricao)
+select t.descricao
+  from (select 'Branco' as descricao union all select 'Preto' union all select 'Prata'
+        union all select 'Vermelho') t
+ where not exists (select 1 from criar_cnhsystem_db.veiculos_cores_tbl x where x.descricao = t.descricao);
+insert into criar_cnhsystem_db.veiculos_combustiveis_tbl (descricao)
+select t.descricao
+  from (select 'Gasolina' as descricao union all select 'Etanol' union all select 'Flex'
+        union all select 'Diesel') t
+ where not exists (select 1 from criar_cnhsystem_db.veiculos_combustiveis_tbl x where x.descricao = t.descricao);
+insert into criar_cnhsystem_db.veiculos_cambios_tbl (descricao, regulamentado)
+select t.descricao, 'N'
+  from (select 'Manual' as descricao union all select 'Automático') t
+ where not exists (select 1 from criar_cnhsystem_db.veiculos_cambios_tbl x where x.descricao = t.descricao);

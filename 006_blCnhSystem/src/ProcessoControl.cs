@@ -909,6 +909,11 @@ namespace blCnhSystem
             return db.dbGetCargaHorariaByIdProcesso(id_processos);
         }
 
+        public DataTable GetCargaHorariaByIdServico(int id_servicos, int id_usuarios)
+        {
+            return db.dbGetCargaHorariaByIdServico(id_servicos, id_usuarios);
+        }
+
         /// <summary>
         /// An absent or empty result is returned as "0", so callers can always parse the value.
         /// </summary>

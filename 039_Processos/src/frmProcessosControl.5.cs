@@ -103,7 +103,9 @@ namespace Processos {
 
                 }
                 DataTable dt = new DataTable();
-                dt = new ProcessoControl().GetCargaHorariaByIdProcesso(processoAtual.IDProcesso);
+                // A process not saved yet has no row to find its service by: the chosen one's.
+                dt = processoAtual.IDProcesso == 0 ? new ProcessoControl().GetCargaHorariaByIdServico(GetIdServico(), MenuBase.VariaveisSistema.IdUsuarios)
+                    : new ProcessoControl().GetCargaHorariaByIdProcesso(processoAtual.IDProcesso);
 
                 // Each row holds the minimum day and night lesson counts for one category.
                 // Category B rows are split by the simulador column, so normal B lessons and

@@ -350,6 +350,24 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void ProcessoNovoComAulasAindaNaoDadasFicaIniciado()
+        {
+            // The service asks two day lessons in category B; the student has had none yet.
+            Executa("update itens_tbl set cnh_categoria = 'B', simulador = 'N' where id_itens = " + itemAula);
+            Executa("update servicos_itens_tbl set qtd_minima_diurna = 2 where id_item = " + itemAula);
+            using (frmProcessos frm = Abre())
+            {
+                Novo(frm);
+                Etapa(frm.etapaServico);
+                using (new Janelas().Quando(Itens(itemAula)))
+                    frm.btnNovoItem.PerformClick();
+                using (new Janelas().Quando<dlgInfItens>(dlg => dlg.Close()))
+                    frm.btnSalvar.PerformClick();
+                Assert.Equal("I", Linhas("select situacao from processos_tbl where id_usuarios = " + Usuario).Rows[0][0]);
+            }
+        }
+
+        [Fact]
         public void ExameSoEntraComODoQualDependeAprovado()
         {
             using (frmProcessos frm = Abre())

@@ -363,6 +363,19 @@ namespace dbCnhSystem
         }
 
 
+        /// <summary>
+        /// The same rows for a service, for a process not saved yet (the query above finds its
+        /// service through the process's row).
+        /// </summary>
+        public DataTable dbGetCargaHorariaByIdServico(int id_servico, int id_usuarios)
+        {
+            IMyCommand myCommand = dbUtil.GetMyCommand("SELECT serv_item.qtd_minima_diurna, serv_item.qtd_minima_noturna, item.cnh_categoria, item.simulador FROM servicos_itens_tbl serv_item INNER JOIN itens_tbl item ON item.id_itens = serv_item.id_item WHERE item.id_tipos_itens = f_retorna_valor_parametros('ID_TIPO_ITENS_AULA', @id_usuarios) AND serv_item.id_servico = @id_servico AND serv_item.data_hora_exclusao IS NULL");
+            myCommand.ChangeCommandType(CommandType.Text);
+            myCommand.AddParameter("@id_servico", MyDbTypes.Int, id_servico);
+            myCommand.AddParameter("@id_usuarios", MyDbTypes.Int, id_usuarios);
+            return SingleConnect.ExecuteQueryLivre(myCommand.GetCommand());
+        }
+
         public DataTable dbGetCargaHorariaNoturnaByIdProcessoCategoria(int id_processo ,string categoria)
         {
             DataTable dt = new DataTable();
