@@ -16,18 +16,8 @@ namespace Clientes
             : base(frm, obj, objControl, RegistrosPorPagina, CamposGrid, tpQueryAdicional, FieldInativacao, nomeEntidade)
         {
             this.frm = (frmClientes)frm;
-            this.frm.ldrMunicipio.ConfigPesquisa = new ConfigPesqPesqMunicipios();
-            this.frm.ldrMunicipio.ObjChanged += delegate
-            {
-                this.frm.txtUF.Text = this.frm.ldrMunicipio.Codigo == 0 ? string.Empty
-                    : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(this.frm.ldrMunicipio.Codigo)).Uf;
-            };
-            this.frm.ldrNaturalidade.ConfigPesquisa = new ConfigPesqPesqMunicipios();
-            this.frm.ldrNaturalidade.ObjChanged += delegate
-            {
-                this.frm.txtUFNaturalidade.Text = this.frm.ldrNaturalidade.Codigo == 0 ? string.Empty
-                    : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(this.frm.ldrNaturalidade.Codigo)).Uf;
-            };
+            MostraUf(this.frm.ldrMunicipio, this.frm.txtUF);
+            MostraUf(this.frm.ldrNaturalidade, this.frm.txtUFNaturalidade);
             this.frm.cmbNacionalidade.Combo.DisplayMember = "Descricao";
             this.frm.cmbNacionalidade.Combo.ValueMember = "IDNacionalidades";
             this.frm.cmbNacionalidade.Combo.DataSource = new NacionalidadesControl().GetNacionalidades();
@@ -68,7 +58,7 @@ namespace Clientes
             cli.UfNaturalidade = frm.txtUFNaturalidade.Text;
             // The main phone is the student's principal TL contact (stored as digits); emptied, it
             // is left out of the contacts, which the save then deletes.
-            ClientesContatos tel = cli.Contatos.FirstOrDefault(c => c.Tipo == TiposContato.TL && c.Principal == "S");
+            ClientesContatos tel = TelefonePrincipal(cli);
             if (frm.mskTelefone.Text == string.Empty)
                 cli.Contatos.Remove(tel);
             else
@@ -103,8 +93,24 @@ namespace Clientes
             frm.cmbNacionalidade.Combo.SelectedValue = cli.IDNacionalidade;
             frm.ldrNaturalidade.SetaValor(new MenuBase.MunicipiosControl().getById(cli.IDMunicipiosNaturalidade));
             frm.txtUFNaturalidade.Text = cli.UfNaturalidade;
-            ClientesContatos tel = cli.Contatos.FirstOrDefault(c => c.Tipo == TiposContato.TL && c.Principal == "S");
+            ClientesContatos tel = TelefonePrincipal(cli);
             frm.mskTelefone.Text = tel == null ? string.Empty : tel.Valor;
+        }
+
+        /// <summary>A municipality lookup shows the chosen municipality's UF in the field beside it.</summary>
+        private static void MostraUf(LoaderForeignNew ldr, NorviTro.CRIARTextBox txtUf)
+        {
+            ldr.ConfigPesquisa = new ConfigPesqPesqMunicipios();
+            ldr.ObjChanged += delegate
+            {
+                txtUf.Text = ldr.Codigo == 0 ? string.Empty : ((MenuBase.Municipios)new MenuBase.MunicipiosControl().getById(ldr.Codigo)).Uf;
+            };
+        }
+
+        /// <summary>The student's main phone: its principal TL contact, or null.</summary>
+        private static ClientesContatos TelefonePrincipal(global::blCnhSystem.Clientes cli)
+        {
+            return cli.Contatos.FirstOrDefault(c => c.Tipo == TiposContato.TL && c.Principal == "S");
         }
 
         private void RegistraAgente()
