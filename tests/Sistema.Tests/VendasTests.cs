@@ -141,10 +141,11 @@ namespace Sistema.Tests
             return null;
         }
 
-        /// <summary>Lets the screen's background work and posted events run until the condition holds.</summary>
+        /// <summary>Lets the screen's background work and posted events run until the condition holds (up to 20 s: on a loaded
+        /// machine the batch settlement test once ran out of 10 s).</summary>
         private static void Espera(Func<bool> condicao)
         {
-            for (int i = 0; i < 200 && !condicao(); i++)
+            for (int i = 0; i < 400 && !condicao(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
