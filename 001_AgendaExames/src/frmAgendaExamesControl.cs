@@ -321,7 +321,7 @@ namespace AgendaExames
             {
                 // On a practical exam an empty category, or the theory placeholder "T", is
                 // refused.
-                if (string.IsNullOrEmpty(frmEsp.cboCategoria.Combo.Text.ToString()) || frmEsp.cboCategoria.Combo.Text.ToString() == "T")
+                if (frmEsp.cboCategoria.Combo.SelectedValue == null || string.IsNullOrEmpty(frmEsp.cboCategoria.Combo.SelectedValue.ToString()) || frmEsp.cboCategoria.Combo.SelectedValue.ToString() == "T")
                 {
                     frmEsp.cboCategoria.SetaErro(true, "Categoria inválida");
                     frmEsp.cboCategoria.Focus();
