@@ -149,6 +149,15 @@ namespace ApplicativoBackupCNH
             processStartInfo.StandardErrorEncoding = encoding;
             Process process = new Process();
             process.StartInfo = processStartInfo;
+            FileStream arquivoStream;
+            try
+            {
+                arquivoStream = File.OpenRead(arquivo);
+            }
+            catch (IOException ex)
+            {
+                return ex.Message;
+            }
             try
             {
                 process.Start();
@@ -157,11 +166,12 @@ namespace ApplicativoBackupCNH
             {
                 // If mysql.exe cannot be started, its Win32 message becomes the error text, and
                 // the caller still attempts the second database.
+                arquivoStream.Dispose();
                 return ex.Message;
             }
             try
             {
-                using (FileStream fileStream = File.OpenRead(arquivo))
+                using (FileStream fileStream = arquivoStream)
                 {
                     // The file is copied as raw bytes, so the script reaches mysql in its own
                     // encoding. If mysql exits early, the write throws IOException, which is
@@ -198,7 +208,7 @@ namespace ApplicativoBackupCNH
 
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            object[] array = (object[])e.Result;
+            object[] array = e.Error != null ? new object[] { e.Error.Message } : (object[])e.Result;
             string text = (string)array[0];
             bool flag = text == global::System.String.Empty;
             if (flag)
