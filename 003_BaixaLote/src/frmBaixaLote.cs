@@ -175,7 +175,14 @@ namespace BaixaLote
             // The rows are copied into a new list so the grid binds to a fresh instance on each
             // search.
             List<LinhaGridBaixaTitulo> lstSrc = new List<LinhaGridBaixaTitulo>();
-            lstSrc.AddRange((List<LinhaGridBaixaTitulo>)e.Result);
+            if (e.Error == null)
+            {
+                lstSrc.AddRange((List<LinhaGridBaixaTitulo>)e.Result);
+            }
+            else
+            {
+                DialogosCl.Show("O sistema encontrou dificuldades para pesquisar os títulos", "Atenção", this.BackColor, Dialogos.TpDialogo.Alert, this);
+            }
             dtgTitulosBaixar.DataSource = lstSrc;
             this.Enabled = true;
             this.ControlBox = true;
@@ -258,7 +265,7 @@ namespace BaixaLote
 
         private void bgWorkBaixa_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            bool OK = (bool)e.Result;
+            bool OK = e.Error == null && (bool)e.Result;
 
 
             frmRelReciboControl rel = new frmRelReciboControl(new RelRecibo.frmRelRecibo(), "Emissão de recibo", new RelReciboNew(), true);
