@@ -247,6 +247,10 @@ namespace BaseForm
         {
             int pk = 0;
             Voltar(true);
+            if (frm.pnlEditor.Visible)
+            {
+                return;
+            }
             if (sender != null && frm.grpagBase.bsGrid.Current != null)
             {
                 DataRowView bi = (DataRowView)frm.grpagBase.bsGrid.Current;
@@ -568,10 +572,10 @@ namespace BaseForm
 
         public virtual bool VerificaAlteracao()
         {
-            // Without the alter right there is nothing the user could save, and the same holds
-            // without the include right on a new record. In those cases the method returns true
-            // with no prompt.
-            if ((!frm._Alterar && obj.GetPK() != 0) || (!frm._Incluir && obj.GetPK() == 0 || !frm._Alterar))
+            // Without the alter right on an existing record there is nothing the user could save,
+            // and the same holds without the include right on a new record. In those cases the
+            // method returns true with no prompt.
+            if ((!frm._Alterar && obj.GetPK() != 0) || (!frm._Incluir && obj.GetPK() == 0))
             {
                 return true;                
             }
