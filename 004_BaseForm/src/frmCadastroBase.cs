@@ -283,7 +283,7 @@ namespace BaseForm
             else if (e.KeyCode == Keys.Next)
                 this.btnNext_Click(sender, e);
             else if (e.KeyCode == Keys.Escape)
-                this.Close();
+                this.btnFechar_Click(sender, e);
         }
         protected virtual void btnBuscar_Click(object sender, EventArgs e)
         {
@@ -340,7 +340,9 @@ namespace BaseForm
         /// </summary>
         public virtual bool VerificaAlteracao()
         {
-            if (!_Alterar)
+            // Without the alter right an existing record cannot be saved, so there is nothing to
+            // ask; a new record still can be with the include right.
+            if (!_Alterar && (ObjetoAtual.GetPK() != 0 || !_Incluir))
                 return true;
 
             busMaster objZerado = (busMaster)Activator.CreateInstance(ObjetoAtual.GetType());
