@@ -50,6 +50,7 @@ namespace gfoidl.Imaging
             }
             catch (Exception)
             {
+                objCopiedBmp = (Bitmap)bmp.Clone();
             }
 
             // The input is disposed in every case, so callers must use only the returned image.
