@@ -28,12 +28,12 @@ namespace BLBase
         }
 
         /// <summary>
-        /// This constructor only stores the custom builder; objMontaQuery stays null until
-        /// ChangeMontaQuery is called.
+        /// This constructor stores the custom builder and uses it as the current query builder.
         /// </summary>
         public ListaBuscaPesq(IMontaQuery MQuery)
         {
             CustomMontaQuery = MQuery;
+            objMontaQuery = MQuery;
         }
 
         public DataTable ListaBuscaDt(String Table, string[] Fields, int id_programa, int id_usuario)
