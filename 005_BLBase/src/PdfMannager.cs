@@ -49,9 +49,9 @@ namespace BLBase
             PdfPTable table = new PdfPTable(dt.Columns.Count);
             table.TotalWidth = doc.PageSize.Width;
 
-            // The first 5 rows repeat on every page; this counts on the banner, logo/company and
+            // The first 4 rows repeat on every page; this counts on the banner, logo/company and
             // spacer rows being followed by the header row.
-            table.HeaderRows = 5;
+            table.HeaderRows = 4;
             
             PdfPCell cell = new PdfPCell();
             Paragraph paragraph = new Paragraph(Titulo, iTextSharp.text.FontFactory.GetFont("Arial", 18, Font.BOLD, iTextSharp.text.BaseColor.Black));
@@ -82,15 +82,15 @@ namespace BLBase
                 cellLogo = new PdfPCell();
             }
 
-            // The logo and company cells span 3 columns each, so the row is complete only when the
-            // table has exactly 6 columns.
-            cellLogo.Colspan = 3;
+            // The logo and company cells split the table's columns between them, so the row is
+            // always complete.
+            cellLogo.Colspan = dt.Columns.Count - dt.Columns.Count / 2;
             cellLogo.Border = 0;
             cellLogo.HorizontalAlignment = 1;
 
             PdfPCell cellEmpresa = new PdfPCell(new Paragraph(NomeEmpresa, iTextSharp.text.FontFactory.GetFont("Arial", 11, Font.NORMAL, iTextSharp.text.BaseColor.Black)));
             cellEmpresa.HorizontalAlignment = 1;
-            cellEmpresa.Colspan = 3;
+            cellEmpresa.Colspan = dt.Columns.Count / 2;
             cellEmpresa.Border = 0;
 
             table.AddCell(cell);
