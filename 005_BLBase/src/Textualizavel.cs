@@ -185,8 +185,6 @@ namespace BLBase
                 var tipo = item.GetType().GetProperty(prop.Name).GetValue(item, null).GetType().ToString();
                 switch (tipo)
                 {
-                    // Properties of any other type are not set and keep their default value, but
-                    // their position still consumes a field.
                     case "System.Char":
                         item.GetType().GetProperty(prop.Name).SetValue(item, char.Parse(valores[i].ToString()),null);
                         break;
@@ -203,6 +201,23 @@ namespace BLBase
                         // DateTime and double parsing use the current culture, so text written on
                         // a machine with another culture may not read back.
                         item.GetType().GetProperty(prop.Name).SetValue(item, DateTime.Parse(valores[i].ToString()),null);
+                        break;
+                    case "System.Boolean":
+                        item.GetType().GetProperty(prop.Name).SetValue(item, bool.Parse(valores[i].ToString()),null);
+                        break;
+                    case "System.Decimal":
+                        item.GetType().GetProperty(prop.Name).SetValue(item, decimal.Parse(valores[i].ToString()),null);
+                        break;
+                    case "System.Int64":
+                        item.GetType().GetProperty(prop.Name).SetValue(item, long.Parse(valores[i].ToString()),null);
+                        break;
+                    default:
+                        // Properties of any other type, enums aside, are not set and keep their
+                        // default value, but their position still consumes a field.
+                        if (prop.PropertyType.IsEnum)
+                        {
+                            item.GetType().GetProperty(prop.Name).SetValue(item, Enum.Parse(prop.PropertyType, valores[i].ToString()),null);
+                        }
                         break;
                 }
                 i++;
