@@ -262,9 +262,9 @@ namespace blCnhSystem
                 return (int)EnumeradoresCnh.RetornoPodeAbirAula.bloqueado_destino_encerrado;
             }
 
-            // The lesson is in progress. aula must not be null here, because DataHoraAbertura is
-            // read without a null check.
-            if (id_origem > 0 && IDAulas > 0 && !OrigemBaixada && DtConsiderar >= aula.DataHoraAbertura && DtConsiderar <= hora_aula_fechamento)
+            // The lesson is in progress. This check is skipped when aula is null, because
+            // DataHoraAbertura is read from it.
+            if (id_origem > 0 && IDAulas > 0 && !OrigemBaixada && aula != null && DtConsiderar >= aula.DataHoraAbertura && DtConsiderar <= hora_aula_fechamento)
             {
                 if (aula.Tipo == 'T')
                 {
