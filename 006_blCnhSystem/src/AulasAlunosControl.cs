@@ -363,17 +363,20 @@ namespace blCnhSystem
                 horaFinal = horaFinal.AddHours((double)(Util.Util.ParseDateTime(dtb.Rows[0][1])).Hour);
                 horaFinal = horaFinal.AddMinutes((double)(Util.Util.ParseDateTime(dtb.Rows[0][1])).Minute);
 
-                // A window that crosses midnight ends "before" it starts on the same date, so the
-                // end moves to the next day. Example: 18:00 to 02:00 on the 10th becomes 18:00 on
-                // the 10th to 02:00 on the 11th.
+                // A window that crosses midnight ends "before" it starts on the same date. An
+                // opening up to the end time belongs to the window that started the day before;
+                // otherwise the end moves to the next day. Example: 18:00 to 02:00 on the 10th
+                // becomes 18:00 on the 10th to 02:00 on the 11th.
                 if (horaFinal < horaInicial)
                 {
-                    horaFinal = horaFinal.AddDays(1);
+                    if (data_hora_abertura <= horaFinal)
+                        horaInicial = horaInicial.AddDays(-1);
+                    else
+                        horaFinal = horaFinal.AddDays(1);
                 }
 
-                // Both ends are inclusive. With the window moved forward, an opening at 01:00 on
-                // the 11th is compared against a window starting at 18:00 on the 11th, so
-                // after-midnight openings fall outside it and come back as "D".
+                // Both ends are inclusive. An opening at 01:00 on the 11th is compared against a
+                // window starting at 18:00 on the 10th, so it comes back as "N".
                 if (data_hora_abertura >= horaInicial
                     && data_hora_abertura <= horaFinal)
                 {
