@@ -58,8 +58,8 @@ namespace blCnhSystem
             dadosOut.writeInt(this.IDClientesContatos);
             dadosOut.writeInt(this.IDClientes);
             dadosOut.writeInt(this.IDUsuarios);
-            // Tipo is written here, but deserializar never reads it back, so a round trip loses
-            // Tipo. Reading Valor next would consume the Tipo string in its place.
+            // Tipo is written here as its name, and deserializar reads it back in the same
+            // position, before Valor.
             dadosOut.writeUTF(this.Tipo.ToString());
             dadosOut.writeUTF(this.Valor);
             dadosOut.writeUTF(Util.Util.ParseDateString(this.DataHoraInclusao));
@@ -74,6 +74,7 @@ namespace blCnhSystem
             this.IDClientesContatos = objEntrada.readInt();
             this.IDClientes = objEntrada.readInt();
             this.IDUsuarios = objEntrada.readInt();
+            this.Tipo = (TiposContato)Enum.Parse(typeof(TiposContato), objEntrada.readUTF());
             this.Valor = objEntrada.readUTF();
             this.DataHoraInclusao = Util.Util.ParseDateTime(objEntrada.readUTF());
 
