@@ -73,9 +73,10 @@ namespace blCnhSystem
                 retorno.Ip = Util.Util.ParseString(dr["ip"]);
                 retorno.IdUsuario = Util.Util.ParseInt(dr["id_usuarios"]);
 
-                // Each parsed record also loads its lessons, which costs one extra query per row;
-                // legends are not loaded here.
+                // Each parsed record also loads its lessons and legends, which costs extra queries
+                // per row.
                 retorno.lstAulas = new ControleFrequenciaAulasControl().GetControleFrequenciaAulasByIdControleFrequencia(retorno.GetPK());
+                retorno.lstLegendas = new ControleFrequenciaLegendasControl().GetControleFrequenciaLegendasByIdControleFrequencia(retorno.GetPK());
 
                 return retorno;
 
@@ -149,8 +150,8 @@ namespace blCnhSystem
                 foreach (ControleFrequenciaLegendas cfl in ((ControleFrequencia)obj).lstLegendas)
                 {
                     cfl.IDControleFrequencia = id;
-                    // The same reset applies to legends; lstLegendas must be filled by the caller,
-                    // because ParseSingleRowDataTable does not load it.
+                    // The same reset applies to legends; lstLegendas is loaded by
+                    // ParseSingleRowDataTable or filled by the caller.
                     cfl.IDControleFrequenciaLegendas = 0;
                     ctrlControleFrequenciaLegendas.write(cfl);
                 }
