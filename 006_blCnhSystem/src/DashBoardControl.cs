@@ -223,13 +223,16 @@ namespace blCnhSystem
         void tm_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
             tm.Enabled = false;
             tm.Stop();
-            // If a subscriber throws, the loop ends before the timer is re-enabled, and the
-            // updates stay stopped.
-            foreach (var c in lst) {
-                c.UpdateData();
+            // If a subscriber throws, the loop ends, but the timer is still re-enabled so the
+            // updates go on.
+            try {
+                foreach (var c in lst) {
+                    c.UpdateData();
+                }
+            } finally {
+                tm.Enabled = true;
+                tm.Start();
             }
-            tm.Enabled = true;
-            tm.Start();
         }
 
         public void StartUpdates() {
