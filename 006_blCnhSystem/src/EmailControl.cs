@@ -34,7 +34,7 @@ namespace blCnhSystem
             Hashtable hs_old = new Hashtable();
             System.Resources.ResXResourceReader re = new ResXResourceReader(path);
 
-            if (re != null)
+            if (re != null && File.Exists(path))
             {
                 re.GetEnumerator();
                 // Null values are stored as an empty byte array so every entry can be written back
