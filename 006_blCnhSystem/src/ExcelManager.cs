@@ -18,7 +18,7 @@ namespace blCnhSystem
                 ExcelPicture excelImage = null;
 
 
-                excelImage = oSheet.Drawings.AddPicture("Gráfico", Image);
+                excelImage = oSheet.Drawings.AddPicture("Gráfico" + System.Guid.NewGuid().ToString("N"), Image);
                 excelImage.From.Column = colIndex;
                 excelImage.From.Row = rowIndex;
                 excelImage.SetSize(Image.Width, Image.Height);
