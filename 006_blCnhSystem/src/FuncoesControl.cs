@@ -74,10 +74,12 @@ namespace blCnhSystem
             // generic user's roles, and the second loop would also add them.
             List<Funcoes> lstFuncoesRegulaDoUsuarioGenerico = this.GetFuncoesRegulamentadasByUsuario(0);//Funcoes regulamentadas do usuario generico
             FuncoesControl fc = new FuncoesControl();
-            foreach (Funcoes f in lstFuncoesRegulaDoUsuarioGenerico)
+            var lstDescricoesDoUsuario = GetFuncoesRegulamentadasByUsuario(IdUsuarios).Select(p => p.Descricao).ToList();
+            foreach (Funcoes f in lstFuncoesRegulaDoUsuarioGenerico.Where(t => !lstDescricoesDoUsuario.Contains(t.Descricao)))
             {
-                // Only IDUsuarios is changed and IDFuncoes is kept, so write saves each row under
-                // the same role key it already had.
+                // IDFuncoes is reset to 0, so write saves each row as a new record for this user
+                // and the generic user's role stays as it was.
+                f.IDFuncoes = 0;
                 f.IDUsuarios = IdUsuarios;//Atribui o usuario
                 fc.write(f);//Salva
             }
