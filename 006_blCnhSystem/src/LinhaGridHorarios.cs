@@ -48,8 +48,9 @@ namespace blCnhSystem
         {
 
             // StringToTimeSpan needs five characters, so an empty time that passes
-            // VerificaHoraValida throws here when the list is not empty.
+            // VerificaHoraValida is rejected before it is compared with a non-empty list.
             return VerificaHoraValida(HoraInicio) && VerificaHoraValida(HorarioFim)
+                    && (lstHorarios.Count == 0 || (HoraInicio.Length == 5 && HorarioFim.Length == 5))
                     && !lstHorarios.Any(p => (   (p.HoraInicioTs <= StringToTimeSpan(HoraInicio) && p.HoraFimTs >= StringToTimeSpan(HoraInicio))
                                               || (p.HoraInicioTs <= StringToTimeSpan(HorarioFim) && p.HoraFimTs >= StringToTimeSpan(HorarioFim))
                                               || (p.HoraInicioTs >= StringToTimeSpan(HoraInicio) && p.HoraFimTs <= StringToTimeSpan(HorarioFim))
@@ -67,6 +68,7 @@ namespace blCnhSystem
         {
 
             return VerificaHoraValida(HoraInicio) && VerificaHoraValida(HorarioFim)
+                    && (lstHorarios.Count == 0 || (HoraInicio.Length == 5 && HorarioFim.Length == 5))
                     && !lstHorarios.Any(p => ((p.HoraInicioTs <= StringToTimeSpan(HoraInicio) && p.HoraFimTs >= StringToTimeSpan(HoraInicio))
                                               || (p.HoraInicioTs <= StringToTimeSpan(HorarioFim) && p.HoraFimTs >= StringToTimeSpan(HorarioFim))
                                               || (p.HoraInicioTs >= StringToTimeSpan(HoraInicio) && p.HoraFimTs <= StringToTimeSpan(HorarioFim))
