@@ -130,7 +130,7 @@ namespace blCnhSystem
                     this.GravaItens(o);
                 }
             }
-            return base.write(obj);
+            return retorno;
         }
 
         /// <summary>
