@@ -519,8 +519,8 @@ namespace blCnhSystem
                 {
                     for (int i = 0; i < lstAlunosIncluindo.Count; i++)
                     {
-                        //Soma as quantidades de aulas de todos os mapas do aluno, para calcular os créditos de aulas. 
-                        long QtdJaCriado = lst.Where(p => p.mpAlunos.Any(s => s.IDClientes == lstAlunosIncluindo[i].IDClientes)).Select(p => p.QtdAulas==0?1:p.QtdAulas).Sum();
+                        //Soma as quantidades de aulas dos mapas do aluno no mesmo dia, para o limite de aulas diárias. 
+                        long QtdJaCriado = lst.Where(p => p.Data.Date == mapaAula.Data.Date && p.mpAlunos.Any(s => s.IDClientes == lstAlunosIncluindo[i].IDClientes)).Select(p => p.QtdAulas==0?1:p.QtdAulas).Sum();
 
                         //Se o aluno já tem exame no dia, proíbe
                         if (!PermitirAulaDiaExame && new MapasAulasPraticoControl().GetVerificaAlunoAulaxExames(lstAlunosIncluindo[i].IDClientes,mapaAula.Data).Rows.Count>0)
@@ -618,10 +618,10 @@ namespace blCnhSystem
                     if(validacao==null)
                     {
                         validacao = new ValidacoesMapaAula<MapasAulas, MapasAlunos>() { objData = mapaAula };
+                        validacao.Erros = new List<ErroAgrupamento<MapasAlunos>>();
+                        retorno.Add(validacao);
                     }
-                    validacao.Erros = new List<ErroAgrupamento<MapasAlunos>>();
                     validacao.Erros.AddRange(erros);
-                    retorno.Add(validacao);
                 }
             }
            
