@@ -704,7 +704,7 @@ namespace blCnhSystem
                     for (int i = 0; i < lstAlunosIncluindo.Count; i++)
                     {
                         //Verifica se o aluno incluído já não foi incluído em outras aulas no mesmo mapa
-                        int qtdMarcada = lst.Where(p => p.mpAlunos.Any(s => s.IDClientes == lstAlunosIncluindo[i].IDClientes)).Select(p => p.QtdAulas == 0 ? 1 : p.QtdAulas).Sum();
+                        int qtdMarcada = lst.Where(p => p.Data.Date == mapaAula.Data.Date && p.mpAlunos.Any(s => s.IDClientes == lstAlunosIncluindo[i].IDClientes)).Select(p => p.QtdAulas == 0 ? 1 : p.QtdAulas).Sum();
 
                         // A new control is created here, but it calls the same query as this
                         // instance.
@@ -893,18 +893,17 @@ namespace blCnhSystem
                 if (Erros.Count > 0)
                 {
                     // An earlier entry with the same date, schedule and start time is reused. Its
-                    // errors are replaced, not merged, and it is added to the list again.
+                    // errors are merged, and it stays in the list only once.
                     ValidacoesMapaAula<MapasAulasPratico, MapasAlunosPratico> val = lst_Validacoes.FirstOrDefault(p => p.objData.Data == mapaAula.Data && p.objData.IDMapasPratico == mapaAula.IDMapasPratico && p.objData.HoraInicio == mapaAula.HoraInicio);
 
                     if (val == null)
                     {
                         val = new ValidacoesMapaAula<MapasAulasPratico, MapasAlunosPratico>() { objData = mapaAula };
+                        val.Erros = new List<ErroAgrupamento<MapasAlunosPratico>>();
+                        lst_Validacoes.Add(val);
                     }
 
-                    val.Erros = new List<ErroAgrupamento<MapasAlunosPratico>>();
                     val.Erros.AddRange(Erros);
-
-                    lst_Validacoes.Add(val);
                 }
             }
             return lst_Validacoes;
