@@ -269,7 +269,7 @@ namespace blCnhSystem
                             // generic ones.
                             List<MapasAulas> lstT = lstA.Where(p => VerificaDisponivel(p.Data, p.HoraInicio, p.HoraFim, lstDisponibilidade)
                                                                     && (p.Disciplina.IDDisciplinas_New == item.IdDisciplinasCarro || p.Disciplina.IDDisciplinas_New == 0)
-                                                                    && mps[0].Sala.QuantidadeVagas > p.mpAlunos.Count 
+                                                                    && mp.Sala.QuantidadeVagas > p.mpAlunos.Count 
                                                                     && !lstAulasSugeridas.Any(q => q.IdMapa == p.IDMapasAulas)
                                                                     && !p.mpAlunos.Any(g => g.IDClientes == obj.IdClientes)
                                                                     && !lstMapasClientes.Any(m => m.IDMapasAulas == p.IDMapasAulas)
