@@ -111,8 +111,7 @@ namespace blCnhSystem
         }
 
         /// <summary>
-        /// Writes the template row first, then syncs its parameters once a non-zero id comes back,
-        /// and finally delegates to the base write.
+        /// Writes the template row first, then syncs its parameters once a non-zero id comes back.
         /// </summary>
         public override int write(busMaster obj)
         {
@@ -139,7 +138,7 @@ namespace blCnhSystem
                 
             }
 
-            return base.write(obj);
+            return id;
         }
 
         /// <summary>
@@ -148,6 +147,10 @@ namespace blCnhSystem
         /// </summary>
         private void GravaItens(Modelos obj)
         {
+            if (obj.parametros == null)
+            {
+                return;
+            }
             List<ParametrosModelos> lstAddItens = new List<ParametrosModelos>();
             List<ParametrosModelos> lstRemoveItens = new List<ParametrosModelos>();
             string mensagemErro = "";
