@@ -38,7 +38,7 @@ namespace blCnhSystem.MontaQuerys
            {
                 new CamposDataGrid("Nome", "nome", "string"),
                 new CamposDataGrid("CPF", "cpf", "string"),
-                new CamposDataGrid("Endereço", "endereco", "datetime"),
+                new CamposDataGrid("Endereço", "endereco", "string"),
                 new CamposDataGrid("Quant. Processos", "quantidade_processos", "string")
            };
         }
