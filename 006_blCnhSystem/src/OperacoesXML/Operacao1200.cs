@@ -212,7 +212,7 @@ namespace blCnhSystem.OperacoesXML
 
             if ((this._sexo != "1") && (this._sexo != "3"))
                 Mensagem += "É necessário informar o sexo\r\n";
-            if (this.CategoriaPretendida.Length != 1)
+            if (this.CategoriaPretendida == null || this.CategoriaPretendida.Length != 1)
                 Mensagem += "A categoria só pode ter 1 posição\r\n";
             if (string.IsNullOrEmpty(this.Identidade))
                 Mensagem += "É necessário informar o RG do candidato\r\n";
@@ -220,7 +220,7 @@ namespace blCnhSystem.OperacoesXML
                 Mensagem += "Nome vazio\r\n";
             if (this.CpfCandidato == string.Empty || !Util.Util.ValidaCPF(this.CpfCandidato))
                 Mensagem += "CPF informado é inválido.\r\n";
-            if (this.Documento == string.Empty)
+            if (string.IsNullOrEmpty(this.Documento))
                 Mensagem += "Documento inválido.\r\n";
             if (!this.Orgao.HasValue)
                 Mensagem += "Orgão expedidor inválido.\r\n";
