@@ -123,6 +123,7 @@ namespace blCnhSystem.OperacoesXML
             ObservacoesLegislacao = new List<String>();
             XmlNode ObservacoesLegislacao_XML;
             ObservacoesLegislacao_XML = XML1000.GetElementsByTagName("observacoes_legislacao")[0];
+            if (ObservacoesLegislacao_XML != null)
             foreach (XmlNode n in ObservacoesLegislacao_XML.ChildNodes)
             {
                 ObservacoesLegislacao.Add(n.FirstChild.Value);
@@ -131,6 +132,7 @@ namespace blCnhSystem.OperacoesXML
             ObservacoesPratico = new List<String>();
             XmlNode ObservacoesPratico_XML;
             ObservacoesPratico_XML = XML1000.GetElementsByTagName("observacoes_pratico")[0];
+            if (ObservacoesPratico_XML != null)
             foreach (XmlNode n in ObservacoesPratico_XML.ChildNodes)
             {
                 ObservacoesPratico.Add(n.FirstChild.Value);
