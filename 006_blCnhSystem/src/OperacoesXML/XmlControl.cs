@@ -67,9 +67,9 @@ namespace blCnhSystem.OperacoesXML
                 {
                     if (!OldTag.Equals(String.Empty))
                     {
-                        XTW.WriteEndAttribute();
+                        XTW.WriteEndElement();
                     }
-                    XTW.WriteStartAttribute(objt.BlockTag);
+                    XTW.WriteStartElement(objt.BlockTag);
                     OldTag = objt.BlockTag;
                 }
                 objt.write(XTW);
@@ -77,7 +77,7 @@ namespace blCnhSystem.OperacoesXML
             
             if (OldTag != String.Empty)
             {
-                XTW.WriteEndAttribute();
+                XTW.WriteEndElement();
             }
 
             XTW.WriteEndElement();
@@ -244,12 +244,12 @@ namespace blCnhSystem.OperacoesXML
 
         public static String ReadAtribute(XmlNode xNode, int ix)
         {
-            return (xNode.Attributes.Count > 0) ? xNode.Attributes[0].Value : String.Empty;
+            return (xNode.Attributes.Count > ix) ? xNode.Attributes[ix].Value : String.Empty;
         }
 
         public static String ReadAtribute(XmlElement xElem, String atributo)
         {
-            return (xElem.Attributes.Count > 0) ? xElem.Attributes[atributo].Value : String.Empty;
+            return (xElem.Attributes[atributo] != null) ? xElem.Attributes[atributo].Value : String.Empty;
         }
 
         public XmlControl()
