@@ -721,7 +721,7 @@ namespace blCnhSystem.OperacoesXML
                     {
                         // Students are selected relative to the current course. tempo_aula is
                         // parsed with ParseInt rather than int.Parse.
-                        curso.lstAluno.Add(new Alunos1401(XmlControl.ReadAtribute(item, 0), XmlControl.ReadNode(item2, "cpf"), Util.Util.ParseInt(XmlControl.ReadNode(item2, "tempo_aula"))));
+                        curso.lstAluno.Add(new Alunos1401(XmlControl.ReadAtribute(item2, 0), XmlControl.ReadNode(item2, "cpf"), Util.Util.ParseInt(XmlControl.ReadNode(item2, "tempo_aula"))));
                     }
 
                     Cursos.Add(curso);
