@@ -121,9 +121,8 @@ namespace blCnhSystem
             IEnumerable<ValoresItensRes> listInScreenAndInDb = from c in obj.lstValItensRes where (from o in lstItens select o.IDItens).Contains(c.IdItem) select c;
             IEnumerable<ValoresItensRes> listOnlyInScreen = from c in obj.lstValItensRes where !(from o in lstItens select o.IDItens).Contains(c.IdItem) select c;
 
-            // Both sides are sorted by item id so they pair up by position in the update loop;
-            // with duplicate item ids on screen the counts differ and the pairing shifts or
-            // overruns.
+            // Both sides are sorted by item id; the update loop pairs each stored row with the
+            // first unused screen entry of the same item id.
             listInDbAndInScreen = listInDbAndInScreen.OrderBy(c => c.IDItens);
             listInScreenAndInDb = listInScreenAndInDb.OrderBy(c => c.IdItem);
 
@@ -135,24 +134,30 @@ namespace blCnhSystem
                 _oriControl.delete(i, out Msg);
             }
             // atualiza todos os que possuem em tela e no banco
-            int count = 0;
             List<ValoresItensRes> listaEmTela = listInScreenAndInDb.ToList();
-            foreach (OrcamentosModelosItens i in listInDbAndInScreen)
+            foreach (OrcamentosModelosItens i in listInDbAndInScreen.ToList())
             {
+                ValoresItensRes emTela = listaEmTela.FirstOrDefault(t => t.IdItem == i.IDItens);
+                if (emTela == null)
+                {
+                    string MsgDup;
+                    _oriControl.delete(i, out MsgDup);
+                    continue;
+                }
+                listaEmTela.Remove(emTela);
                 // Only quantity, prices and discount come from the screen; the item id and row PK
                 // are kept.
                 i.IDUsuarios = obj.IDUsuarios;
                 i.IDOrcamentosModelos = obj.GetPK();
-                i.Quantidade = listaEmTela[count].Quantidade;
-                i.ValorUnitario = listaEmTela[count].ValorUnitario;
-                i.ValorTotal = listaEmTela[count].ValorTotal;
-                i.Desconto = listaEmTela[count].Desconto;
+                i.Quantidade = emTela.Quantidade;
+                i.ValorUnitario = emTela.ValorUnitario;
+                i.ValorTotal = emTela.ValorTotal;
+                i.Desconto = emTela.Desconto;
                 _oriControl.write(i);
-                count++;
             }
 
             //insert de itens serviço que estão em tela mas não estão no banco
-            foreach (ValoresItensRes i in listOnlyInScreen)
+            foreach (ValoresItensRes i in listOnlyInScreen.Concat(listaEmTela))
             {
                 // Created with PK 0, so the write inserts a new row.
                 OrcamentosModelosItens f = new OrcamentosModelosItens
