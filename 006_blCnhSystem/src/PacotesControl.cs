@@ -224,19 +224,18 @@ namespace blCnhSystem
             List<PacotesItens> alteracoesItens;
             List<PacotesItensValores> alteracoesItensVal;            
             Itens.GetAlteracoes(obj.ItensPacotes, obj.ValoresItensPacotes, out alteracoesItens, out alteracoesItensVal);
-            a = 0;
             var alteracoes = (from v in alteracoesItens
                              select v).Except(inclItens, new PacotesItensCompByIdItens());
             foreach (var alt in alteracoes)
             {
-                // This index follows the filtered alteracoes sequence, so if inclusions were
-                // skipped it can pair an item with another item's price.
+                // The index is the item's position in alteracoesItens, which is parallel to
+                // alteracoesItensVal, so each item is paired with its own price.
+                a = alteracoesItens.FindIndex(x => ReferenceEquals(x, alt));
                 PacotesItensValores itensVal = alteracoesItensVal[a];
                 alt.IDPacotes = IDPacote = obj.GetPK();
                 itensVal.IDPacotes = IDPacote;
                 alteracoesItensVal[a].IDPacotesItens = Itens.write(alt);
                 new PacotesItensValoresControl().write(alteracoesItensVal[a]);
-                a++;
             }
 
             //deletando
