@@ -57,8 +57,8 @@ namespace blCnhSystem
             return result;
         }
         /// <summary>
-        /// Keyed by package item id; two price rows for one item make Dictionary.Add throw
-        /// ArgumentException.
+        /// Keyed by package item id; when an item has several price rows, only the first one is
+        /// kept.
         /// </summary>
         public Dictionary<int, PacotesItensValores> GetPacotesItensValoresByIdPacotesDicPctIt(int id_pacotes)
         {
@@ -68,7 +68,8 @@ namespace blCnhSystem
             {
                 PacotesItensValores PctItVal = new PacotesItensValores();
                 PctItVal = (PacotesItensValores)ParseSingleRowDataTable(DT.Rows[i]);
-                result.Add(PctItVal.IDPacotesItens, PctItVal);
+                if (!result.ContainsKey(PctItVal.IDPacotesItens))
+                    result.Add(PctItVal.IDPacotesItens, PctItVal);
             }
             return result;
         }
