@@ -128,6 +128,7 @@ namespace blCnhSystem
             {
                 string msg;
                 new ProcessosArtefatosControl().delete(doc.Artefato, out msg);
+                doc.IDProcessosArtefatos = 0;
             }
 
             return base.write(obj);
