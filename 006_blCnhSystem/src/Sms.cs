@@ -78,6 +78,7 @@ namespace blCnhSystem
             Remetente = das.readUTF();
             Destinatarios = das.readUTF();
             Mensagem = das.readUTF();
+            DataHoraEnvio = DateTime.Parse(das.readUTF());
             Confirmado = das.readInt();
 
             return this;
