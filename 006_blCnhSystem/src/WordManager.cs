@@ -615,11 +615,15 @@ namespace blCnhSystem
         private void addImagem(Image[] imgs, Microsoft.Office.Interop.Word.Document oDoc, Microsoft.Office.Interop.Word.Range oRng, Microsoft.Office.Interop.Word.Application oApp)
         {
             object missing = System.Reflection.Missing.Value;
+            object marcador = "@_ImgDedo";
+            object vazio = String.Empty;
+            object inteira = false;
+            object frente = true;
 
             foreach (Image img in imgs)
             {
-                // A null image still clears all "@_ImgDedo" markers, so no marker text is left in
-                // the saved document.
+                // Each image, a null one included, takes away only the first "@_ImgDedo" marker, so
+                // the next image finds its own.
                 if (img != null)
                 {
                     // Caminho da imagem temporária que aonde ela é salva antes de inserir
@@ -647,14 +651,19 @@ namespace blCnhSystem
                                 // Posição vertical da imagem
                                 Vi = Util.Util.ParseDouble((ran.get_Information(Microsoft.Office.Interop.Word.WdInformation.wdVerticalPositionRelativeToPage)).ToString());
 
-                                // Retira o texto @_ImgDedo do arquivo rtf
-                                TrocarVariaveis("@_ImgDedo", String.Empty,
-                                false, true, oDoc, oRng, missing, oApp);
+                                // Retira apenas o primeiro texto @_ImgDedo do arquivo rtf
+                                Microsoft.Office.Interop.Word.Range rngMarcador = oDoc.Range(ref missing, ref missing);
+                                rngMarcador.Find.Execute(
+                                ref marcador, ref missing, ref inteira, ref missing,
+                                ref missing, ref missing, ref frente, ref missing, ref missing,
+                                ref vazio, Microsoft.Office.Interop.Word.WdReplace.wdReplaceOne,
+                                ref missing, ref missing, ref missing, ref missing);
 
                                 // Insere a figura no documento
                                 oDoc.Shapes.AddPicture(caminhoTemporario, ref missing, ref missing, Hi, Vi, ref missing, ref missing, ref missing);
                             }
                             catch { }
+                            break;
                         }
                     }
 
@@ -665,11 +674,19 @@ namespace blCnhSystem
 
                 else
                 {
-                    // Retira o texto @_ImgDedo do arquivo rtf
-                    TrocarVariaveis("@_ImgDedo", String.Empty,
-                    false, true, oDoc, oRng, missing, oApp);
+                    // Retira apenas o primeiro texto @_ImgDedo do arquivo rtf
+                    Microsoft.Office.Interop.Word.Range rngMarcador = oDoc.Range(ref missing, ref missing);
+                    rngMarcador.Find.Execute(
+                    ref marcador, ref missing, ref inteira, ref missing,
+                    ref missing, ref missing, ref frente, ref missing, ref missing,
+                    ref vazio, Microsoft.Office.Interop.Word.WdReplace.wdReplaceOne,
+                    ref missing, ref missing, ref missing, ref missing);
                 }
             }
+
+            // Retira os textos @_ImgDedo que sobraram sem imagem
+            TrocarVariaveis("@_ImgDedo", String.Empty,
+            false, true, oDoc, oRng, missing, oApp);
         }
 
 
