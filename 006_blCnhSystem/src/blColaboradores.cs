@@ -59,8 +59,7 @@ namespace blCnhSystem
         [IsComparable(false)]
         public List<ColaboradoresContatos> Contatos
         {
-            // Loaded lazily by primary key on first read. A record built by the constructor
-            // already holds an empty list, so it never queries here.
+            // Loaded lazily by primary key on first read.
             get
             {
                 if (_contatos == null)
@@ -146,9 +145,8 @@ namespace blCnhSystem
             // PopulaValidacoes compares DataRescisao against MinValue, not null.
             RegistroInstrutorVencimento = DateTime.MinValue;
             DataRescisao = DateTime.MinValue;
-            // Setting an empty list here stops the Contatos getter from querying the database for
-            // a record that has no id yet.
-            Contatos = new List<ColaboradoresContatos>();
+            // Left unset here so the Contatos getter loads the stored contacts on first read.
+            _contatos = null;
             _HorariosColaboradores = null;
         }
 
