@@ -10,5 +10,7 @@ namespace blCnhSystem
         public static int BematechTX(string texto) { return ImpressoraFiscalNew.BematechTX(texto); }
         public static int ConfiguraModeloImpressora(int modelo) { return ImpressoraFiscalNew.ConfiguraModeloImpressora(modelo); }
         public static int IniciaPorta(string porta) { return ImpressoraFiscalNew.IniciaPorta(porta); }
+        public static int AcionaGuilhotina(int modo) { return ImpressoraFiscalNew.AcionaGuilhotina(modo); }
+        public static int FechaPorta() { return ImpressoraFiscalNew.FechaPorta(); }
     }
 }

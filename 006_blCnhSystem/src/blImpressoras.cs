@@ -281,12 +281,40 @@ namespace blCnhSystem
 
         public void CortaPapel(Int32 modo)
         {
-            ImpressoraFiscalNew.AcionaGuilhotina(1);
+            try
+            {
+                if (Environment.Is64BitOperatingSystem && Environment.Is64BitProcess)
+                {
+                    retorno = ImpressoraFiscalNew.AcionaGuilhotina(modo);
+                }
+                else
+                {
+                    retorno = ImpressoraFiscal32.AcionaGuilhotina(modo);
+                }
+            }
+            catch
+            {
+                VerificaRetornoImpressora(0);
+            }
         }
 
         public void FechaPorta()
         {
-            ImpressoraFiscalNew.FechaPorta();
+            try
+            {
+                if (Environment.Is64BitOperatingSystem && Environment.Is64BitProcess)
+                {
+                    retorno = ImpressoraFiscalNew.FechaPorta();
+                }
+                else
+                {
+                    retorno = ImpressoraFiscal32.FechaPorta();
+                }
+            }
+            catch
+            {
+                VerificaRetornoImpressora(0);
+            }
         }
     }
 
