@@ -118,7 +118,8 @@ namespace blCnhSystem
         {
             return VerificaHoraValida(HorarioInicio) && VerificaHoraValida(HorarioFim) &&
 
-                (!lstHorarios.Any(p => (((p.HoraInicioTs <= StringToTimeSpan(HorarioInicio)) && (p.HoraFimTs >= StringToTimeSpan(HorarioInicio))) ||
+                (HorarioInicio.Length == 0 || HorarioFim.Length == 0 ||
+                !lstHorarios.Any(p => (((p.HoraInicioTs <= StringToTimeSpan(HorarioInicio)) && (p.HoraFimTs >= StringToTimeSpan(HorarioInicio))) ||
                             ((p.HoraInicioTs <= StringToTimeSpan(HorarioFim)) && (p.HoraFimTs >= StringToTimeSpan(HorarioFim))) ||
                             ((p.HoraInicioTs >= StringToTimeSpan(HorarioInicio)) && (p.HoraFimTs <= StringToTimeSpan(HorarioFim)))) && p.Frequencia == Frequencia));
 
