@@ -20,7 +20,7 @@ namespace blCnhSystem
         /// </summary>
         public static byte[] Comunica(byte[] Envio, out bool Sucesso, out string Mensagem, string IP = "localhost", string Porta = "3334")
         {
-            TcpClient c;
+            TcpClient c = null;
             MemoryStream ms;
                        
             try
@@ -38,6 +38,8 @@ namespace blCnhSystem
             catch
             {
                 Sucesso = false;
+                if (c != null)
+                    c.Close();
                 Mensagem = "Não foi possível se conectar ao serviço de envio.";
                 return null;
             }
@@ -55,6 +57,7 @@ namespace blCnhSystem
             catch
             {
                 Sucesso = false;
+                c.Close();
                 Mensagem = "Falha no envio";
                 return null;
             }
@@ -103,6 +106,10 @@ namespace blCnhSystem
                 Sucesso = false;
                 Mensagem = "Falha na leitura do retorno";
                 return null;
+            }
+            finally
+            {
+                c.Close();
             }
 
         }
