@@ -46,6 +46,7 @@ namespace BlModuloFinanceiro
             // missing.
             TipoAgente = String.Empty;
             _OBSERVACOES = String.Empty;
+            Observacoes = String.Empty;
         }
 
         public Int32 IDAGENTES
@@ -180,7 +181,7 @@ namespace BlModuloFinanceiro
             _dados.writeUTF(_numero);
             _dados.writeUTF(TipoAgente);
             // writeUTF is handed TipoAgente and Observacoes as they are; the constructor sets
-            // TipoAgente to empty, but nothing there sets Observacoes.
+            // both to empty.
             _dados.writeUTF(Observacoes);
             return baos.toByteArray();
         }
