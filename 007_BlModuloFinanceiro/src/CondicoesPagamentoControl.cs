@@ -146,7 +146,7 @@ namespace BlModuloFinanceiro
 
             string sMsg;
 
-            if (VariaveisFinanceiro.lstFuncoesisValidDelFormasPag != null)
+            if (VariaveisFinanceiro.lstFuncoesisValidDelCondicoesPag != null)
             {
                 foreach (delIsValidFunction metodo in VariaveisFinanceiro.lstFuncoesisValidDelCondicoesPag)
                 {
@@ -158,11 +158,12 @@ namespace BlModuloFinanceiro
                 }
             }
 
+            int iPadrao = Util.Util.ParseInt(VariaveisFinanceiro.GetValorParametro("ID_CONDICAO_PAGAMENTO_PADRAO", MenuBase.VariaveisSistema.IdUsuarios));
             if (Mensagem != string.Empty)
             {
                 Mensagem = "Imposível excluir.\r\n" + Mensagem;
             }
-            else
+            else if (iPadrao == 0 || obj.GetPK() != iPadrao)
             {
                 ParcelaCondicoesPagamentoControl control = new ParcelaCondicoesPagamentoControl();
 
@@ -174,7 +175,6 @@ namespace BlModuloFinanceiro
                 }
             }
 
-            int iPadrao = Util.Util.ParseInt(VariaveisFinanceiro.GetValorParametro("ID_CONDICAO_PAGAMENTO_PADRAO", MenuBase.VariaveisSistema.IdUsuarios));
             if (iPadrao != 0)
             {
                 if (obj.GetPK() == iPadrao)
