@@ -174,9 +174,11 @@ namespace BlModuloFinanceiro
 
                 foreach (Titulos t in lstTitulos)
                 {
-                    // Mensagem is overwritten on each title, so only the last delete's message
-                    // decides the result below.
-                    ctrlTitulos.delete(t, out Mensagem);
+                    // Every delete's message is kept, so any failing title decides the result below.
+                    string msgTitulo;
+                    ctrlTitulos.delete(t, out msgTitulo);
+                    if (!string.IsNullOrEmpty(msgTitulo))
+                        Mensagem += (Mensagem == string.Empty ? "" : Environment.NewLine) + msgTitulo;
                 }
 
             }
@@ -186,7 +188,8 @@ namespace BlModuloFinanceiro
         
         /// <summary>
         /// Every save discards all titles already generated for this expense and creates
-        /// QtdeRecorrencia new ones, so manual edits to those titles are lost.
+        /// QtdeRecorrencia new ones, so manual edits to those titles are lost. When one of them
+        /// cannot be deleted (it is settled), all are kept and no new ones are made.
         /// </summary>
         public override int write(busMaster obj) 
         {    
@@ -198,15 +201,23 @@ namespace BlModuloFinanceiro
                 string Mensagem = "";
                 DespesasFixas objDespFixa = (DespesasFixas)obj;
 
-                foreach (Titulos t in ctrlDF.GetByIdOrigemChave(reto, "DFX"))
+                List<Titulos> lstTitulos = ctrlDF.GetByIdOrigemChave(reto, "DFX");
+                bool excluiuTitulos = true;
+                foreach (Titulos t in lstTitulos)
                 {
-                    ctrlDF.delete(t, out Mensagem);
+                    if (!ctrlDF.isValidDelete(t, out Mensagem))
+                        excluiuTitulos = false;
+                }
+                foreach (Titulos t in lstTitulos)
+                {
+                    if (excluiuTitulos)
+                        ctrlDF.delete(t, out Mensagem);
                 }
 
                 // Title i falls due at DataInicioRecorrencia shifted by i periods; e.g. start 31
                 // Jan with "M" gives 31 Jan, 29 Feb in a leap year, then 31 Mar, since AddMonths
                 // clamps to the month's last day per step from the start date.
-                for (int i = 0; i < objDespFixa.QtdeRecorrencia; i++)
+                for (int i = 0; excluiuTitulos && i < objDespFixa.QtdeRecorrencia; i++)
                 {
          
                     Titulos tit = new Titulos();
