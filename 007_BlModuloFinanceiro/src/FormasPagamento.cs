@@ -260,9 +260,8 @@ public override List<VerificacacaoReativacao> GetVerificacoesReativacao()
             // TPR Quantidade de dias
             else if (fPag.TipoPeriodoRecebimentoBandeira == "Q" && fPag.CartaoCredito && fPag.QtdDiasRecebimentoBandeira > 0)
             {
-                // Type "Q" returns the due date unchanged; QtdDiasRecebimentoBandeira only enables
-                // this branch and adds no days.
-                data_financeiro = data_vencimento;
+                // Type "Q" returns the due date plus QtdDiasRecebimentoBandeira days.
+                data_financeiro = data_vencimento.AddDays(fPag.QtdDiasRecebimentoBandeira);
             }
 
             // When weekends do not count, a Saturday or Sunday moves forward to Monday; otherwise,
