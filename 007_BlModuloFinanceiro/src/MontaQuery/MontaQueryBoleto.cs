@@ -48,7 +48,7 @@ namespace BlModuloFinanceiro.MontaQuery
             // returns.
             return new CamposDataGrid[] { new CamposDataGrid("Nome", "nome", "string")
             , new CamposDataGrid("Serviço", "descricao", "string")
-            , new CamposDataGrid("Categoria CNH", "cnh_categoria", "datetime")
+            , new CamposDataGrid("Categoria CNH", "cnh_categoria", "string")
             , new CamposDataGrid("Telefone", "telefone", "string")
             , new CamposDataGrid("Exame médico", "exame_medico", "string")
             , new CamposDataGrid("Exame teórico", "exame_teorico", "string")
