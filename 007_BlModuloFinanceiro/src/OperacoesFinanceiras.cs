@@ -79,7 +79,7 @@ namespace BlModuloFinanceiro
 
                 //gerencia se no dia do vencimento era um feriado OU Se era domingo AND a Parcela def não permitir dom
                 //avança (+1 dia) até a proxima data válida
-                while (((Feriados != null && Feriados.Any(p => p.Date == lstPac[i].DataVencimento.Date)) || lstPac[i].DataVencimento.Date.DayOfWeek == DayOfWeek.Sunday) && !PermiteDomingos)
+                while ((Feriados != null && Feriados.Any(p => p.Date == lstPac[i].DataVencimento.Date)) || (lstPac[i].DataVencimento.Date.DayOfWeek == DayOfWeek.Sunday && !PermiteDomingos))
                 {
                     lstPac[i].DataVencimento = lstPac[i].DataVencimento.AddDays(1);
                 }
