@@ -88,12 +88,16 @@ namespace PCentralizador
         }
 
         /// <summary>
-        /// ParseRow is called here without resetting saldo or the totals first, so they go on from
-        /// whatever an earlier call left behind.
+        /// Saldo and the totals are reset before ParseRow is called, so each call starts from zero.
         /// </summary>
         public List<Movimentacao> GetDadosTabela(PainelCentralizador pc)
         {
             List<Movimentacao> list = new List<Movimentacao>();
+            saldo = 0;
+            total_receber = 0;
+            total_recebido = 0;
+            total_pago = 0;
+            total_apagar = 0;
             foreach (DataRow dr in db.GetDadosTabela(pc.DataInicial, pc.DataFinal, TpMovimentacoesToString(pc.Movimentacoes), pc.id_itens, pc.id_formas_pagamento, pc.id_agentes).Rows)
             {
                 list.Add(ParseRow(dr));
