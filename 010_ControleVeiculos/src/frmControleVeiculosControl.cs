@@ -648,7 +648,7 @@ namespace ControleVeiculos
             List<Titulos> lstT = new TitulosControl().GetByIdOrigemChave(id_origem, chave);
             // With no linked entries the loop does nothing, and the method returns true.
             foreach (Titulos T in lstT)
-                excluiu = new TitulosControl().delete(T, out msg);
+                excluiu &= new TitulosControl().delete(T, out msg);
             if (!excluiu)
             {
                 this.ctlNotEd.Texto = "Não foi possível excluir os títulos com a baixa já realizada.";
