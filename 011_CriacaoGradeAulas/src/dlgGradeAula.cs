@@ -239,6 +239,13 @@ namespace CriacaoGradeAulas
         {
             if (this.ldg != null){ NorviTro.Loading.HideLoading(ldg); }
             Enabled = true;
+            if (e.Error != null)
+            {
+                DialogosCl.Show(e.Error.Message, "Atenção", BackColor, TpDialogo.Aviso, this);
+                DialogResult = DialogResult.OK;
+                Close();
+                return;
+            }
             // An empty string means every row was saved; otherwise it holds one line per failed
             // lesson, each starting with a line break.
             string retorno = (string)e.Result;
