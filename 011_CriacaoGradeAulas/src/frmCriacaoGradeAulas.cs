@@ -204,14 +204,16 @@ namespace CriacaoGradeAulas
             int QtdMinutosIntervalo = Util.Util.ParseInt(mskIntervaloAulas.Text);
             LinhaGridAulasAluno linhaEncontrada = null;
 
-            // A slot clashes if an existing lesson on the same day contains its start or its end.
+            // A slot clashes if an existing lesson on the same day contains its start or its end,
+            // or lies entirely within it.
             // When lessons at the same time are allowed, only lessons on the same vehicle or room
             // count.
             linhaEncontrada = lstExists.FirstOrDefault(p =>
 
                 p.Data.Date == DtAtual.Date &&
                       (((p.HoraInicioTs <= HoraInicio && p.HoraFimTs >= HoraInicio) ||
-                     (p.HoraInicioTs <= HoraFim && p.HoraFimTs >= HoraFim)) &&
+                     (p.HoraInicioTs <= HoraFim && p.HoraFimTs >= HoraFim) ||
+                     (p.HoraInicioTs >= HoraInicio && p.HoraFimTs <= HoraFim)) &&
                      (!PermiteAulaMesmoTempo || (p.IdEntidade == IdEntidade)))
             );
 
@@ -395,7 +397,8 @@ namespace CriacaoGradeAulas
                                     // AuxHoraInicio keeps the single lesson's end.
                                     if (chkTripla.Checked && !lstMapasAulas.Any(p => p.Data.Date == DtServer.Date &&
                                         (((p.HoraInicioTs <= HoraInicio && p.HoraFimTs >= HoraInicio) ||
-                                            (p.HoraInicioTs <= HoraFimTripla && p.HoraFimTs >= HoraFimTripla && HoraInicio >= item.HoraInicioTs))
+                                            (p.HoraInicioTs <= HoraFimTripla && p.HoraFimTs >= HoraFimTripla && HoraInicio >= item.HoraInicioTs) ||
+                                            (p.HoraInicioTs >= HoraInicio && p.HoraFimTs <= HoraFimTripla))
                                         )) && HoraFimTripla >= item.HoraInicioTs && HoraFimTripla <= item.HoraFimTs)
                                     {
                                         AuxHoraInicio = HoraFimTripla;
@@ -403,7 +406,8 @@ namespace CriacaoGradeAulas
                                     else
                                         if (chkDupla.Checked && !lstMapasAulas.Any(p => p.Data.Date == DtServer.Date &&
                                         (((p.HoraInicioTs <= HoraInicio && p.HoraFimTs >= HoraInicio) ||
-                                            (p.HoraInicioTs <= HoraFimDupla && p.HoraFimTs >= HoraFimDupla && HoraInicio >= item.HoraInicioTs))
+                                            (p.HoraInicioTs <= HoraFimDupla && p.HoraFimTs >= HoraFimDupla && HoraInicio >= item.HoraInicioTs) ||
+                                            (p.HoraInicioTs >= HoraInicio && p.HoraFimTs <= HoraFimDupla))
                                         )) && HoraFimDupla >= item.HoraInicioTs && HoraFimDupla <= item.HoraFimTs)
                                         {
                                             AuxHoraInicio = HoraFimDupla;
@@ -522,6 +526,7 @@ namespace CriacaoGradeAulas
             IdsFuncoesTeorica = new int[]
             { 
                 Util.Util.ParseInt(Parametros[3].Valor), //Funçao de Tipo Dir. geral
+                Util.Util.ParseInt(Parametros[2].Valor), //Tipo Teorico e Pratico
                 Util.Util.ParseInt(Parametros[0].Valor), //Tipo Teorico
                 Util.Util.ParseInt(Parametros[1].Valor), //Tipo Pratico
                 Util.Util.ParseInt(Parametros[4].Valor),  //Diretor de Ensino
