@@ -95,6 +95,7 @@ namespace ctlAgrupamentoTest
             set
             {
                 _Texto = value;
+                this.Padding = new Padding(0, GetTopHeight(), 0, 0);
                 // While collapsed, the height is recomputed from the new text.
                 if (!_Expandido)
                 {
@@ -246,6 +247,7 @@ namespace ctlAgrupamentoTest
         {
             Graphics g = this.CreateGraphics();
             SizeF sizeF = g.MeasureString(Texto, Ft);
+            g.Dispose();
             // Header height is the measured text height plus 3: 13.8 rounds to 14, giving 17.
             return Int32.Parse(Math.Round(sizeF.Height, 0).ToString()) + 3;
         }
@@ -309,6 +311,7 @@ namespace ctlAgrupamentoTest
 
                 Graphics g = this.CreateGraphics();
                 SizeF sizeF = g.MeasureString(Texto, Ft);
+                g.Dispose();
                 this.Height = Int32.Parse(Math.Round(sizeF.Height, 0).ToString()) + 3;
                 AtualizaTopComponente();
             }
