@@ -120,7 +120,7 @@ namespace NorviTro
         public void Close()
         {
             Ordem = 0;
-            IxClique = -2;
+            IxClique++;
             tm.Enabled = false;
             this.Top = this.Height * -1;
         }
@@ -164,7 +164,7 @@ namespace NorviTro
             if (Clique == -1 || Clique == IxClique)
             {
                 Ordem = 0;
-                IxClique = -2;
+                IxClique++;
                 tm.Enabled = true;
             }
         }
