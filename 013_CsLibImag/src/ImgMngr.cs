@@ -306,14 +306,10 @@ namespace CsLibImag
             double WAspectRatio = Width / im.Width;
             double HAspectRatio = Height / im.Height;
 
-            // Whichever side is further from its target decides between growing and shrinking. For
-            // 400x200 into 100x100: WAspectRatio=0.25, HAspectRatio=0.5, 300>100, so min 0.25
-            // gives 100x50. For 50x100 into 200x200: 150>100, so max(4,2)=4 gives 200x400.
-            bool FitHeigth = ((Math.Abs(im.Width - Width) > Math.Abs(im.Height - Height)) 
-                              ? (WAspectRatio > 1.0) 
-                              : (HAspectRatio > 1.0));
-
-            double ResizeFactor = FitHeigth ? Math.Max(HAspectRatio, WAspectRatio) : Math.Min(HAspectRatio, WAspectRatio);
+            // Growing or shrinking, the smaller factor is used so the result stays within bounds.
+            // For 400x200 into 100x100: WAspectRatio=0.25, HAspectRatio=0.5, so min 0.25 gives
+            // 100x50. For 50x100 into 200x200: min(4,2)=2 gives 100x200.
+            double ResizeFactor = Math.Min(HAspectRatio, WAspectRatio);
 
             return ImgMngr.RedimensionarImagem(im, (int)Math.Round((double)im.Width * ResizeFactor, 0), (int)Math.Round((double)im.Height * ResizeFactor, 0));
         }
