@@ -23,7 +23,7 @@ namespace dbBase
             // procedures; callers switch this with ChangeCommandType.
             cmdBase.CommandType = System.Data.CommandType.Text;
 
-            // TimeStamp has no entry, so passing it to any AddParameter overload throws
+            // A type with no entry here makes any AddParameter overload throw
             // KeyNotFoundException.
             dicionarioTipo = new Dictionary<MyDbTypes, FbDbType>();
 
@@ -43,6 +43,7 @@ namespace dbBase
             dicionarioTipo.Add(MyDbTypes.SmallInt, FbDbType.SmallInt);
             dicionarioTipo.Add(MyDbTypes.Text, FbDbType.Text);
             dicionarioTipo.Add(MyDbTypes.Time, FbDbType.Time);
+            dicionarioTipo.Add(MyDbTypes.TimeStamp, FbDbType.TimeStamp);
         }
 
         public void AddParameter(string parametro, MyDbTypes Tipo, object Valor)
