@@ -24,9 +24,9 @@ namespace dbBase
         public DataTable GetNext(string Tabela, string Field_PK, int id_atual, string QueryAdicional)
         {
             DataTable dt = new DataTable();
-            string Query = "select * from {0} where ({1} > {2}) or not exists (select 'a' from "+
+            string Query = "select * from {0} where (({1} > {2}) or not exists (select 'a' from "+
                             " {0} where {1} > {2}) ";
-            Query += "and {0}.{1} = (select max({1}) from {0}) and ";
+            Query += "and {0}.{1} = (select max({1}) from {0})) and ";
             Query += QueryAdicional + " ";
             Query += "order by {1} asc";
             Query = string.Format(Query, Tabela, Field_PK, id_atual);
@@ -54,9 +54,9 @@ namespace dbBase
         public DataTable GetPrevious(string Tabela, string Field_PK, int id_atual, string QueryAdicional)
         {
             DataTable dt = new DataTable();
-            string Query = "select * from {0} where ({1} < {2}) or not exists (select 'a' from "+
+            string Query = "select * from {0} where (({1} < {2}) or not exists (select 'a' from "+
                             " {0} where {1} < {2}) ";
-            Query += "and {0}.{1} = (select min({1}) from {0}) and ";
+            Query += "and {0}.{1} = (select min({1}) from {0})) and ";
             Query += QueryAdicional + " ";
             Query += "order by {1} desc";
             Query = string.Format(Query, Tabela, Field_PK, id_atual);
