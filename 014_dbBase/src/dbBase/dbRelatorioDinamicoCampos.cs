@@ -91,7 +91,7 @@ namespace dbBase
             SingleConnect.ExecuteCMDLivre(cmdRelatorioDinamicoCampos.GetCommand(), true);
 
             IDRelatorioDinamicoCampos = Util.Util.ParseInt(cmdRelatorioDinamicoCampos.GetParameterValues("@vidretorno"));
-            return IDRelatorioDinamico;
+            return IDRelatorioDinamicoCampos;
         }
 
         public void dbAtualizaDtSinc(int IDRelatorioDinamicoCampos)
