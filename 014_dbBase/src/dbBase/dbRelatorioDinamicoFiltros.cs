@@ -96,7 +96,7 @@ namespace dbBase
             SingleConnect.ExecuteCMDLivre(cmdRelatorioDinamicoFiltros.GetCommand(), true);
 
             IDRelatorioDinamicoFiltros = Util.Util.ParseInt(cmdRelatorioDinamicoFiltros.GetParameterValues("@vidretorno"));
-            return IDRelatorioDinamico;
+            return IDRelatorioDinamicoFiltros;
         }
 
         public void dbAtualizaDtSinc(int IDRelatorioDinamicoFiltros)
