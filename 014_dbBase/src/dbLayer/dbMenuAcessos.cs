@@ -154,8 +154,8 @@ namespace dbLayer
         }
 
         /// <summary>
-        /// This query has no filter on the type code, so it returns start-screen rows for both
-        /// operators and profiles whose owner id matches.
+        /// This query filters on the type code, so it returns start-screen rows only for the
+        /// owner of this instance's type whose id matches.
         /// </summary>
         public DataTable dbGetTelaInicial(Int32 id_oper)
         {
@@ -171,8 +171,8 @@ namespace dbLayer
                          "menu_acessos_vw.id_pai id_pai,menu_sistemas_vw.descricao nome_item,menu_acessos_vw.data_ultima_alteracao,menu_acessos_vw.data_sincronizacao,menu_sistemas_vw.imagem,funcao,menu_sistemas_vw.tipo,menu_sistemas_vw.parametro " +
                          "from  " + _Vw + " " +
                          "inner join menu_sistemas_vw on menu_sistemas_vw.id_menu_sistemas = menu_acessos_vw.id_menu_sistemas " +
-                         "where id_proprietario ={0} and tela_inicial='S'";
-            sql = string.Format(sql, id_oper);
+                         "where id_proprietario ={0} and tela_inicial='S' and menu_acessos_vw.tipo='{1}'";
+            sql = string.Format(sql, id_oper, _Tp);
             dtd = SingleConnect.ExecuteQueryLivre(sql);
 
             return dtd;
