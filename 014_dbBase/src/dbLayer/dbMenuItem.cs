@@ -124,12 +124,12 @@ namespace dbLayer
         public static DataTable GetChildrensOperSistema(int id_pai, int id_oper, int id_programas)
         {
             // Unlike the operator queries above, this one selects no id_operadores_acessos column.
-            string sql = "select menu_sistemas_vw.id_menu_sistemas,descricao,menu_sistemas_vw.nome_item,funcao,tipo,operadores_acessos_vw.ordem,menu_sistemas_vw.id_menu_sistemas_pai,id_sistemas,imagem,menu_sistemas_vw.parametro,menu_sistemas_vw.data_ultima_alteracao,menu_sistemas_vw.data_sincronizacao   ";
+            string sql = "select menu_sistemas_vw.id_menu_sistemas,descricao,menu_sistemas_vw.nome_item,funcao,tipo,operadores_acessos_vw.ordem,menu_sistemas_vw.id_menu_sistemas_pai,menu_sistemas_vw.id_sistemas,imagem,menu_sistemas_vw.parametro,menu_sistemas_vw.data_ultima_alteracao,menu_sistemas_vw.data_sincronizacao   ";
             sql += "from operadores_vw ";
-            sql += "inner join operadores_acessos on operadores_acessos_vw.id_operadores  = operadores_vw.id_operadores ";
+            sql += "inner join operadores_acessos_vw on operadores_acessos_vw.id_operadores  = operadores_vw.id_operadores ";
             sql += "inner join menu_sistemas_vw on menu_sistemas_vw.id_menu_sistemas = operadores_acessos_vw.id_menu_sistemas";
             // The 'sys' children of an operator access row, in the operator's order.
-            sql += " where operadores_acessos_vw.id_operadores_acessos_pai = {0} and operadores_vw.id_operadores = {1} and menu_sistemas_vw.tipo='sys' and id_sistemas = {2} order by operadores_acessos_vw.ordem";
+            sql += " where operadores_acessos_vw.id_operadores_acessos_pai = {0} and operadores_vw.id_operadores = {1} and menu_sistemas_vw.tipo='sys' and menu_sistemas_vw.id_sistemas = {2} order by operadores_acessos_vw.ordem";
             sql = string.Format(sql, id_pai, id_oper, id_programas);
             return SingleConnect.ExecuteQueryLivre(sql);
 
