@@ -23,11 +23,11 @@ namespace dbLayer
             string sql = "select ";
             sql += "* ";
             sql += "from operadores_vw ";
-            sql += string.Format("where operadores_vw.usuario_formatado='{0}@{1}'", EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")));
+            sql += "where operadores_vw.usuario_formatado='{0}@{1}'";
             sql += "and coalesce(operadores_vw.senha,'') = '{2}' ";
             sql += "and operadores_vw.id_sistemas = {3} ";
             sql += "and operadores_vw.data_hora_exclusao is null";
-            sql = String.Format(sql, Usuario, Dominio, EscapaTexto(Senha), id_programa);
+            sql = String.Format(sql, EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")), EscapaTexto(Senha), id_programa);
 
             dt = SingleConnect.ExecuteQueryLivre(sql);
             return dt;
@@ -40,11 +40,11 @@ namespace dbLayer
             string sql = "select ";
             sql += "* ";
             sql += "from operadores_vw ";
-            sql += string.Format("where  operadores_vw.usuario_formatado='{0}@{1}'", EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")));
+            sql += "where  operadores_vw.usuario_formatado='{0}@{1}'";
             sql += "and operadores_vw.id_sistemas = {2} ";
             sql += "and operadores_vw.data_hora_exclusao is null";
 
-            sql = String.Format(sql, Usuario, Dominio, id_programa);
+            sql = String.Format(sql, EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")), id_programa);
 
             dt = SingleConnect.ExecuteQueryLivre(sql);
             return dt;
@@ -360,11 +360,11 @@ namespace dbLayer
             string sql = "select ";
             sql += "* ";
             sql += "from operadores_vw ";
-            sql += string.Format("where operadores_vw.desenvolvedor = 'S' and operadores_vw.usuario_formatado='{0}@{1}'", EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")));
+            sql += "where operadores_vw.desenvolvedor = 'S' and operadores_vw.usuario_formatado='{0}@{1}'";
             sql += "and coalesce(operadores_vw.senha,'') = '{2}' ";
             sql += "and operadores_vw.id_sistemas = {3} ";
             sql += "and operadores_vw.data_hora_exclusao is null";
-            sql = String.Format(sql, Usuario, Dominio, EscapaTexto(Senha), id_programa);
+            sql = String.Format(sql, EscapaTexto(Usuario.Trim()), EscapaTexto(Dominio.Trim().Replace("@", "")), EscapaTexto(Senha), id_programa);
 
             dt = SingleConnect.ExecuteQueryLivre(sql);
             return dt;
