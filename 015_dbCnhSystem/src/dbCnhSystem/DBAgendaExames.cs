@@ -355,9 +355,8 @@ namespace dbCnhSystem
         }
 
         /// <summary>
-        /// BETWEEN includes both end dates. The query joins every booking of the vehicle to every
-        /// slot of the exam. An exam with two slots therefore returns each booking twice, once per
-        /// slot.
+        /// BETWEEN includes both end dates. The query joins every booking of the vehicle to the
+        /// slot it booked, so each booking returns one row.
         /// </summary>
         public static DataTable dbGetExamesByPeriodoEntidade(int idVeiculo, DateTime dtIni, DateTime dtFin)
         {
@@ -370,6 +369,7 @@ namespace dbCnhSystem
                               + " FROM criar_cnhsystem_db.exames_tbl exam "
                               + " inner join criar_cnhsystem_db.exames_marcacao_tbl exam_marc on exam_marc.id_exames = exam.id_exames "
                               + " inner join exames_horarios_tbl exam_hor on exam_hor.id_exames = exam.id_exames "
+                              + " and exam_hor.id_exames_horarios = exam_marc.id_exames_horarios "
                               + " inner join criar_cnhsystem_db.veiculos_tbl veic on veic.id_veiculos = exam_marc.id_veiculos "
                               + " where veic.id_veiculos = {0} "
                               + " and data_exame between '{1}' and '{2}' "
