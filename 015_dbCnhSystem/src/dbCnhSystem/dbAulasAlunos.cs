@@ -236,7 +236,7 @@ namespace dbCnhSystem
 
         public void dbAtualizaDtSinc(int id_aulas_alunos)
         {
-            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_sincronizacao = current_timestamp where id_aulas_alunos = {0}", id_aulas_alunos), true);
+            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_hora_sincronizacao = current_timestamp where id_aulas_alunos = {0}", id_aulas_alunos), true);
         }
 
         public string GetPkName()
@@ -335,17 +335,17 @@ namespace dbCnhSystem
         static public DataTable dbGetAulasPraticaByIdClientes(int id_clientes)
         {
             var dt = new DataTable();
-            // Unlike the practical branch of dbGetAulasTeoricaByIdClientes, this one joins on
-            // id_mapas_aulas and id_mapas_alunos, not on the _pratico keys.
+            // Like the practical branch of dbGetAulasTeoricaByIdClientes, this one joins on
+            // the _pratico keys.
             var sql =
                 " SELECT cli.id_clientes, serv.`descricao`, 'Prática' AS TIPO, (CASE `proc`.`situacao` WHEN 'P' THEN _utf8'Pendente' WHEN 'D' THEN _utf8'Cancelado' WHEN 'N' THEN _utf8'Não iniciado' WHEN 'I' THEN _utf8'Iniciado' ELSE _utf8'Concluído' END) AS situacao, (CASE WHEN ((`aula_alu`.`data_hora_abertura` IS NOT NULL) AND (`aula_alu`.`data_hora_fechamento` IS NOT NULL)) THEN 'Sim' ELSE 'Não' END) AS `presente` , map_aul.`data` AS data_aula, map_aul.`hora_inicio` AS hora_inicio, map_aul.`hora_fim` AS hora_fim " +
                 " FROM mapas_aulas_pratico_tbl map_aul  " +
-                " INNER JOIN mapas_alunos_pratico_tbl map_alu ON map_alu.`id_mapas_aulas` = map_aul.`id_mapas_aulas` " +
+                " INNER JOIN mapas_alunos_pratico_tbl map_alu ON map_alu.`id_mapas_aulas_pratico` = map_aul.`id_mapas_aulas_pratico` " +
                 " INNER JOIN clientes_tbl cli ON cli.`id_clientes` = map_alu.`id_clientes` " +
                 " INNER JOIN usuarios_vw usu ON usu.`id_usuarios` = cli.`id_usuarios`" +
                 " INNER JOIN processos_tbl proc ON proc.`id_processos` = map_alu.`id_processos`  " +
                 " INNER JOIN servicos_tbl serv ON serv.`id_servicos` = proc.`id_servicos`  " +
-                " LEFT JOIN aulas_alunos_tbl aula_alu ON aula_alu.`id_mapas_alunos` = map_alu.`id_mapas_alunos` " +
+                " LEFT JOIN aulas_alunos_tbl aula_alu ON aula_alu.`id_mapas_alunos_pratico` = map_alu.`id_mapas_alunos_pratico` " +
                 " WHERE cli.id_clientes = {0} ;";
 
             dt = SingleConnect.ExecuteQueryLivre(string.Format(sql, id_clientes));
