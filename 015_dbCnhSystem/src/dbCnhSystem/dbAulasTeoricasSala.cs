@@ -61,15 +61,15 @@ namespace dbCnhSystem
             {
                 strSql += String.Format(" and id_disciplinas={0}", id_disciplina);
             }
-            // Dates are compared as yyyy-MM-dd text, so DtFin 2024-03-10 becomes '2024-03-10' and
-            // keeps only rows at or before that instant, not the rest of that day.
+            // Dates are compared as yyyy-MM-dd text; DtFin 2024-03-10 becomes < '2024-03-11' so
+            // the whole end day is kept.
             if (DtIni != DateTime.MinValue)
             {
                 strSql += String.Format(" and data_hora_abertura>='{0}'", DtIni.ToString("yyyy-MM-dd"));
             }
             if (DtFin != DateTime.MinValue)
             {
-                strSql += String.Format(" and data_hora_abertura<='{0}'", DtFin.ToString("yyyy-MM-dd"));
+                strSql += String.Format(" and data_hora_abertura<'{0}'", DtFin.Date.AddDays(1).ToString("yyyy-MM-dd"));
             }
             return strSql;
         }
