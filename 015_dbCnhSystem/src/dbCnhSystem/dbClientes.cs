@@ -675,12 +675,12 @@ namespace dbCnhSystem
             DataTable dtString = new DataTable();
             return dtString = SingleConnect.ExecuteQueryLivre(" SELECT proc.id_usuarios AS cod_usuarios, proc.id_processos AS id_processos, " +
             " proc.numero_processo AS numero_processo, cli.id_clientes AS id_clientes, cli.nome AS nome, serv.descricao AS descricao, " +
-            " proc.data_processo AS data_processo, (CASE WHEN ((SUM(fn_calcula_qtd_aulas_horario(TIME_FORMAT(aulas_t.data_hora_abertura,'%H:%i'),TIME_FORMAT(aulas_t.data_hora_fechamento,'%H:%i'),'T',aulas_t.id_usuarios)) + proc.carga_horaria_adicional_teorica)" +
+            " proc.data_processo AS data_processo, (CASE WHEN (((SELECT SUM(fn_calcula_qtd_aulas_horario(TIME_FORMAT(aulas_tt.data_hora_abertura,'%H:%i'),TIME_FORMAT(aulas_tt.data_hora_fechamento,'%H:%i'),'T',aulas_tt.id_usuarios)) FROM criar_cnhsystem_db.aulas_alunos_tbl aulas_tt WHERE aulas_tt.id_processos = proc.id_processos AND aulas_tt.tipo = 'T') + proc.carga_horaria_adicional_teorica)" +
             " >= serv.carga_horaria_teorica) THEN 'S' ELSE 'N' END) AS teorico_concluido, " +
-            " (CASE WHEN ((SUM(fn_calcula_qtd_aulas_horario(TIME_FORMAT(aulas_t.data_hora_abertura,'%H:%i'),TIME_FORMAT(aulas_t.data_hora_fechamento,'%H:%i'),'T',aulas_t.id_usuarios)) + proc.carga_horaria_adicional_teorica)" +
+            " (CASE WHEN (((SELECT SUM(fn_calcula_qtd_aulas_horario(TIME_FORMAT(aulas_tt.data_hora_abertura,'%H:%i'),TIME_FORMAT(aulas_tt.data_hora_fechamento,'%H:%i'),'T',aulas_tt.id_usuarios)) FROM criar_cnhsystem_db.aulas_alunos_tbl aulas_tt WHERE aulas_tt.id_processos = proc.id_processos AND aulas_tt.tipo = 'T') + proc.carga_horaria_adicional_teorica)" +
             " >= serv.carga_horaria_teorica) THEN 'Sim' ELSE 'Não' END) AS teorico_concluido_descricao, " +
 
-            " COALESCE(proc_it.quantidade,0) AS qtd_aulas_praticas, usuarios_vw.imagem AS imagem  " +
+            " COALESCE((SELECT SUM(proc_it_t.quantidade) FROM criar_cnhsystem_db.processos_itens_agrupamento_tbl proc_agr_t JOIN criar_cnhsystem_db.processos_itens_tbl proc_it_t ON proc_it_t.id_processos_itens_agrupamento = proc_agr_t.id_processos_itens_agrupamento JOIN criar_cnhsystem_db.itens_tbl it_t ON it_t.id_itens = proc_it_t.id_itens AND it_t.descricao_regulamentada = 'AULA PRÁTICA' WHERE proc_agr_t.id_processos = proc.id_processos),0) AS qtd_aulas_praticas, usuarios_vw.imagem AS imagem  " +
             " FROM (((((((criar_cnhsystem_db.processos_tbl proc  " +
             " JOIN criar_cnhsystem_db.clientes_tbl cli  ON ((cli.id_clientes = proc.id_clientes)))  " +
             " JOIN criar_cnhsystem_db.servicos_tbl serv  ON ((serv.id_servicos = proc.id_servicos)))  " +
