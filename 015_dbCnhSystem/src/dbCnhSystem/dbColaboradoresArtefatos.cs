@@ -125,9 +125,12 @@ namespace dbCnhSystem
 
         public void dbDelete(int id, DateTime dtExclusao)
         {
-            // Soft delete writes only the day, as dd/MM/yyyy text, so 2024-03-10 15:30 is stored
-            // as '10/03/2024' and how it is read depends on the server's date style.
-            SingleConnect.ExecuteCMDLivre(string.Format("update " + _tabela + " set data_hora_exclusao ='{0}' where id_colaboradores_artefatos = {1}", dtExclusao.ToString("dd/MM/yyyy"), id), true);
+            // Soft delete passes the full date and time as a typed parameter.
+            IMyCommand MyQry = dbUtil.GetMyCommand("update " + _tabela + " set data_hora_exclusao = @data_hora_exclusao where id_colaboradores_artefatos = @id_colaboradores_artefatos");
+            MyQry.ChangeCommandType(CommandType.Text);
+            MyQry.AddParameter("@data_hora_exclusao", MyDbTypes.DateTime, dtExclusao);
+            MyQry.AddParameter("@id_colaboradores_artefatos", MyDbTypes.Int32, id);
+            SingleConnect.ExecuteCMDLivre(MyQry.GetCommand(), true);
         }
 
         /// <summary>
