@@ -102,8 +102,8 @@ namespace dbCnhSystem
             objCmd.AddParameter("@id_veiculos", MyDbTypes.Integer, IDVeiculos);
             objCmd.AddParameter("@placa", MyDbTypes.VarChar, Placa);
             objCmd.AddParameter("@id_operadores_inclusao", MyDbTypes.Integer, IDOperadoresInclusao);
-            // data_hora_inclusao is bound as MyDbTypes.Date rather than DateTime.
-            objCmd.AddParameter("@data_hora_inclusao", MyDbTypes.Date, DataHoraInclusao);
+            // data_hora_inclusao is bound as MyDbTypes.DateTime so the time part is kept.
+            objCmd.AddParameter("@data_hora_inclusao", MyDbTypes.DateTime, DataHoraInclusao);
             objCmd.AddParameter("@id_operadores_exclusao", MyDbTypes.Integer, IDOperadoresExclusao);
             objCmd.AddParameter("@id_veiculos_modelos", MyDbTypes.Integer, IDVeiculosModelos);
             objCmd.AddParameter("@categoria", MyDbTypes.VarChar, Categoria);
