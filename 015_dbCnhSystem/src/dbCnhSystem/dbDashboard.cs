@@ -127,10 +127,9 @@ namespace dbCnhSystem
             {
                 strSql += String.Format(@" and id_usuarios={0}", id_usuarios);
             }
-            // Only Instrutor is grouped, while id_colaboradores is selected and the result is
-            // ordered by dt_aula.
-            strSql += " group by Instrutor";
-            strSql += " order by dt_aula desc";
+            // Rows are grouped by instructor and ordered by each instructor's latest dt_aula.
+            strSql += " group by Instrutor, id_colaboradores";
+            strSql += " order by max(dt_aula) desc";
 
             dt = SingleConnect.ExecuteQueryLivre(strSql);
             return dt;
