@@ -216,11 +216,10 @@ namespace dbCnhSystem
         public static DataTable dbGetExamesMarcacaoByPeriodoLocal(int id_local, DateTime dtIni, DateTime dtFin)
         {
             var retorno = new DataTable();
-            // The dates are written with DateTime.ToString() and so follow the current culture,
-            // unlike the yyyy-MM-dd format used elsewhere. This query reads exames_tbl only, not
+            // The dates are written as yyyy-MM-dd, as elsewhere. This query reads exames_tbl only, not
             // the bookings.
             retorno = SingleConnect.ExecuteQueryLivre(string.Format("SELECT * FROM `exames_tbl` "
-                + " WHERE `id_locais_exames` = {0} AND `data_exame` BETWEEN '{1}' AND '{2}'",id_local.ToString(),dtIni.ToString(),dtFin.ToString()));
+                + " WHERE `id_locais_exames` = {0} AND `data_exame` BETWEEN '{1}' AND '{2}'",id_local.ToString(),dtIni.ToString("yyyy-MM-dd"),dtFin.ToString("yyyy-MM-dd")));
 
             return retorno;
         }
@@ -301,11 +300,11 @@ namespace dbCnhSystem
         public static DataTable dbGetExamesMarcacaoByVeiculoDataPeriodo(int idVeiculo, DateTime dataAula, string periodo)
         {
             var retorno = new DataTable();
-            // The period filter goes through MontaListaIn; an exam with several slots joins once
-            // per slot, which can repeat booking rows.
+            // The period filter goes through MontaListaIn; each booking is joined only to its own
+            // slot.
             retorno = SingleConnect.ExecuteQueryLivre(string.Format(" SELECT exam_marc.* FROM criar_cnhsystem_db.exames_tbl exam"
                 + " inner join criar_cnhsystem_db.exames_marcacao_tbl exam_marc on exam_marc.id_exames = exam.id_exames"
-                + " inner join exames_horarios_tbl exam_hor on exam_hor.id_exames = exam.id_exames"
+                + " inner join exames_horarios_tbl exam_hor on exam_hor.id_exames = exam.id_exames and exam_hor.id_exames_horarios = exam_marc.id_exames_horarios"
                 + " inner join criar_cnhsystem_db.veiculos_tbl veic on veic.id_veiculos = exam_marc.id_veiculos"
                 + " where (coalesce(exam.realizado,'') = '' or exam.realizado = 'N') and veic.id_veiculos = {0} and data_exame = '{1}' and exam_hor.periodo_exame in ({2})", idVeiculo, dataAula.ToString("yyyy-MM-dd"), MontaListaIn(periodo)));
 
