@@ -59,7 +59,7 @@ namespace dbCnhSystem
             // starting page; with 25 items, 10 per page and starting page 1 this gives 3.
             string sSql =
                 "SELECT FLOOR( COALESCE(COUNT(DISTINCT id_livros_ata_itens),0) / quantidade_itens_pagina) + COALESCE(pagina_inicial,0) AS pagina_atual "
-                + " FROM livros_ata_tbl livro INNER JOIN livros_ata_itens_tbl itens ON itens.`id_livros_ata` = livro.id_livros_ata "
+                + " FROM livros_ata_tbl livro LEFT JOIN livros_ata_itens_tbl itens ON itens.`id_livros_ata` = livro.id_livros_ata "
                 + string.Format(" WHERE livro.id_livros_ata='{0}'", id_livros_ata);
             d = SingleConnect.ExecuteQueryLivre(sSql);
             return d;
