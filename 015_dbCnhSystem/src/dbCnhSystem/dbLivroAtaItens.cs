@@ -53,10 +53,10 @@ namespace dbCnhSystem
         public DataTable dbGetUltimoNumeroIdLivro(int id_livro)
         {
             DataTable d = new DataTable();
-            // Returns 0 when the book has no items; if numero_certificado is text, max compares as
-            // strings, so "9" ranks above "10".
+            // Returns 0 when the book has no items; numero_certificado is cast to a number so max
+            // compares numerically, even when the column holds text.
             string sSql = string.Format(
-                "SELECT coalesce(max(numero_certificado),0) FROM " + _tabela + " WHERE "
+                "SELECT coalesce(max(cast(numero_certificado as signed)),0) FROM " + _tabela + " WHERE "
                 + " id_livros_ata = {0}", id_livro);
             d = SingleConnect.ExecuteQueryLivre(sSql);
             return d;
