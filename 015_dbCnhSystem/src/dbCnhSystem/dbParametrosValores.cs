@@ -135,12 +135,12 @@ namespace dbCnhSystem
         {
             // Joins each parameter to its value whose data_base is the latest one not after now.
             // For example, values dated in March and next month leave the March value current.
-            // Parameters with no such value keep their old valor. Soft-deleted values are not
-            // filtered out.
+            // Parameters with no such value keep their old valor. Soft-deleted values are
+            // skipped.
             StringBuilder strSQL = new StringBuilder("UPDATE parametros_tbl,parametros_valores_tbl SET parametros_tbl.`valor` = parametros_valores_tbl.valor");
             strSQL.Append(" WHERE  parametros_valores_tbl.id_parametros=parametros_tbl.id_parametros");
             strSQL.Append(" AND parametros_valores_tbl.id_parametros_valores=(SELECT sub.id_parametros_valores FROM parametros_valores_tbl sub WHERE sub.id_parametros=parametros_valores_tbl.id_parametros");
-            strSQL.Append(" AND sub.data_base<=CURRENT_TIMESTAMP ORDER BY sub.data_base DESC LIMIT 1 ) ");
+            strSQL.Append(" AND sub.data_base<=CURRENT_TIMESTAMP AND sub.data_hora_exclusao IS NULL ORDER BY sub.data_base DESC LIMIT 1 ) ");
 
             SingleConnect.ExecuteCMDLivre(strSQL.ToString(), true);
         }
