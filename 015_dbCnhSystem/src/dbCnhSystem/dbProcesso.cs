@@ -90,7 +90,7 @@ namespace dbCnhSystem
 	            INNER JOIN processos_tbl proc ON proc.id_processos=comp.id_processos
 		            WHERE proc.data_processo=(SELECT  
 						            MAX(data_processo) 
-					            FROM processos_tbl proc_sub WHERE proc_sub.id_clientes=proc.id_clientes)
+					            FROM processos_tbl proc_sub WHERE proc_sub.id_clientes=proc.id_clientes and proc_sub.data_hora_exclusao is null)
 	            AND proc.id_clientes={0} and proc.data_hora_exclusao is null", dt));
         }
 
@@ -208,7 +208,7 @@ namespace dbCnhSystem
 
         public void dbAtualizaDtSinc(int id_itens)
         {
-            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_sincronizacao = current_timestamp where id_itens = {0}", id_itens), true);
+            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_sincronizacao = current_timestamp where id_processos = {0}", id_itens), true);
 
         }
 
