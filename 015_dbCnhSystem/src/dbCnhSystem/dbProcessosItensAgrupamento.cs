@@ -78,8 +78,8 @@ namespace dbCnhSystem
         }
 
         /// <summary>
-        /// Only matches rows whose data_hora_inclusao equals that day at midnight, since the value
-        /// is compared as a date-only string like '2024-03-05'.
+        /// Matches rows whose data_hora_inclusao falls on that day, whatever the time of day, since
+        /// only the date part is compared with a date-only string like '2024-03-05'.
         /// </summary>
         public static DataTable dbGetProcessosItensAgrupamentoByIdProcessoData(int IdProcesso, DateTime Data)
         {
@@ -87,7 +87,7 @@ namespace dbCnhSystem
 
             tbl = SingleConnect.ExecuteQueryLivre("select * from " + _vw +
                                                   string.Format(
-                                                      " where id_processos={0} and data_hora_inclusao='{1}' order by data_hora_inclusao desc",
+                                                      " where id_processos={0} and date(data_hora_inclusao)='{1}' order by data_hora_inclusao desc",
                                                       IdProcesso, Data.ToString("yyyy-MM-dd")));
 
             return tbl;
