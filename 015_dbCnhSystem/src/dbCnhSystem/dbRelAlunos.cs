@@ -65,9 +65,9 @@ namespace dbCnhSystem
             }
             if (DtFin != DateTime.MinValue)
             {
-                // Compares against midnight of DtFin, so rows later on that day are left out if
-                // data_hora_inclusao holds a time.
-                strSql += string.Format(" and data_hora_inclusao<='{0}'", DtFin.ToString("yyyy-MM-dd"));
+                // Compares against midnight of the day after DtFin, so rows at any time on that
+                // day are kept.
+                strSql += string.Format(" and data_hora_inclusao<'{0}'", DtFin.AddDays(1).ToString("yyyy-MM-dd"));
             }
             // Only the empty string skips the filter; a null passes and yields situacao=''.
             if (SitProc != string.Empty)
@@ -78,18 +78,19 @@ namespace dbCnhSystem
             {
                 strSql += string.Format(" and cnh_categoria='{0}'", dbSqlTexto.Escapa(Categoria));
             }
+            bool blnViraAno = DtIniAniver != DateTime.MinValue && DtFimAniver != DateTime.MinValue && DtFimAniver.Year > DtIniAniver.Year;
             if (DtIniAniver != DateTime.MinValue)
             {
                 // Moves each birthday into DtIniAniver's year so the range compares month and day;
                 // for 29 February in a non-leap year MySQL DATE returns NULL and that row drops
                 // out.
-                strSql += " and DATE(CONCAT('" + DtIniAniver.Year + "','-', MONTH(nascimento),'-',DAY(nascimento)))>='" + DtIniAniver.ToString("yyyy-MM-dd") + "'";
+                strSql += " and " + (blnViraAno ? "(" : "") + "DATE(CONCAT('" + DtIniAniver.Year + "','-', MONTH(nascimento),'-',DAY(nascimento)))>='" + DtIniAniver.ToString("yyyy-MM-dd") + "'";
             }
             if (DtFimAniver != DateTime.MinValue)
             {
-                // Uses DtFimAniver's year, so a range crossing New Year, such as 2023-12-20 to
-                // 2024-01-10, compares birthdays in two different years.
-                strSql += " and DATE(CONCAT('" + DtFimAniver.Year + "','-', MONTH(nascimento),'-',DAY(nascimento)))<='" + DtFimAniver.ToString("yyyy-MM-dd") + "'";
+                // Uses DtFimAniver's year; for a range crossing New Year, such as 2023-12-20 to
+                // 2024-01-10, the two bounds are joined with or.
+                strSql += (blnViraAno ? " or " : " and ") + "DATE(CONCAT('" + DtFimAniver.Year + "','-', MONTH(nascimento),'-',DAY(nascimento)))<='" + DtFimAniver.ToString("yyyy-MM-dd") + "'" + (blnViraAno ? ")" : "");
             }
             if (SitPagamentos != string.Empty)
             {
