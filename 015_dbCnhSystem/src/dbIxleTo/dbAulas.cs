@@ -287,7 +287,7 @@ namespace dbCnhSystem
         /// </summary>
         public void dbAtualizaDtSinc(int id_aulas)
         {
-            dbBase.SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_sincronizacao = current_timestamp where id_aulas = {0}", id_aulas), true);
+            dbBase.SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_hora_sincronizacao = current_timestamp where id_aulas = {0}", id_aulas), true);
         }
         
         #endregion
