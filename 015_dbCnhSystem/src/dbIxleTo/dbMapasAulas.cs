@@ -215,14 +215,14 @@ namespace dbCnhSystem
 
         public static DataTable dbGetMapasAulasAbertasByIdDisciplinas(int id_disciplinas)
         {
-            // Hour and minute are not zero-padded, so 9:05 becomes "9:5". The text comparison
+            // Hour and minute are zero-padded, so 9:05 becomes "09:05". The text comparison
             // against hora_fim_map depends on that format.
-            string str_hour_atual = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
+            string str_hour_atual = DateTime.Now.Hour.ToString("00") + ":" + DateTime.Now.Minute.ToString("00");
 
             string cmd = string.Format("select * from " + _FastView + " " +
                 "where id_disciplinas_map ={0} " +
-                "and data_map >= current_timestamp " +
-                "and hora_fim_map>'{1}'", id_disciplinas, str_hour_atual);
+                "and (data_map > '{2}' " +
+                "or (data_map = '{2}' and hora_fim_map>'{1}'))", id_disciplinas, str_hour_atual, DateTime.Today.ToString("yyyy-MM-dd"));
             DataTable dt = new DataTable();
             
                 return SingleConnect.ExecuteQueryLivre(cmd);
@@ -298,18 +298,18 @@ namespace dbCnhSystem
         public static DataTable dbVerificaAlunoAula(int id_clientes, string hora_inicio, string hora_fim, DateTime data)
         {
             DataTable dt = new DataTable();
-            // Overlap test: a lesson of the student counts when its start or end falls inside the
+            // Overlap test: a lesson of the student counts when it overlaps the
             // new interval. Times are compared as text, so they need a uniform, zero-padded
             // format.
             IMyCommand cmm = dbUtil.GetMyCommand(
                 string.Format("SELECT nome FROM aulas_criadas_vw  " +
                               " WHERE 1=1 " +
                               " AND id_clientes = '{0}' " +
-                              "AND ( hora_inicio BETWEEN @hora_inicio AND @hora_fim OR hora_fim BETWEEN @hora_inicio AND @hora_fim ) " +
+                              "AND ( hora_inicio <= @hora_fim AND hora_fim >= @hora_inicio ) " +
                               "AND data_aula = '{1}' ",
                 id_clientes, data.ToString("yyyy-MM-dd")));
             cmm.ChangeCommandType(CommandType.Text);
-            // A null time becomes an empty string rather than a database null, so the BETWEEN
+            // A null time becomes an empty string rather than a database null, so the overlap
             // comparison still runs.
             cmm.AddParameter("@hora_inicio", MyDbTypes.String, hora_inicio ?? string.Empty);
             cmm.AddParameter("@hora_fim", MyDbTypes.String, hora_fim ?? string.Empty);
@@ -323,17 +323,15 @@ namespace dbCnhSystem
         public static DataTable dbVerificaColaboradorAula(int id_colaborador, string hora_inicio, string hora_fim, DateTime data, int IdMapaAula)
         {
             DataTable dt = new DataTable();
-            // The reverse of the student check: a clash is when the new start or end falls inside
+            // Like the student check: a clash is when the new interval overlaps
             // an existing lesson. IdMapaAula excludes the lesson being edited; pass 0 for a new
             // one.
             IMyCommand cmm = dbUtil.GetMyCommand(
                 string.Format("SELECT id_mapas_aulas FROM mapas_aulas_tbl " +
                               " WHERE 1=1 " +
                               " AND id_colaboradores_instrutor = {0} " +
-                        " AND (@hora_inicio BETWEEN hora_inicio " +
-                        "  AND hora_fim" +
-                        " OR @hora_fim BETWEEN hora_inicio " +
-                        "  AND hora_fim " +
+                        " AND (hora_inicio <= @hora_fim " +
+                        "  AND hora_fim >= @hora_inicio " +
                         " ) AND data = '{1}' and id_mapas_aulas<>{2} ",
                 id_colaborador, data.ToString("yyyy-MM-dd"),
                 IdMapaAula));
