@@ -48,9 +48,9 @@ namespace dbCnhSystem
                 string.Format(" where id_operadores={0} and tipo_mapa=@tipo_mapa", IdOperadores))
                     .ToString().ToLower());
             cmm.ChangeCommandType(CommandType.Text);
-            // The type is lowercased to match the lowercased SQL, and null becomes an empty
+            // The type is bound as given, matching how it is stored, and null becomes an empty
             // string.
-            cmm.AddParameter("@tipo_mapa", MyDbTypes.Char, (Tp ?? string.Empty).ToLower());
+            cmm.AddParameter("@tipo_mapa", MyDbTypes.Char, (Tp ?? string.Empty));
             return SingleConnect.ExecuteQueryLivre(cmm.GetCommand());
         }
 
