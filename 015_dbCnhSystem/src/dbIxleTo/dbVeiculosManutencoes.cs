@@ -162,7 +162,7 @@ namespace dbCnhSystem
             cmd.AddParameter("@id_veiculos_manutencoes", MyDbTypes.Int, ID_VEICULOS_MANUTENCOES);
             // The three foreign keys go through PreparaNull. The kilometre and period fields are
             // sent exactly as given.
-            cmd.AddParameter("@ID_VEICULOS_MANUTXITENS", MyDbTypes.Int, Util.Util.PreparaNull(ID_VEICULOS_MANUTXITENS));
+            cmd.AddParameter("@id_veiculos_manutxitens", MyDbTypes.Int, Util.Util.PreparaNull(ID_VEICULOS_MANUTXITENS));
             cmd.AddParameter("@id_veiculos", MyDbTypes.Int, Util.Util.PreparaNull(ID_VEICULOS));
             cmd.AddParameter("@id_agentes", MyDbTypes.Int, Util.Util.PreparaNull(ID_AGENTES));
             cmd.AddParameter("@data_cadastro", MyDbTypes.DateTime, DATA_CADASTRO);
