@@ -111,9 +111,9 @@ namespace dbCnhSystem
                 sbSQL = new StringBuilder(String.Concat("UPDATE ", _tabela, " SET descricao =  @descricao, id_veiculos_fabricantes =  @id_veiculos_fabricantes, id_veiculos_segmentos =  @id_veiculos_segmentos, id_veiculos_subsegmentos =  @id_veiculos_subsegmentos, id_veiculos_grupos =  @id_veiculos_grupos "));
                 sbSQL.Append(" WHERE id_veiculos_modelos = @id_veiculos_modelos");
 			}
-			// Lower-casing the whole statement also lower-cases any text literal in it, such as
-			// the 'N' above, which is stored as 'n'.
-			IMyCommand cmd = dbUtil.GetMyCommand(sbSQL.ToString().ToLower());
+			// The statement is passed as built, so any text literal in it, such as the 'N'
+			// above, keeps its case.
+			IMyCommand cmd = dbUtil.GetMyCommand(sbSQL.ToString());
 			cmd.ChangeCommandType(CommandType.Text);
             cmd.AddParameter("@id_veiculos_modelos", MyDbTypes.Int, ID_VEICULOS_MODELOS);
             cmd.AddParameter("@descricao", MyDbTypes.Char, DESCRICAO);
