@@ -144,9 +144,13 @@ namespace dbModuloFinanceiro
 
         public void dbDelete(int id, System.DateTime dtExclusao)
         {
-            // dtExclusao is written into the SQL as text using DateTime.ToString with the current
-            // culture. The result therefore depends on the thread's culture settings.
-            SingleConnect.ExecuteCMDLivre("update " + _tabela + " set " + GetFieldExclusao() + string.Format(" = '{0}' where id_boleto = {1}", dtExclusao, id), true);
+            // dtExclusao is bound as a DateTime parameter, so the result does not depend on the
+            // thread's culture settings.
+            IMyCommand myCommand = dbUtil.GetMyCommand("update " + _tabela + " set " + GetFieldExclusao() + " = @data_hora_exclusao where id_boleto = @id_boleto");
+            myCommand.ChangeCommandType(CommandType.Text);
+            myCommand.AddParameter("@data_hora_exclusao", MyDbTypes.DateTime, dtExclusao);
+            myCommand.AddParameter("@id_boleto", MyDbTypes.Int, id);
+            SingleConnect.ExecuteCMDLivre(myCommand.GetCommand(), true);
         }
     }
 }
