@@ -69,9 +69,10 @@ namespace dbModuloFinanceiro
 
         public int dbWriteSinc(int ID_CONDICOES_PAGAMENTO, string DESCRICAO, int PARCELAS, string PADRAO,char Acao)
         {
-            // Every write clears all defaults before saving. The row being saved then becomes the
-            // only default if PADRAO is 'S'; otherwise no row is the default.
-            dbAtualizarPadraoParaN();
+            // A write with PADRAO 'S' clears all defaults before saving, so the row being saved
+            // becomes the only default; otherwise the existing default is kept.
+            if (PADRAO == "S")
+                dbAtualizarPadraoParaN();
             System.Text.StringBuilder Sql;
             if (ID_CONDICOES_PAGAMENTO == 0 || Acao == 'I')
             {
