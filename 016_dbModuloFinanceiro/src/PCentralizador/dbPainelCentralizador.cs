@@ -86,7 +86,7 @@ namespace PCentralizador
 AND CASE WHEN situacao_filtro = 'P' THEN COALESCE(data_baixa,data_vencimento) between TIMESTAMP('{2}') AND TIMESTAMP('{3}')" + @"
 	else COALESCE(nova_data_vencimento,data_vencimento) BETWEEN TIMESTAMP('{2}') AND TIMESTAMP('{3}') end" + @" AND ID_USUARIOS = ('{4}')" + @"
 	GROUP BY COALESCE(nova_data_vencimento,data_vencimento)
-ORDER BY COALESCE(data_baixa,nova_data_vencimento,data_vencimento),id_titulos ASC";
+ORDER BY COALESCE(nova_data_vencimento,data_vencimento) ASC";
 
 			sqlJuncao = string.Format(sqlJuncao
 			                          ,tipo,situacao,inicio.ToString("yyyy-MM-dd")
@@ -238,7 +238,7 @@ ORDER BY COALESCE(data_baixa,nova_data_vencimento,data_vencimento),id_titulos AS
 							ELSE 
 								COALESCE(nova_data_vencimento,data_vencimento) 
 					   END" + Environment.NewLine
-             	    +"ORDER BY COALESCE(data_baixa,nova_data_vencimento,data_vencimento),id_titulos ASC");
+             	    +"ORDER BY data_movimento ASC");
             return d;
         }
 
