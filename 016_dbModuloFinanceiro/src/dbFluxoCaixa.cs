@@ -35,10 +35,10 @@ namespace dbModuloFinanceiro
         public DataTable dbGetByID(int id, int id_usuario)
         {
             DataTable dt = new DataTable();
-            // Fields is concatenated directly into the select list; when it is null the list is
-            // empty and the query fails. The id argument is not used.
+            // Fields is concatenated directly into the select list; when it is null or empty all
+            // columns are selected. The row is filtered by id and user.
             dt =
-                SingleConnect.ExecuteQueryLivre(String.Format("select " + Fields + " from " + _tabela + " WHERE id_usuarios = {0} ",id_usuario) + " " +  this.Group);
+                SingleConnect.ExecuteQueryLivre(String.Format("select " + (string.IsNullOrEmpty(Fields) ? "*" : Fields) + " from " + _tabela + " WHERE id_usuarios = {0} and id_fluxo_caixa_vw = {1} ",id_usuario, id) + " " +  this.Group);
             return dt;
         }
 
