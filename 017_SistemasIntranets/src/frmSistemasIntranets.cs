@@ -41,7 +41,7 @@ namespace SistemasIntranets
 
         private void bgWorkDetran_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            object[] vResult = (object[])e.Result;
+            object[] vResult = e.Error == null ? (object[])e.Result : new object[] { null, e.Error.Message };
 
             blCnhSystem.OperacoesXML.RetornoSistemasIntranets.Sistemas xmlSistemas = null;
             lst = new List<blCnhSystem.OperacoesXML.RetornoSistemasIntranets.Sistemas>();
