@@ -128,10 +128,20 @@ namespace Instrutores
         private void btnSalvar_Click(object sender, EventArgs e)
         {
             // Validar reads the contact object rather than the controls, so it must be filled
-            // first. The object is updated even when validation fails.
+            // first. Its previous values are restored when validation fails.
+            var tipo = contato.Tipo;
+            var valor = contato.Valor;
+            var valorAdicional = contato.ValorAdicional;
+            var principal = contato.Principal;
+            var dataHoraInclusao = contato.DataHoraInclusao;
             MontaObjeto();
             if (!Validar())
             {
+                contato.Tipo = tipo;
+                contato.Valor = valor;
+                contato.ValorAdicional = valorAdicional;
+                contato.Principal = principal;
+                contato.DataHoraInclusao = dataHoraInclusao;
                 return;
             }
 
@@ -144,7 +154,12 @@ namespace Instrutores
             if (Mensagens.MostrarMensagens.ConfirmacaoExclusao(this.BackColor, this) == DialogResult.Yes)
             {
                 string erro;
-                cControl.delete(contato, out erro);                
+                cControl.delete(contato, out erro);
+                if (!string.IsNullOrEmpty(erro))
+                {
+                    MessageBox.Show(this, erro);
+                    return;
+                }
                 this.Close();
             }
         }
