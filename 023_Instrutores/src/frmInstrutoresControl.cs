@@ -150,6 +150,10 @@ namespace Instrutores
             {
                 erro = "Selecione uma placa na lista para adicionar na grade!";
             }
+            else if (obj.GetPK() <= 0)
+            {
+                erro = "Salve o instrutor antes de adicionar placas.";
+            }
             else
             {
                 blCnhSystem.ColaboradoresVeiculos heldVeiculo = new blCnhSystem.ColaboradoresVeiculos();
@@ -611,6 +615,7 @@ namespace Instrutores
             frmEsp.lblSemDigital.Visible = false;
             frmEsp.txtApelido.Focus();
             frmEsp.dgvContatos.DataSource = null;
+            frmEsp.dtgVeliculos.DataSource = null;
             frmEsp.crgEndereco.InformacoesEndereco.Cep = string.Empty;
             frmEsp.crgEndereco.InformacoesEndereco.IDMunicipios = 0;
             // Slots are bound to a fresh empty list rather than null, so GetColHorarios keeps
