@@ -68,18 +68,21 @@ namespace Integracao.Consultas
             {
                 return "Cliente não encontrado.";
             }
-            // Puts the main "TL" contact first. The DDD is taken from characters 1–2 and the
-            // number from index 5 onwards, which assumes a "(DD) number" layout. For "(31)
-            // 99999-0000" this gives ddd "31" and telefone "99999-0000".
-            var telCelular =
+            // Puts the main "TL" contact first, then any other "TL" contact. The DDD is taken from
+            // characters 1–2 and the number from index 5 onwards, which assumes a "(DD) number"
+            // layout. For "(31) 99999-0000" this gives ddd "31" and telefone "99999-0000".
+            var contatoTel =
                     cli.Contatos
                        .OrderByDescending(c => c.Tipo.ToString().Equals("TL") && c.Principal.Equals("S"))
-                       .FirstOrDefault().Valor.Substring(1, 2);
+                       .ThenByDescending(c => c.Tipo.ToString().Equals("TL"))
+                       .FirstOrDefault();
+            bool temTel = contatoTel != null
+                       && contatoTel.Tipo.ToString().Equals("TL")
+                       && contatoTel.Valor != null && contatoTel.Valor.Length > 5;
 
-            var telefone =
-                    cli.Contatos
-                       .OrderByDescending(c => c.Tipo.ToString().Equals("TL") && c.Principal.Equals("S"))
-                       .FirstOrDefault().Valor.Substring(5);
+            var telCelular = temTel ? contatoTel.Valor.Substring(1, 2) : "";
+
+            var telefone = temTel ? contatoTel.Valor.Substring(5) : "";
             if (pagina == 1)
             {
                 return "numcpf=" + cli.Inscricao;
