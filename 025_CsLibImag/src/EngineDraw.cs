@@ -113,6 +113,8 @@ namespace CsLibImag
                                 }
                             }
 
+                            g.Dispose();
+
                             // Repaints only the screen quarter holding the segment when both ends
                             // fall in the same quarter, otherwise the whole control.
                             this.AtualizaAreaRelevanteTela(LastPoint.pnt, CurrentPoint.pnt);
@@ -196,6 +198,8 @@ namespace CsLibImag
                 if (e.Button == MouseButtons.Left)
                 {
                     Point imgP = this.iDoc.GetImagePoint(new Point(e.X, e.Y));
+                    if (imgP.X < 0 || imgP.Y < 0 || imgP.X >= this.iDoc.ImageWidth || imgP.Y >= this.iDoc.ImageHeight)
+                        return;
                     // Sets a single pixel whatever _NPixels is. The point must lie inside the
                     // bitmap or SetPixel throws.
                     this.iDoc.Image.SetPixel(imgP.X, imgP.Y, this._CorLapis);
@@ -238,6 +242,8 @@ namespace CsLibImag
                     g.DrawLine(p, pStart, pEnd);
                 }
             }
+
+            g.Dispose();
 
             AtualizaAreaRelevanteTela(pStart, pEnd);
         }
