@@ -45,6 +45,7 @@ namespace CsLibImag
         
         public delegate void TelaFinalizadaHandler(object sender, EventArgs e);
         public event TelaFinalizadaHandler TelaFinalizada;
+        private bool _TelaFinalizadaDisparada = false;
 
         public dlgCapturaCamera()
         {
@@ -197,6 +198,7 @@ namespace CsLibImag
             }
 
             StopCameras();
+            _TelaFinalizadaDisparada = true;
             TelaFinalizada(this, new EventArgs());
             this.Close();
         }
@@ -211,7 +213,8 @@ namespace CsLibImag
         {
             StopCameras();
 
-            TelaFinalizada(this, new EventArgs());
+            if (!_TelaFinalizadaDisparada)
+                TelaFinalizada(this, new EventArgs());
 
             // Saving needs a non-empty list so SelectedValue holds a moniker string.
             if (cmbCameras.Combo.DataSource != null && ((FilterInfoCollection)(cmbCameras.Combo.DataSource)).Count > 0)
