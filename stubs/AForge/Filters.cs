@@ -61,14 +61,16 @@ namespace AForge.Imaging.Filters
         }
     }
 
-    /// <summary>Adds AdjustValue to the red, green and blue of every pixel (limited to 0..255).</summary>
+    /// <summary>Adds AdjustValue (a fraction from -1 to 1 of the full 255) to the red, green and blue
+    /// of every pixel (limited to 0..255).</summary>
     public class BrightnessCorrection : BasePixelFilter
     {
-        public int AdjustValue { get; set; }
+        public double AdjustValue { get; set; }
 
         protected override int Pixel(int c)
         {
-            return Pixels.Argb((c >> 24) & 255, ((c >> 16) & 255) + AdjustValue, ((c >> 8) & 255) + AdjustValue, (c & 255) + AdjustValue);
+            double soma = AdjustValue * 255;
+            return Pixels.Argb((c >> 24) & 255, ((c >> 16) & 255) + soma, ((c >> 8) & 255) + soma, (c & 255) + soma);
         }
     }
 
