@@ -190,7 +190,8 @@ namespace NorviTro
             int Left = this.Left + 5;
             int largura;
 
-            SizeF size = this.CreateGraphics().MeasureString(_msg, SystemFonts.DefaultFont);
+            SizeF size;
+            using (Graphics g = this.CreateGraphics()) size = g.MeasureString(_msg, SystemFonts.DefaultFont);
 
             double x = Math.Round(size.Width, 0);
 
@@ -207,7 +208,8 @@ namespace NorviTro
 
         private Control GetLabel(string Men, Control Panel)
         {
-            SizeF size = this.CreateGraphics().MeasureString(_msg, SystemFonts.DefaultFont);
+            SizeF size;
+            using (Graphics g = this.CreateGraphics()) size = g.MeasureString(_msg, SystemFonts.DefaultFont);
             int width;
             double x = Math.Round(size.Width, 0);
 
