@@ -29,8 +29,8 @@ namespace LivroAta
         private blCnhSystem.LivroAta livroAta;
 
         /// <summary>
-        /// Items that are saved with the book through CarregaObjeto; the grid shows lstCert
-        /// instead, reloaded by RefreshLists.
+        /// Items that are saved with the book through CarregaObjeto; the grid shows them too,
+        /// rebound by RefreshLists.
         /// </summary>
         private List<LivroAtaItem> lstItens;
         private List<ProcessosCertificados> lstCert;
@@ -239,11 +239,13 @@ namespace LivroAta
             frmL.bsGrid.DataSource = null;
 
             ProcessosCertificadosControl pcc = new ProcessosCertificadosControl();
-            // The grid lists certificates stored for this book's key, so items added or removed in
-            // memory show only once saved.
+            // lstCert holds the certificates stored for this book's key; the grid lists the
+            // in-memory items, each through its stored certificate when there is one, so
+            // additions and removals show at once.
             lstCert = pcc.GetProcessosCertificadosByIdLivroAta(obj.GetPK());
 
-            frmL.bsGrid.DataSource = lstCert;
+            frmL.bsGrid.DataSource = lstItens.Select(p => lstCert.FirstOrDefault(c => c.Numero == p.NumeroCertificado && c.IDProcessos == p.IDProcessos)
+                ?? new ProcessosCertificados { Numero = p.NumeroCertificado, IDProcessos = p.IDProcessos }).ToList();
         }
 
         /// <summary>
