@@ -618,11 +618,12 @@ namespace MapaAulasNovo
                 {
                     TimeSpan hi = blTratamentos.HoraToTimeSpan(((MAC)m).HoraInicio);
                     TimeSpan hf = blTratamentos.HoraToTimeSpan(((MAC)m).HoraFim);
-                    // An overlap is detected only when the new start or the new end falls inside
-                    // the existing lesson, with the ends included. Touching end points count as a
-                    // conflict.
+                    // An overlap is detected when the new start or the new end falls inside the
+                    // existing lesson, or the new lesson covers it, with the ends included.
+                    // Touching end points count as a conflict.
                     if (_horaInicio >= hi && _horaInicio <= hf ||
-                        _horaFim >= hi && _horaFim <= hf)
+                        _horaFim >= hi && _horaFim <= hf ||
+                        _horaInicio <= hi && _horaFim >= hf)
                     {
                         e.DragOverDenied = true;
                         return;
@@ -657,11 +658,11 @@ namespace MapaAulasNovo
 
             if (!_frm.ctlMapa21.lstData.Any(p => p.Selecionado))
             {
-                foreach(MapContent item in _frm.ctlMapa21.lstData)
+                foreach(MapContent item in _frm.ctlMapa21.lstData.Where(p => (object)p == _frm.cntMenuMapa.Tag))
                 {
                     // Setting the parent id to 0 makes the copied students new children when they
-                    // are pasted. With no selection, this resets the children of every lesson on
-                    // the grid, not only the one that is copied.
+                    // are pasted. With no selection, only the children of the copied lesson are
+                    // reset.
                     foreach(MapAlu item2 in ((MapaAulaContentMaster<T, MapAlu, AUL>)item).objData.lstChild)
                     {
                         item2.IdMapaPai = 0;
@@ -954,6 +955,8 @@ namespace MapaAulasNovo
         private void SingleSelectGridCellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             DataGridView _dtgFrom = (DataGridView)sender;
+            if (e.RowIndex < 0)
+                return;
             _dtgFrom.Rows[e.RowIndex].Selected = true;
             if (_dtgFrom.SelectedRows.Count > 0)
             {
@@ -971,6 +974,8 @@ namespace MapaAulasNovo
         {
             if (e.Button == MouseButtons.Right)
             {
+                if (e.RowIndex < 0)
+                    return;
                 _frm.cntMenuAlunos.Tag = _frm.dtgClientes[0, e.RowIndex].OwningRow.DataBoundItem;
                 _frm.cntMenuAlunos.Items.Clear();
                 _frm.cntMenuAlunos.Items.Add("Abrir aluno");
@@ -1006,8 +1011,9 @@ namespace MapaAulasNovo
         }
         private void DataChanged()
         {
-            // A selected entity with key 0, or no week set, clears the grid instead of loading.
-            if ((_frm.cmbEntidade.Combo.SelectedValue != null && ((E)_frm.cmbEntidade.Combo.SelectedValue).GetPK() == 0) ||
+            // No selected entity, a selected entity with key 0, or no week set, clears the grid
+            // instead of loading.
+            if ((_frm.cmbEntidade.Combo.SelectedValue == null || ((E)_frm.cmbEntidade.Combo.SelectedValue).GetPK() == 0) ||
                 _frm.sldDtSemana.CurrentDate == DateTime.MinValue)
             {
                 Clear();
@@ -1277,7 +1283,8 @@ namespace MapaAulasNovo
 
             return AulasColOutrosMapas.Any(p => ((MapaAulaDataMaster<MapAlu>)p).Data.Date == dataAula.Date &&
                                                     ((horaInicioAula >= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraInicio) && horaInicioAula <= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraFim)) ||
-                                                    (horaFimAula >= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraInicio) && horaFimAula <= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraFim))));
+                                                    (horaFimAula >= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraInicio) && horaFimAula <= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraFim)) ||
+                                                    (horaInicioAula <= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraInicio) && horaFimAula >= blTratamentos.HoraToTimeSpan(((MapaAulaDataMaster<MapAlu>)p).HoraFim))));
         }
         private void CarregaAulasOutrosMapasCol(int IdColaboradores)
         {
