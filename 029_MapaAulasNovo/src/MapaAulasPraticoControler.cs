@@ -423,7 +423,7 @@ namespace MapaAulasNovo
       MPraA = (MapasAulasPratico)MapPraAulaC.getById(_mapaSelecionado.objData.IDMapasAulasPratico);
 
       if (_mapaSelecionado.objData.IDMapasAulasPratico > 0 && _mapaSelecionado.objData.Veiculo.IDVeiculos > 0
-          && MPraA.Instrutor.GetPK() != 0 && MPraA.mpAlunos.Count != 0 && _mapaSelecionado.objData.mpAlunos.Any(p => !p.Faltou))
+          && MPraA.Instrutor != null && MPraA.Instrutor.GetPK() != 0 && MPraA.mpAlunos.Count != 0 && _mapaSelecionado.objData.mpAlunos.Any(p => !p.Faltou))
       {
         var frmManutAula = new frmManutAula(MPraA, new List<Clientes>(lstCliMap), _mapaSelecionado.objData.mpAlunos, _mapaSelecionado.CompleteDate, _mapaSelecionado.objData.HoraFim, VariaveisSistema.IdUsuarios);
         var tela = LayoutHelper.GetParentForm(_frm);
@@ -726,7 +726,7 @@ namespace MapaAulasNovo
                                                          GetColaboradoresList(),
                                                          new VeiculosControl("").GetVeiculos(),
                                                          ((Veiculos)_frm.cmbEntidade.Combo.SelectedItem),
-                                                         (objCapaMapa.Veiculo.Simulador == "S" ? double.Parse(Parameters["TEMPO_AULA_SIMULADOR"]) : double.Parse(Parameters["TEMPO_AULA_PRATICA"])),
+                                                         (objCapaMapa.Veiculo.Simulador == "S" ? (Parameters.Any(p => p.Key == "TEMPO_AULA_SIMULADOR") ? double.Parse(Parameters["TEMPO_AULA_SIMULADOR"]) : 50) : (Parameters.Any(p => p.Key == "TEMPO_AULA_PRATICA") ? double.Parse(Parameters["TEMPO_AULA_PRATICA"]) : 50)),
                                                          GetDtAtualPerformance(),
                                                          objCapaMapa.GetPK(),
                                                          "P");
