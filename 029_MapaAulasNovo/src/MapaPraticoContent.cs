@@ -34,8 +34,9 @@ namespace MapaAulasNovo
                 _objData = value;
                 // Setting HoraInicio raises ValueRowChanged, and once the handler is attached that
                 // handler writes the hours back into this same object.
+                var horaFim = _objData.HoraFim;
                 this.HoraInicio = _objData.HoraInicio;
-                this.HoraFim = _objData.HoraFim;
+                this.HoraFim = horaFim;
                 this.Date = _objData.Data;
             }
         }
