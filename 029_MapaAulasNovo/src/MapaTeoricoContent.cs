@@ -32,10 +32,11 @@ namespace MapaAulasNovo
             set
             {
                 _objData = value;
+                var horaFim = _objData.HoraFim;
                 // Setting HoraInicio raises ValueRowChanged, which afterwards syncs the hours back
                 // into objData.
                 this.HoraInicio = _objData.HoraInicio;
-                this.HoraFim = _objData.HoraFim;
+                this.HoraFim = horaFim;
                 this.Date = _objData.Data;
             }
         }
