@@ -376,7 +376,7 @@ namespace MapaAulasNovo
                         if (fGetPositionGetBackColorInfo != null)
                         {
                             MapPosition MpPos = _MapPositions[_MapPositions.Count - 1];
-                            MpPos.BackGroundInfo = fGetPositionGetBackColorInfo(MpPos.RowValueIni, MpPos.RowValueFin, MpPos.ColumnValueIni, MpPos.ColumnValueIni);
+                            MpPos.BackGroundInfo = fGetPositionGetBackColorInfo(MpPos.RowValueIni, MpPos.RowValueFin, MpPos.ColumnValueIni, MpPos.ColumnValueFin);
                         }
 
                         if (colindex == 0 && LabelLineWidth > 0)
@@ -531,10 +531,12 @@ namespace MapaAulasNovo
 
                 item.AreaHold = NovoAreaHold;
                 item.Enabled = true;
+                item.AppearanceRefreshed -= item_AppearanceRefreshed;
                 item.AppearanceRefreshed += item_AppearanceRefreshed;
             }
             else
             {
+                item.AreaHold = NovoAreaHold;
                 item.Enabled = false;
                 item.AppearanceRefreshed -= item_AppearanceRefreshed;
             }
@@ -658,7 +660,10 @@ namespace MapaAulasNovo
                 Graphics GrBufferImage = null;
                 try
                 {
+                    Image OldBufferImage = BufferImage;
                     BufferImage = new Bitmap(this.Width, this.Height);
+                    if (OldBufferImage != null)
+                        OldBufferImage.Dispose();
                     GrBufferImage = System.Drawing.Graphics.FromImage(BufferImage);
 
                     // Each step draws to the screen and to the buffer at the same time. The order
@@ -746,6 +751,7 @@ namespace MapaAulasNovo
                     // with the MapContent at [0] and the grab offset as int at [1], read from the
                     // first data format. DoDragDrop blocks until the drag ends.
                     DoDragDrop(new object[] { content, PosInMouse }, DragDropEffects.Move);//Inicia o Drog drop independente de onde o mouse estiver no conteudo
+                    columnValueIniDragEnter = columnValueFinDragEnter = rowValueIniDragEnter = rowValueFinDragEnter = 0;
                 }
             }
         }
@@ -986,7 +992,8 @@ namespace MapaAulasNovo
             // ending at 120 and one starting at 120 count as intersecting, unlike the pixel test
             // in GetContentByIntersection.
             return lstData.Any(p => p.ValueColumn == mapc.ValueColumn && p != mapc //Não considera o de busca
-                                 && ((mapc.ValueRow >= p.ValueRow && mapc.ValueRow <= p.ValueRowFin) || (mapc.ValueRowFin >= p.ValueRow && mapc.ValueRowFin <= p.ValueRowFin)));
+                                 && ((mapc.ValueRow >= p.ValueRow && mapc.ValueRow <= p.ValueRowFin) || (mapc.ValueRowFin >= p.ValueRow && mapc.ValueRowFin <= p.ValueRowFin)
+                                     || (mapc.ValueRow <= p.ValueRow && mapc.ValueRowFin >= p.ValueRowFin)));
         }
         #endregion
     }
