@@ -73,8 +73,9 @@ namespace MapaAulasNovo
         private void dlgFiltrosAlunoTeorico_Load(object sender, EventArgs e)
         {
             Alterou = false;
+            string dataCarregada = mskDataInicioProcesso.Text;
             mskDataInicioProcesso.Text = "1";
-            mskDataInicioProcesso.Text = String.Empty;
+            mskDataInicioProcesso.Text = dataCarregada;
         }
 
         private void mskDataInicioProcesso_txtChanged(object sender, EventArgs e)
