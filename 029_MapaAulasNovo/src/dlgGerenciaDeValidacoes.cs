@@ -42,7 +42,7 @@ namespace MapaAulasNovo
                 // are never merged.
                 if (!_lstErroCarregados.Any(p => item.Agrupar && 
                     p.CodErro == item.CodErro && 
-                    p.Identificador == item.Identificador && p.objData.Equals(item.objData)))
+                    p.Identificador == item.Identificador && p.objData != null && p.objData.Equals(item.objData)))
                 {
                     // A question is hidden when a warning exists for the same objData, because
                     // that object gets only the information panel.
@@ -174,12 +174,12 @@ namespace MapaAulasNovo
                         // identifier. Entries match by objData, or by DataHoraAula when objData is
                         // null.
                         _lstErro.Where(p => p.CodErro == errAgr.CodErro && p.Identificador == errAgr.Identificador && ((errAgr.objData == null && p.DataHoraAula == errAgr.DataHoraAula)
-                            || (errAgr.objData != null && p.objData.Equals(errAgr.objData)))).ToList().ForEach(q => q.Resp = true);
+                            || (errAgr.objData != null && p.objData != null && p.objData.Equals(errAgr.objData)))).ToList().ForEach(q => q.Resp = true);
                     }
                     else
                     {
                         _lstErro.Where(p => p.CodErro == errAgr.CodErro && p.Identificador == errAgr.Identificador && ((errAgr.objData == null && p.DataHoraAula == errAgr.DataHoraAula)
-                            || (errAgr.objData != null && p.objData.Equals(errAgr.objData)))).ToList().ForEach(q => q.Resp = false);
+                            || (errAgr.objData != null && p.objData != null && p.objData.Equals(errAgr.objData)))).ToList().ForEach(q => q.Resp = false);
                     }
                 }
             }
