@@ -84,6 +84,12 @@ namespace MarcacaoAutomatica
 
             Enabled = true;
 
+            if (e.Error != null)
+            {
+                DialogosCl.Show(e.Error.Message, "Atenção", this.BackColor, TpDialogo.Informacao, this);
+                return;
+            }
+
             // Result is the int set by bgWork2_DoWork. Any value above 0 shows the partial-booking
             // warning. The dialog closes in both cases.
             int emptyCount = (int)e.Result;
@@ -219,6 +225,18 @@ namespace MarcacaoAutomatica
             // Result is { regenerated list, row count before regeneration }. This handler runs
             // only after btnGerarNovamente_Click has added at least one row to lstExcluirGeral, so
             // DoWork always sets a non-null Result here.
+            if (e.Error != null)
+            {
+                if (ldn != null)
+                {
+                    Loading.HideLoading(ldn);
+                }
+
+                Enabled = true;
+                DialogosCl.Show(e.Error.Message, "Atenção", this.BackColor, TpDialogo.Informacao, this);
+                return;
+            }
+
             object[] obj = (object[])e.Result;
 
             List<LinhaGridAulasAluno> lst = (List<LinhaGridAulasAluno>)obj[0];
