@@ -151,6 +151,14 @@ namespace MarcacaoAutomatica
 
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                if (ldn != null)
+                    Loading.HideLoading(ldn);
+                frm.Enabled = true;
+                DialogosCl.Show(e.Error.Message, "Atenção", frm.BackColor, TpDialogo.Informacao, frm);
+                return;
+            }
             // The result array is built in GeraCargaHoraria with the generated lines first and the
             // message text second. Keep both sides in the same order.
             object[] aux = (object[])e.Result;
