@@ -257,7 +257,7 @@ namespace MenuBase
                 obj.Validacoes.Add(new Validacao(String.Empty, "Problema de sistema"));
             }
 
-            return true;
+            return obj.Validacoes.Count == 0;
         }
 
         public void AtualizaDtSinc(List<MenuAcessos> lstMa)
