@@ -143,7 +143,7 @@ namespace MenuBase
                 iv.SetErroInformeA("descrição!");
 
             if (Perf.ID_SISTEMAS == 0)
-                iv.VerificaValido();
+                iv.SetErroInformeA("sistema!");
 
             return iv.VerificaValido();
         }
