@@ -837,7 +837,7 @@ namespace MenuDinamico
                     // once the background save finishes.
                     FecharAposSalvar = true;
                     btnSalvar_Click(sender, e);
-                    e.Cancel = true;
+                    cancel = true;
                 }
                 else if (dr == DialogResult.No)
                 {
@@ -893,6 +893,14 @@ namespace MenuDinamico
             {
                 if (ldgSalvar != null)
                     Loading.HideLoading(ldgSalvar);
+                if (e.Error != null)
+                {
+                    groupBox1.Enabled = true;
+                    FecharAposSalvar = false;
+                    ctlNotf.Texto = e.Error.Message;
+                    ctlNotf.ShowNtf(TipoNotificacao.Erro);
+                    return;
+                }
                 ItensGravar.Clear();
                 ItensDeletar.Clear();
                 // Reloads from the database so new ids and the stored order replace the in-memory
