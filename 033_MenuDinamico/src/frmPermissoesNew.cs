@@ -323,8 +323,8 @@ namespace MenuDinamico
                 MenuIt.ID_PAI = ((MenuBase.MenuAcessos)trn.Parent.Tag).Id;
                 AddBufferGravacao(trn);
             }
-            // The siblings left behind are renumbered only when moving up.
-            if (OldParent != null & Sobe)
+            // The siblings left behind are renumbered as well.
+            if (OldParent != null)
             {
                 AtualizaOrdem(OldParent.FirstNode, null, Sobe);
             }
@@ -773,7 +773,7 @@ namespace MenuDinamico
 
             // Missing ancestors are created recursively from the top down, using the catalogue
             // item fetched by id. Buffered nodes are preferred over ones found in the tree.
-            bool ExisteBanco = ItensDB.Any(p => p.IdMenuProgramas == it.ID_PAI);
+            bool ExisteBanco = ItensDB.Any(p => p.IdMenuProgramas == it.ID_PAI) && this.ProcuraNode(NodeBasePermissoes, it.ID_PAI) != null;
             bool ExisteGravar = ItensGravar.Any(p => ((MenuBase.MenuAcessos)p.Tag).IdMenuProgramas == it.ID_PAI);
             if (!ExisteBanco && !ExisteGravar)
             {
@@ -908,16 +908,16 @@ namespace MenuDinamico
             {
                 ldgSalvar = NorviTro.Loading.ShowLoading(groupBox1, NorviTro.LoadingType.Bar);
                 groupBox1.Enabled = false;
+                Salvando = true;
                 bgWork.RunWorkerAsync();
             }
         }
 
         private void bgWork_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Salvando is raised here and lowered in RunWorkerCompleted. While it is set,
+            // Salvando is raised in btnSalvar_Click and lowered in RunWorkerCompleted. While it is set,
             // ldrEntidade_ObjChanged does not reload the tree or clear the buffers that this
             // worker is still iterating.
-            Salvando = true;
             foreach (TreeNode trn in ItensGravar)
             {
                 Grava(trn);
@@ -969,6 +969,15 @@ namespace MenuDinamico
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (ldgSalvar != null) { NorviTro.Loading.HideLoading(ldgSalvar); }
+            if (e.Error != null)
+            {
+                groupBox1.Enabled = true;
+                ctlNotf.Texto = e.Error.Message;
+                ctlNotf.ShowNtf(NorviTro.TipoNotificacao.Erro);
+                FecharAposSalvar = false;
+                Salvando = false;
+                return;
+            }
             // After saving, the buffers are emptied and the tree is reloaded, so new Ids and the
             // snapshot come from the database.
             ItensGravar.Clear();
