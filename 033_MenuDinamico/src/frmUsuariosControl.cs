@@ -147,7 +147,10 @@ namespace MenuDinamico
             f.cmbTipoInscricao.Combo.DataSource = Util.EnumHelper.ToList(typeof(Util.Enums.TipoInscricao));
             // The stored character is parsed case-insensitively into the enum; an unknown
             // character makes Enum.Parse throw.
-            f.cmbTipoInscricao.Combo.SelectedValue = System.Enum.Parse(typeof(Util.Enums.TipoInscricao), obj.TIPO_INSCRICAO.ToString(), true);
+            if (obj.TIPO_INSCRICAO.ToString().Trim().Length == 0)
+                f.cmbTipoInscricao.Combo.SelectedIndex = -1;
+            else
+                f.cmbTipoInscricao.Combo.SelectedValue = System.Enum.Parse(typeof(Util.Enums.TipoInscricao), obj.TIPO_INSCRICAO.ToString(), true);
             // Reset after the password boxes are filled below, and those fills may raise
             // txtChanged and set it back to true; reordering changes whether a reload counts as a
             // password edit.
