@@ -138,8 +138,10 @@ namespace Orcamentos
 
         private void txtObservacoes_TextChanged(object sender, EventArgs e)
         {
-            // Every change moves the caret to the end and scrolls there, so the latest text stays
-            // visible.
+            // A change made while the user is not editing moves the caret to the end and scrolls there,
+            // so the latest text stays visible.
+            if (this.txtObservacoes.Focused)
+                return;
             this.txtObservacoes.SelectionStart = this.txtObservacoes.Text.Length;
             this.txtObservacoes.ScrollToCaret();
         }
