@@ -452,6 +452,10 @@ namespace Orcamentos
         private void dgvItens_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Clicking a row starts a drag with that item, which the quote grid accepts on drop.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
+            {
+                return;
+            }
             frmEsp.dgvItens.CurrentCell = frmEsp.dgvItens[e.ColumnIndex,e.RowIndex];
             //verifica se há alguma linha selecionada
             if (((DataGridView)sender).SelectedCells != null && ((DataGridView)sender).SelectedCells.Count > 0)
@@ -464,7 +468,7 @@ namespace Orcamentos
         {
             // Colors are applied only once. If row 0 already has a color, the method returns at
             // once, so rows that appear later are not recolored.
-            if (frmEsp.dgvItens["clnCor", 0].Style.BackColor != System.Drawing.Color.Empty) //Valida se o método já colocou as cores no grid, caso sim, não executa.
+            if (frmEsp.dgvItens.Rows.Count == 0 || frmEsp.dgvItens["clnCor", 0].Style.BackColor != System.Drawing.Color.Empty) //Valida se o método já colocou as cores no grid, caso sim, não executa.
             {
                 return;
             }
@@ -1310,10 +1314,10 @@ namespace Orcamentos
                 frmCli.StartPosition = FormStartPosition.CenterScreen;
                 frmCli.ShowDialog();
 
-                ((blCnhSystem.Orcamentos)obj).IDClientes = frmCli.ReturnId;
-                // A cancelled client form returns 0, which unlinks the quote from any client.
+                // A cancelled client form returns 0, and the quote keeps its current client.
                 if (frmCli.ReturnId != 0)
                 {
+                    ((blCnhSystem.Orcamentos)obj).IDClientes = frmCli.ReturnId;
                     cli = (blCnhSystem.Clientes)cliControl.getById(frmCli.ReturnId);
                 }
             }
