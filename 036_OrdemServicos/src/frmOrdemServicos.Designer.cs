@@ -279,7 +279,7 @@ namespace OrdemServicos
             this.grpUrgencia.Location = new System.Drawing.Point(227, 177);
             this.grpUrgencia.Name = "grpUrgencia";
             this.grpUrgencia.Padding = new System.Windows.Forms.Padding(5);
-            this.grpUrgencia.Size = new System.Drawing.Size(188, 46);
+            this.grpUrgencia.Size = new System.Drawing.Size(203, 46);
             this.grpUrgencia.TabIndex = 11;
             this.grpUrgencia.TabStop = false;
             this.grpUrgencia.Text = "Urgência";
@@ -291,7 +291,7 @@ namespace OrdemServicos
             this.flwTp.Controls.Add(this.rdbBaixa);
             this.flwTp.Location = new System.Drawing.Point(5, 18);
             this.flwTp.Name = "flwTp";
-            this.flwTp.Size = new System.Drawing.Size(178, 23);
+            this.flwTp.Size = new System.Drawing.Size(193, 23);
             this.flwTp.TabIndex = 10;
             // 
             // rdbAlta
