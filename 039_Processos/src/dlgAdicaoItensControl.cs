@@ -381,7 +381,7 @@ namespace Processos
             // Colouring runs once. After row 0 has a colour, the loop over all rows is skipped on
             // every later paint. Types that match none of the configured parameters are shown in
             // black.
-            if (frmEsp.dgv_Itens["clnCor", 0].Style.BackColor != Color.Empty)
+            if (frmEsp.dgv_Itens.Rows.Count == 0 || frmEsp.dgv_Itens["clnCor", 0].Style.BackColor != Color.Empty)
                 return;
             for (int i = 0; i < frmEsp.bsListItens.Count; i++)
             {
@@ -540,6 +540,10 @@ namespace Processos
             InsereHeaders();
             foreach (ProcessosItens item in ((ProcessosItensAgrupamento)obj).Itens)
             {
+                int qtdItensAntes = MylstItens.Count;
+                int qtdControlesAntes = frmEsp.tblGrid.Controls.Count;
+                int qtdLinhasAntes = frmEsp.tblGrid.RowCount;
+                int alturaAntes = frmEsp.tblGrid.Height;
                 try
                 {
                     // Rows that fail to build are skipped silently, and the rest of the grouping
@@ -549,6 +553,13 @@ namespace Processos
                 catch (Exception ex)
                 {
                     string Msg = ex.Message;
+                    while (frmEsp.tblGrid.Controls.Count > qtdControlesAntes)
+                        frmEsp.tblGrid.Controls.RemoveAt(frmEsp.tblGrid.Controls.Count - 1);
+                    while (MylstItens.Count > qtdItensAntes)
+                        MylstItens.RemoveAt(MylstItens.Count - 1);
+                    frmEsp.tblGrid.RowCount = qtdLinhasAntes;
+                    frmEsp.tblGrid.Height = alturaAntes;
+                    FlagAlteracao = true;
                 }
             }
             IdAgentes = new AgentesControl().GetByCpnjCpfUsuariosTp(_Cli.Inscricao, _Cli.IDUsuarios, 'C').GetPK();
