@@ -146,14 +146,14 @@ namespace Processos
                 byte[] bin;
                 // FileMode.Open throws if the file was removed after it was chosen. Nothing here
                 // catches that.
-                using (System.IO.Stream input = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open))
+                using (System.IO.Stream input = new System.IO.FileStream(ofd.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     bin = OperacoesIO.ReadAllStream(input);
                 }
 
                 if (UtilCNHSystem.Validacoes.ValidarTamanhoArquivo(bin, out erro))
                 {
-                    ((ProcessosDocumentos)obj).Extensao = Path.GetExtension(ofd.FileName);
+                    ((ProcessosDocumentos)obj).Extensao = Path.GetExtension(ofd.FileName).TrimStart('.');
 
                     ((ProcessosDocumentos)obj).Conteudo = bin;
                     frmEsp.mskDtEntrega.Obrigatorio = bin != null && bin.Length > 0;
