@@ -205,7 +205,10 @@ namespace Processos
         private void btnAtualizar_Click(object sender, EventArgs e)
         {
             if (dgvHorarios.Rows.Count < 1)
+            {
                 DialogosCl.Show("Necessário ter pelo menos um período noturno configurado.", "Atenção", this.BackColor, TpDialogo.Erro, this);
+                return;
+            }
             var aulasControl = new AulasAlunosControl();
             if (DialogosCl.Show("Clicando em SIM será adicionado períodos(diurno ou noturno) em todas aulas que não tem ainda.", "Atenção", this.BackColor, TpDialogo.Pergunta, this) == DialogResult.Yes)
             {
