@@ -404,7 +404,7 @@ namespace Processos
             // btnFecharEditor
             // 
             this.btnFecharEditor.Image = ((System.Drawing.Image)(resources.GetObject("btnFecharEditor.Image")));
-            this.btnFecharEditor.Location = new System.Drawing.Point(7505, 440);
+            this.btnFecharEditor.Location = new System.Drawing.Point(750, 440);
             // 
             // btnExcluir
             // 
