@@ -207,6 +207,7 @@ namespace Processos
                 fs = new FileStream(strPath, FileMode.Create, FileAccess.Write);
                 File.SetAttributes(strPath, RemoveAttribute(File.GetAttributes(strPath), FileAttributes.ReadOnly));
                 fs.Write(artefato.Conteudo, 0, artefato.Conteudo.Length);
+                fs.Close();
 
                 WordManager.Imprimir(strPath);
             }
