@@ -540,15 +540,14 @@ namespace Processos
                 if (item is UtilCNHSystem.StatusCertificado)
                     if (((UtilCNHSystem.StatusCertificado)item).SitCertificado == UtilCNHSystem.SituacaoCertificado.Emitido)
                     {
-                        frmP.etapaConclusao.Situacao = UtilCNHSystem.ItemEtapa.SituacaoEtapa.nao_concluida;
+                        frmP.etapaConclusao.Situacao = UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida;
                         ce = true;
                         break;
                     }
 
-            // With no certificate issued, the step depends only on a service being chosen.
+            // With no certificate issued, the step is not done.
             if (ce == false)
-                frmP.etapaConclusao.Situacao = GetIdServico() == 0 ? UtilCNHSystem.ItemEtapa.SituacaoEtapa.nao_concluida
-                                                                :UtilCNHSystem.ItemEtapa.SituacaoEtapa.concluida;
+                frmP.etapaConclusao.Situacao = UtilCNHSystem.ItemEtapa.SituacaoEtapa.nao_concluida;
             //Habilita ou desabilita conforme as regras por modelo
             frmP.btnEmitirCertificado.Enabled = ((processoAtual.TpProc == TipoProcesso.P && CargaPraticaConcluida())
                                                 || (processoAtual.TpProc == TipoProcesso.T && CargaTeoricaConcluida())
