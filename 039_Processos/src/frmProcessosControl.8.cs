@@ -151,9 +151,9 @@ namespace Processos
             if (frmP.dgvAulasPorModulo.DataSource == null)
                 frmP.dgvAulasPorModulo.DataSource = new BindingList<AulasResumo>();
 
-            // AulasProcesso is the practical-A grid's own list, so these loops add the B to E,
-            // simulator and theory rows into that same bound list; after this the A grid also
-            // shows them, and calling this method twice adds them again.
+            // The AulasProcesso setter copies the practical-A rows into the process's own list, so
+            // these loops add the B to E, simulator and theory rows to that list, not to the A
+            // grid's bound list.
             foreach (AulasAlunos aula in (BindingList<AulasAlunos>)frmP.dgvAulasPraticasB.DataSource)
                 processoAtual.AulasProcesso.Add(aula);
 
