@@ -40,9 +40,9 @@ namespace RelCandidatosRegiao
                 this.frmEsp.grpVisualizacao.id_usuario = this.frmEsp._id_usuario;
 
                 mqAluno.Bairro = this.frmEsp.txtBairro.Text;
-                // SelectedText is the highlighted text of the combo, not the chosen item, unlike
-                // CarregaParametros, which uses SelectedItem.
-                mqAluno.Estado = this.frmEsp.cmbUF.Combo.SelectedText;
+                // The chosen item of the combo is used, as in CarregaParametros, which uses SelectedItem.
+                // The first item, "Selecione...", filters no state.
+                mqAluno.Estado = this.frmEsp.cmbUF.Combo.SelectedIndex > 0 ? TrataCombos(this.frmEsp.cmbUF.Combo.SelectedItem) : string.Empty;
                 mqAluno.Id_municipio = this.frmEsp.ldrMunicipio.Codigo;
             }
         }
