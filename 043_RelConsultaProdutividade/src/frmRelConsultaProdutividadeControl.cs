@@ -67,6 +67,15 @@ namespace RelConsultaProdutividade
 
         void bgWorkDetranReferencias_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Dialogos.DialogosCl.Show(e.Error.Message, "Atenção", frm.BackColor,
+                    Dialogos.TpDialogo.Alerta, frm);
+                frmEsp.groupBox1.Enabled = true;
+                ldgDetranReferencias.Hide();
+                return;
+            }
+
             object[] ret = (object[])e.Result;
 
             Retorno1020_1 retPrincipal = null;
@@ -207,13 +216,24 @@ namespace RelConsultaProdutividade
             // That sends an empty office code, but ValidaReferencias rejects this case before any
             // request is made.
             string strCiretran = frmEsp.cboCiretran.Combo.SelectedValue != null ? frmEsp.cboCiretran.Combo.SelectedValue.ToString() : "";
-            // The office code is read here on the UI thread and passed in. Month and year are read
-            // from the combos inside DoWork.
-            bgWorkDetran.RunWorkerAsync(strCiretran);
+            string msgValidacao;
+            bool valido = ValidaReferencias(out msgValidacao);
+            // The office code, month, year and validation result are read here on the UI thread
+            // and passed in.
+            bgWorkDetran.RunWorkerAsync(new object[] { strCiretran, frmEsp.cboMes.Combo.Text, frmEsp.cboAno.Combo.Text, valido, msgValidacao });
         }
 
         void bgWorkDetran_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Dialogos.DialogosCl.Show(e.Error.Message, "Atenção", frm.BackColor,
+                    Dialogos.TpDialogo.Alerta, frm);
+                frmEsp.groupBox1.Enabled = true;
+                ldgDetran.Hide();
+                return;
+            }
+
             object[] ret = (object[])e.Result;
 
             Retorno1020 retPrincipal = null;
@@ -281,8 +301,9 @@ namespace RelConsultaProdutividade
                         frmEsp.dgvConsultas.Columns[5].Width = 60;
                     }
 
-                    // Viewing the report is enabled only when at least one body row was added.
-                    if (frmEsp.dgvConsultas.Rows.Count > 0)
+                    // Viewing the report is enabled only when at least one body row was added and
+                    // at least six columns came back.
+                    if (frmEsp.dgvConsultas.Rows.Count > 0 && frmEsp.dgvConsultas.Columns.Count >= 6)
                     {
                         frmEsp.btnVisualizar.Enabled = true;
                     }
@@ -338,10 +359,11 @@ namespace RelConsultaProdutividade
 
         void bgWorkDetran_DoWork(object sender, DoWorkEventArgs e)
         {
-            string msgRetorno;
-            // Validation runs on the worker thread. Its message goes into the result, so the
-            // completed handler can show it with a null record.
-            if (ValidaReferencias(out msgRetorno))
+            object[] args = (object[])e.Argument;
+            string msgRetorno = (string)args[4];
+            // Validation runs on the UI thread before the worker starts. Its message goes into the
+            // result, so the completed handler can show it with a null record.
+            if ((bool)args[3])
             {
                 List<Operacao1020Envio> lstEnvio = new List<Operacao1020Envio>();
 
@@ -352,9 +374,9 @@ namespace RelConsultaProdutividade
                     {
                         Chave_Pesquisa = "2",
                         Cep = " ",
-                        Ciretran = (string)e.Argument,
-                        Mes = frmEsp.cboMes.Combo.Text,
-                        Ano = frmEsp.cboAno.Combo.Text
+                        Ciretran = (string)args[0],
+                        Mes = (string)args[1],
+                        Ano = (string)args[2]
                     });
 
                 String strXmlEnvio = ctrl.Write(lstEnvio, "usuario@exemplo", "<SENHA>");
