@@ -85,7 +85,7 @@ namespace RelControleFrequencia
         /// </summary>
         void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            object[] param = (object[])e.Result;
+            object[] param = e.Error == null ? (object[])e.Result : new object[] { null, "Não foi possível consultar a frequência do aluno." };
             List<ControleFrequenciaAulas> lstAulas = null;
             if (param[0] != null)
                 lstAulas = (List<ControleFrequenciaAulas>)param[0];
