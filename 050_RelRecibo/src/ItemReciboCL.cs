@@ -119,10 +119,8 @@ namespace RelRecibo
             var length = 0;
             foreach (var i in itens)
             {
-                // A group is closed once the running count would reach 400. The count adds the
-                // full text so far on each pass, not only the new description, so groups close
-                // well before 400 characters. For example, descriptions of 10 characters give
-                // counts 10, 32, 66.
+                // A group is closed once the running count would reach 400. The count holds the
+                // length of the text accumulated so far in the current group.
                 if ((length + i.OItem.Descricao.Length) >= 400)
                 {
                     listItens.Add(txt);
@@ -131,9 +129,8 @@ namespace RelRecibo
                 }
                 if (txt.Length > 0) txt += ", ";
                 txt += i.OItem.Descricao;
-                // This adds the whole accumulated text, which is why the count grows faster than
-                // the text.
-                length += txt.Length;
+                // The count follows the accumulated text of the current group.
+                length = txt.Length;
             }
             if (txt.Length > 0)
             {
