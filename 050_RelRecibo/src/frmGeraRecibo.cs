@@ -33,6 +33,7 @@ namespace RelRecibo
     private RectangleF DimensoesMargem;
     private float _LarguraItem;
     private int PagePrinting = 0;
+    private int PaginaDesenho = 1;
     private bool ImprimeCabecalho;
     private bool _imprimeItensCabecalho;
 
@@ -184,7 +185,7 @@ namespace RelRecibo
       ItemReciboMaster Itm;
 
       //Desenha os itens
-      for (int i = 0; i < _Qtd; i++)
+      for (int i = 0; i < Math.Min(this._QtdRegPagina, _Qtd - (this.PaginaDesenho - 1) * this._QtdRegPagina); i++)
       {
         x++;
 
@@ -262,6 +263,7 @@ namespace RelRecibo
     private void prtDoc_PrintPage(object sender, PrintPageEventArgs e)
     {
       PagePrinting++;
+      this.PaginaDesenho = PagePrinting;
       // The page's Graphics here works in hundredths of an inch, so every millimetre value is
       // converted to match.
       this.Desenha(1, e.Graphics, new RectangleF(0F, 0F,
@@ -278,7 +280,7 @@ namespace RelRecibo
 
       // PagePrinting counts pages in this print job. It is reset in EndPrint so the next job
       // starts again at page 1.
-      if (PagePrinting == this._QtdPaginas)
+      if (PagePrinting >= this._QtdPaginas)
       {
         e.HasMorePages = false;
       }
@@ -303,6 +305,7 @@ namespace RelRecibo
     {
       // The new image is built before the old one is disposed, so the box always has an image to
       // show. Disposing the old bitmap releases its GDI memory.
+      this.PaginaDesenho = Pag;
       Image Resultado = this.GeraImage();
 
       if (this.pctPagina.Image != null)
