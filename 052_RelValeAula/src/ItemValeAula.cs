@@ -117,7 +117,7 @@ namespace RelValeAula
                     top = this.EscreveStringCentralizada(brush, this.FtTopo, this._Dr["nome"].ToString(), top + 2f, e.Graphics);
                     if (this._Nome != string.Empty)
                     {
-                        top = this.EscreveStringCentralizada(brush, this.FtTopo, this._Nome, 2f, e.Graphics);
+                        top = this.EscreveStringCentralizada(brush, this.FtTopo, this._Nome, top + 2f, e.Graphics);
                     }
                     top = this.EscreveStringCentralizada(brush, this.FtDefaul, this._Dr["end_completo"].ToString(), top + 2f, e.Graphics);
                     top = this.EscreveStringCentralizada(brush, this.FtDefaul, this._Dr["municipio"].ToString(), top + 2f, e.Graphics);
