@@ -620,7 +620,7 @@ namespace RelValeAula
             this.mskItensLinha.Obrigatorio = true;
             this.mskItensLinha.PermiteEspacos = true;
             this.mskItensLinha.PromptChar = ' ';
-            this.mskItensLinha.Property = "mskEspacoVertical";
+            this.mskItensLinha.Property = "mskItensLinha";
             this.mskItensLinha.Size = new System.Drawing.Size(55, 22);
             this.mskItensLinha.SoNumeros = true;
             this.mskItensLinha.TabIndex = 8;
