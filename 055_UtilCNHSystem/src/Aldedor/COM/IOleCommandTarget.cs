@@ -73,7 +73,7 @@ namespace Aldedor.COM.IOleCommandTarget
         /// PreserveSig returns the HRESULT as an int instead of throwing on failure.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig)]
-        int QueryStatus(ref Guid pguidCmdGroup, uint cCmds, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] OLECMD prgCmds, ref IntPtr pCmdText);
+        int QueryStatus(ref Guid pguidCmdGroup, uint cCmds, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=1)] OLECMD[] prgCmds, ref IntPtr pCmdText);
         [MethodImpl(MethodImplOptions.PreserveSig)]
         int Exec(ref Guid pguidCmdGroup, uint nCmdID, uint nCmdExecOpt, ref object pvaIn, ref object pvaOut);
     }
