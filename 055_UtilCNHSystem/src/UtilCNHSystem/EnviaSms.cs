@@ -71,7 +71,7 @@ namespace UtilCNHSystem
             int countTotal = _envio.mensagem.Count;
             // Replies are matched to messages by position, so per-message results are only used
             // when the counts agree.
-            if (_retorno.mensagem.Count == _envio.mensagem.Count)
+            if (_retorno != null && _retorno.mensagem.Count == _envio.mensagem.Count)
             {
                 SmsControl controlSms = new SmsControl();
                 for (int i = 0; i < _envio.mensagem.Count; i++)
