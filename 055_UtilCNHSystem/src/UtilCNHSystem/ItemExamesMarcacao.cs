@@ -1028,6 +1028,7 @@ namespace UtilCNHSystem
             this._exame_horario = null;
             this._id_exames_marcacao = 0;
             this._periodo = "";
+            this._realizado = null;
 
             this.Tipo_aula = null;
             this.Categoria = null;
@@ -1400,12 +1401,12 @@ namespace UtilCNHSystem
             // content.
             if (txtMunicipio != null && txtMunicipio.Length > 0)
             {
-                this.Municipio = txtMunicipio;
+                this.Municipio = _municipio;
             }
 
             if (txtLocal != null && txtLocal.Length > 0)
             {
-                this.Local = txtLocal;
+                this.Local = _local;
             }
         }
         #endregion
@@ -1603,12 +1604,12 @@ namespace UtilCNHSystem
 
                             if (txtMunicipio != null && txtMunicipio.Length > 0)
                             {
-                                this.Municipio = txtMunicipio;
+                                this.Municipio = _municipio;
                             }
 
                             if (txtLocal != null && txtLocal.Length > 0)
                             {
-                                this.Local = txtLocal;
+                                this.Local = _local;
                             }
 
                             this.Refresh();
