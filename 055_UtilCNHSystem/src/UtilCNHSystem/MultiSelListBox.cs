@@ -89,10 +89,11 @@ namespace UtilCNHSystem
                     base.WndProc(ref m);
                     break;
                 case WM_RBUTTONUP:
-                    // The release is not passed on to the base list box; MouseClick is raised with
+                    // The release is passed on to the base list box; MouseClick is raised with
                     // the right button so handlers see right clicks.
                     pt = new Point(m.LParam.ToInt32());
                     OnMouseClick(new MouseEventArgs(MouseButtons.Right, 1, pt.X, pt.Y, 0));
+                    base.WndProc(ref m);
                     break;
                 default:
                     base.WndProc(ref m);
