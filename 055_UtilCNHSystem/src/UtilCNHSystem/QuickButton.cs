@@ -102,12 +102,12 @@ namespace UtilCNHSystem
         {
             // The position is cached per text, so changing only Area, Font or the offsets keeps
             // the old position. Area.Width / 2 is integer division: width 17 with text 10 wide
-            // gives x = 8 - 5 = 3, plus WidthOffset.
+            // gives x = Area.X + 8 - 5 = Area.X + 3, plus WidthOffset.
             if (_MesuredText != Text)
             {
                 SizeF Size = g.MeasureString(Text, Font);
                 _MesuredText = Text;
-                return _Center = new PointF(((this.Area.Width / 2) - (Size.Width / 2)) + WidthOffset, ((this.Area.Height / 2) - (Size.Height / 2)) + HeightOffset);
+                return _Center = new PointF(this.Area.X + ((this.Area.Width / 2) - (Size.Width / 2)) + WidthOffset, this.Area.Y + ((this.Area.Height / 2) - (Size.Height / 2)) + HeightOffset);
             }
             else
             {
