@@ -110,7 +110,10 @@ namespace UtilCNHSystem
             string resp = Pagina;
             try
             {
-                resp = resp.Substring(resp.IndexOf(InicializarEm) + InicializarEm.Length);
+                int posInicio = resp.IndexOf(InicializarEm);
+                if (posInicio < 0)
+                    return "";
+                resp = resp.Substring(posInicio + InicializarEm.Length);
                 resp = resp.Substring(resp.IndexOf(CortarInicio) + CortarInicio.Length, resp.IndexOf(CotarFim, 0) - CortarInicio.Length);
             }
             catch (Exception)
