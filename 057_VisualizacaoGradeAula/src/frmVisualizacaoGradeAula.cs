@@ -27,6 +27,7 @@ namespace VisualizacaoGradeAula
         private List<blCnhSystem.Veiculos> lstVei;
         private List<blCnhSystem.Colaboradores> lstCol;
         private List<DateTime> FeriadosNoPeriodo;
+        private List<int> lstIdsColunas;
 
         public frmVisualizacaoGradeAula()
         {
@@ -74,8 +75,8 @@ namespace VisualizacaoGradeAula
             List<blCnhSystem.MapasAulasPratico> mapas = new blCnhSystem.MapasAulasPraticoControl().GetMapasAulasByPeriodo(this.sldSemana.CurrentDate, this.sldSemana.CurrentDate);
             this.AulasPraticas = new blCnhSystem.AulasControl().GetAulasPraticoByPeriodo(this.sldSemana.CurrentDate, this.sldSemana.CurrentDate);
             this.FeriadosNoPeriodo = new blCnhSystem.FeriadosControl().GetDatasFeriadosContextoPeriodo(this.sldSemana.CurrentDate, this.sldSemana.CurrentDate);
-            // lstVei is reloaded for the newly shown date, because GenerateMapContent looks up
-            // each map's column in it.
+            // lstVei is reloaded for the newly shown date, because the header looks up each
+            // vehicle's plate in it.
             this.lstVei = (from P in new blCnhSystem.VeiculosControl("").GetVeiculosComAulas(this.sldSemana.CurrentDate)
                            orderby P.IDVeiculos
                            select P).ToList<blCnhSystem.Veiculos>();
@@ -85,6 +86,7 @@ namespace VisualizacaoGradeAula
                 })
                                       orderby p.Key
                                       select p.Key).ToList<int>();
+            this.lstIdsColunas = listVeiculos;
             int iColunms = listVeiculos.Count<int>();
             // The width is computed before the zero-column check, so with no maps it is 120, which
             // is one blank column plus the label column.
@@ -145,7 +147,7 @@ namespace VisualizacaoGradeAula
             MapVisuContent content = new MapVisuContent(objData, aul, objData.Data, 
                 new DateTime(this.sldSemana.CurrentDate.Year, this.sldSemana.CurrentDate.Month, 
                 this.sldSemana.CurrentDate.Day, this.horarioPrimeiraAulaMapas.Hours, 0, 0), 
-                this.GetDtAtualPerformance(), this.lstVei.IndexOf(this.lstVei.First(p => p.IDVeiculos == objData.IDVeiculos)));
+                this.GetDtAtualPerformance(), this.lstIdsColunas.IndexOf(objData.IDVeiculos));
             return content;
         }
                 
