@@ -216,6 +216,35 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void Despesa_fixa_com_titulo_baixado_mantem_os_titulos_ao_salvar()
+        {
+            DespesasFixasControl ctl = new DespesasFixasControl();
+            DespesasFixas desp = new DespesasFixas
+            {
+                IDAgentes = Agente("FinTest Internet"),
+                IDFormasPagamento = 1,
+                IDCentroCusto = CentroCusto("FinTest Despesas"),
+                Valor = 100,
+                DataEmissao = new DateTime(2024, 1, 5),
+                Recorrencia = "M",
+                DataInicioRecorrencia = new DateTime(2024, 1, 10),
+                QtdeRecorrencia = 3,
+                IdUsuarios = Usuario
+            };
+            int id = ctl.write(desp);
+            Func<List<int>> titulos = () => new TitulosControl().GetByIdOrigemChave(id, "DFX").Select(t => t.IDTitulos).OrderBy(i => i).ToList();
+            List<int> gerados = titulos();
+            new TitulosBaixaControl().write(new TitulosBaixa { IDUsuarios = Usuario, IDTitulos = gerados[0], IDAgentes = desp.IDAgentes, IDLocaisBaixa = 1, Data = new DateTime(2024, 1, 10), Valor = 100 });
+
+            // The first bill is settled and cannot be deleted, so saving the expense again keeps
+            // its three bills and makes no new ones.
+            desp.SetPK(id);
+            desp.Valor = 120;
+            ctl.write(desp);
+            Assert.Equal(gerados, titulos());
+        }
+
+        [Fact]
         public void Baixa_em_lote_lista_os_titulos_abertos_do_filtro_e_os_tira_depois_de_pagos()
         {
             TitulosControl ctl = new TitulosControl();
