@@ -152,6 +152,28 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void Condicao_de_pagamento_padrao_nao_e_excluida_e_mantem_as_parcelas()
+        {
+            int cond = Insere("insert into condicoes_pagamento_tbl (descricao, parcelas, padrao) values ('FinTest 30 60', 2, 'S')");
+            try
+            {
+                Insere("insert into parcela_condicoes_pagamento_tbl (id_condicoes_pagamento, numero_parcela, quantidade_dias) values (" + cond + ", 1, 30)");
+                Insere("insert into parcela_condicoes_pagamento_tbl (id_condicoes_pagamento, numero_parcela, quantidade_dias) values (" + cond + ", 2, 60)");
+                VariaveisFinanceiro.GetValorParametro = (chave, idUsuario) => chave == "ID_CONDICAO_PAGAMENTO_PADRAO" ? cond.ToString() : "0";
+                string msg;
+
+                Assert.False(new CondicoesPagamentoControl().isValidDelete(new CondicoesPagamento { IDCondicoesPagamento = cond }, out msg));
+                Assert.Equal("Impossível excluir.\r\nUtilizada no parâmetro: Condição de pagamento padrão", msg);
+                Assert.Equal(new[] { 30, 60 }, new ParcelaCondicoesPagamentoControl().GetParcelaCondicoesPagamentoByIdCondPagto(cond).Select(p => p.QuantidadeDias));
+            }
+            finally
+            {
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from parcela_condicoes_pagamento_tbl where id_condicoes_pagamento = " + cond, false);
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from condicoes_pagamento_tbl where id_condicoes_pagamento = " + cond, false);
+            }
+        }
+
+        [Fact]
         public void Categoria_e_forma_de_pagamento_em_uso_nao_sao_excluidas()
         {
             int ag = Agente("FinTest Uso");
