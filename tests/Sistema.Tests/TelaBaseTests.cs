@@ -319,6 +319,31 @@ namespace Sistema.Tests
             }
         }
 
+        [Fact]
+        public void CadastroComGradeSemDireitoDeAlterarPerguntaAntesDeDescartarUmNovo()
+        {
+            Grava("Processos", false);
+            using (DialogWatcher d = new DialogWatcher(DialogResult.Cancel))
+            using (frmRelatoriosNew frm = new frmRelatoriosNew())
+            {
+                frm._Incluir = frm._Excluir = frm._Imprimir = true;
+                frm._Alterar = false;
+                frm.Show();
+                Application.DoEvents();
+                Clica(frm, "novoTs");
+                frm.txtNome.Text = Prefixo + "Exames";
+                frm.txtVisao.Text = "exames_vw";
+                // An operator who may include but not alter is asked before the new record is
+                // dropped; cancelling keeps the editor on it, and it is saved as a new record.
+                int perguntas = d.Textos.Count;
+                frm.btnFecharEditor.PerformClick();
+                Assert.Equal(perguntas + 1, d.Textos.Count);
+                Assert.True(frm.pnlEditor.Visible);
+                frm.btnSalvar.PerformClick();
+                Assert.Equal(new[] { Prefixo + "Processos", Prefixo + "Exames" }, Linhas("").Rows.Cast<DataRow>().Select(r => (string)r["nome"]));
+            }
+        }
+
         /// <summary>A field that records what it is told.</summary>
         private class Campo : Control, IControl
         {
