@@ -343,6 +343,15 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void InstrutorLidoDoBancoTrazSeusContatosGravados()
+        {
+            int id = Insere("insert into colaboradores_tbl (nome, id_usuarios, situacao) values (@n, @u, 'A')", "@n", P + "Bruno Lima", "@u", U);
+            Insere("insert into colaboradores_contatos_tbl (id_colaboradores, id_usuarios, tipo, valor, principal) values (@c, @u, 'EM', 'bruno@autoescola.com', 'S')", "@c", id, "@u", U);
+            var colaborador = (blCnhSystem.Colaboradores)new blCnhSystem.ColaboradoresControl("", false).getById(id);
+            Assert.Equal(new[] { "bruno@autoescola.com" }, colaborador.Contatos.Select(c => c.Valor).ToArray());
+        }
+
+        [Fact]
         public void LivroAtaIncluiPesquisaAlteraExcluiEExigeNumero()
         {
             using (LivroAta.frmLivroAta frm = Abre<LivroAta.frmLivroAta>())
