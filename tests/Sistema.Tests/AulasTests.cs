@@ -654,5 +654,14 @@ namespace Sistema.Tests
                     Assert.Equal("10:00", ((MapaAulasNovo.MapaTeoricoContent)frm.ctlMapa21.lstData.Single()).objData.HoraInicio);
             }
         }
+
+        [Fact]
+        public void Instrutor_com_aula_dentro_do_novo_horario_tem_conflito()
+        {
+            Colaboradores instrutor = Instrutor("Teórico conflito", funcaoTeorico, "SE 07:00 12:00");
+            Insere("insert into mapas_aulas_tbl (id_usuarios, id_colaboradores_instrutor, data, hora_inicio, hora_fim) values (@u, @i, @d, '08:30', '09:30')",
+                "@u", Usuario, "@i", instrutor.IDColaboradores, "@d", Segunda.ToString("yyyy-MM-dd"));
+            Assert.Equal(1, new MapasAulasControl().GetVerificaColaboradorAula(instrutor.IDColaboradores, "08:00", "10:00", Segunda, 0).Rows.Count);
+        }
     }
 }
