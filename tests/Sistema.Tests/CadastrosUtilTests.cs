@@ -380,6 +380,24 @@ namespace Sistema.Tests
             }
         }
 
+        /// <summary>
+        /// A parameter's latest value is deleted: the next save of a value makes the earlier one
+        /// current again, not the deleted one.
+        /// </summary>
+        [Fact]
+        public void Parametros2ValorExcluidoDeixaDeSerOAtual()
+        {
+            int id = new dbCnhSystem.dbParametros().dbWrite(new object[] { 0, U, "CAPACIDADE_MAPA_AULA_PRATICA", null, null, DateTime.Today });
+            var valores = new dbCnhSystem.dbParametrosValores();
+            valores.dbWrite(new object[] { 0, id, "12", DateTime.Today.AddDays(-2), DateTime.Now, U, 7 });
+            int excluido = valores.dbWrite(new object[] { 0, id, "15", DateTime.Today.AddDays(-1), DateTime.Now, U, 7 });
+            Assert.Equal("15", Linha("select valor from parametros_tbl where id_parametros = " + id));
+
+            new blCnhSystem.ParametrosValoresControl().DeleteById(excluido);
+            valores.dbWrite(new object[] { 0, id, "20", DateTime.Today.AddDays(10), DateTime.Now, U, 7 });
+            Assert.Equal("12", Linha("select valor from parametros_tbl where id_parametros = " + id));
+        }
+
         [Fact]
         public void Parametros2GravaValorComHistoricoEExigeObrigatorio()
         {
