@@ -211,6 +211,24 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void CondicoesPagtoIncluidaSemPadraoMantemAPadraoExistente()
+        {
+            int padrao = Insere("insert into condicoes_pagamento_tbl (descricao, parcelas, padrao) values (@d, 1, 'S')", "@d", P + "A vista");
+            using (CondicoesPagto.frmCondicoesPagto frm = Abre<CondicoesPagto.frmCondicoesPagto>())
+            using (new DialogWatcher(DialogResult.No))
+            {
+                BlModuloFinanceiro.VariaveisFinanceiro.GetValorParametro = new blCnhSystem.ParametrosControl().GetValorByChave;
+                Clica(frm, "novoTs");
+                F<NorviTro.CRIARTextBox>(frm, "txtDescricao").Text = P + "30 dias";
+                F<NorviTro.CRIARMaskEdit>(frm, "mskDiasParaPagamento").Text = "30";
+                F<Button>(frm, "btnAddParcela").PerformClick();
+                frm.btnSalvar.PerformClick();
+            }
+            Assert.Equal("N", Linha("select padrao from condicoes_pagamento_tbl where descricao = 'Cadastros 30 dias'"));
+            Assert.Equal("S", Linha("select padrao from condicoes_pagamento_tbl where id_condicoes_pagamento = " + padrao));
+        }
+
+        [Fact]
         public void CFCIncluiPesquisaAlteraExcluiEExigeNome()
         {
             MenuBase.Municipios uberaba = Municipio();
