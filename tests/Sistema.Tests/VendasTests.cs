@@ -606,6 +606,18 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void RelatorioDinamicoGravadoDaACadaCampoEFiltroOSeuProprioId()
+        {
+            RelatorioDinamico rel = Relatorio();
+            foreach (RelatorioDinamicoCampos c in rel.Campos)
+                Assert.Equal(c.Campo, Assert.Single(Linhas("select campo from relatorio_dinamico_campos_tbl where id_relatorio_dinamico_campos = "
+                    + c.IDRelatorioDinamicoCampos + " and id_relatorio_dinamico = " + c.IDRelatorioDinamico).Rows.Cast<DataRow>())[0]);
+            foreach (RelatorioDinamicoFiltros f in rel.Filtros)
+                Assert.Equal(f.Campo, Assert.Single(Linhas("select campo from relatorio_dinamico_filtros_tbl where id_relatorio_dinamico_filtros = "
+                    + f.IDRelatorioDinamicoFiltros + " and id_relatorio_dinamico = " + f.IDRelatorioDinamico).Rows.Cast<DataRow>())[0]);
+        }
+
+        [Fact]
         public void RelatorioDinamicoListaOsAlunosDosFiltros()
         {
             Relatorio();
