@@ -149,6 +149,25 @@ namespace Sistema.Tests
             }
         }
 
+        /// <summary>
+        /// Navigation over a table without an exclusion field (bancos_tbl) with the user filter the
+        /// screens pass: the next and previous rows are the user's, not another user's in between.
+        /// </summary>
+        [Fact]
+        public void NavegaSemCampoDeExclusaoSoNosRegistrosDoUsuario()
+        {
+            const int usuario = 9791, outro = 9792;
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from bancos_tbl where id_usuarios in (" + usuario + ", " + outro + ")", false);
+            Func<int, int> insere = u => Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar("insert into bancos_tbl (codigo, nome, id_usuarios) values ('999', 'Dados Banco', " + u + "); select last_insert_id()"));
+            int primeiro = insere(usuario), doOutro = insere(outro), segundo = insere(usuario);
+            Assert.True(primeiro < doOutro && doOutro < segundo);
+
+            var nav = new dbBaseClass();
+            string q = dbBaseClass.MontaQueryAdicionalUsuario(usuario);
+            Assert.Equal(segundo, Convert.ToInt32(nav.GetNext("bancos_tbl", "id_bancos", primeiro, q).Rows[0]["id_bancos"]));
+            Assert.Equal(primeiro, Convert.ToInt32(nav.GetPrevious("bancos_tbl", "id_bancos", segundo, q).Rows[0]["id_bancos"]));
+        }
+
         /// <summary>Only agents of type F or Q (Args[14]) are deleted; others stay active.</summary>
         [Fact]
         public void AgenteSoEhExcluidoSeForDoTipoFOuQ()
