@@ -663,5 +663,21 @@ namespace Sistema.Tests
                 "@u", Usuario, "@i", instrutor.IDColaboradores, "@d", Segunda.ToString("yyyy-MM-dd"));
             Assert.Equal(1, new MapasAulasControl().GetVerificaColaboradorAula(instrutor.IDColaboradores, "08:00", "10:00", Segunda, 0).Rows.Count);
         }
+
+        [Fact]
+        public void Filtro_de_alunos_do_mapa_mantem_a_data_gravada_ao_filtrar()
+        {
+            // The operator's saved filters: processes started from 01/02/2030, with a contract.
+            VariaveisSistema.idOperador = Usuario;
+            Executa("delete from mapas_configuracoes_tbl where id_operadores = @o", "@o", Usuario);
+            new MapasConfiguracoesControl().write(new MapasConfiguracoes { IDOperadores = Usuario, TipoMapa = "TR", FAlunosDataInicioProc = new DateTime(2030, 2, 1), FAlunosComContrato = true });
+            using (var dlg = new MapaAulasNovo.dlgFiltrosAlunoTeorico())
+            {
+                dlg.Show();
+                Application.DoEvents();
+                F<NorviTro.CRIARButton>(dlg, "btnFiltrar").PerformClick();
+            }
+            Assert.Equal("01/02/2030|S", Linhas("select concat(date_format(f_alunos_data_inicio_proc, '%d/%m/%Y'), '|', f_alunos_com_contrato) from mapas_configuracoes_tbl where tipo_mapa = 'TR' and id_operadores = " + Usuario).Rows[0][0].ToString());
+        }
     }
 }
