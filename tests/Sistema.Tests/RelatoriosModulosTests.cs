@@ -356,6 +356,22 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void CandidatosRegiao_filtra_pelo_estado_escolhido()
+        {
+            Aluno("RelTest Centro MG");
+            using (var frm = Tela<RelCandidatosRegiao.frmRelCandidatosRegiao>())
+            {
+                frm.cmbUF.Combo.SelectedItem = "SP";
+                frm.btnConsultar.PerformClick();
+                Assert.False(frm.btnVisualizar.Enabled);
+
+                frm.cmbUF.Combo.SelectedItem = "MG";
+                frm.btnConsultar.PerformClick();
+                Assert.Equal(new[] { "RelTest Centro MG" }, Coluna(Visualiza(frm), "nome"));
+            }
+        }
+
+        [Fact]
         public void FluxoCaixa_lista_os_movimentos_do_cliente_e_o_saldo()
         {
             int ag = Cadastro("agentes_tbl", "nome", "RelTest Cliente Fluxo");
