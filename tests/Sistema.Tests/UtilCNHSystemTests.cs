@@ -37,6 +37,12 @@ namespace Sistema.Tests
         // ---- text and validation helpers ----
 
         [Fact]
+        public void Tratamentos_extraiDado_de_campo_ausente_da_pagina_e_vazio()
+        {
+            Assert.Equal("", Tratamentos.extraiDado("<input name='cnpj' value='12345678000199'>", "name='mensErro358' ", "value='", "'>"));
+        }
+
+        [Fact]
         public void Tratamentos_extraem_dados_e_convertem_horas_e_dias()
         {
             Assert.Equal("42", Tratamentos.extraiDado("<td name='x' value='42'>", "name='x' ", "value='", "'>"));
