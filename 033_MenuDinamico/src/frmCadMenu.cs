@@ -207,11 +207,11 @@ namespace MenuDinamico
                 var Pai = CurNode.Parent;
                 if (AtualizarOrdem)
                 {
+                    // The position is read before the node is detached (a detached node's Index
+                    // is -1 under Mono).
+                    var Posicao = CurNode.Index;
                     CurNode.Parent.Nodes.Remove(CurNode);
-                    // The node has already been detached, so Index is -1 here, and the insert
-                    // position is computed from that detached state. Changing the removal order
-                    // changes where the node lands.
-                    Pai.Nodes.Insert(CurNode.Index + soma, CurNode);
+                    Pai.Nodes.Insert(Posicao + soma, CurNode);
                     AtualizaOrdem(CurNode, Sobe);
                 }
                 else
