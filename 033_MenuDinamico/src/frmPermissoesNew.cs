@@ -249,6 +249,9 @@ namespace MenuDinamico
                 TreeNode OldParent = Selecionado.Parent;
                 if (TemIrmao)
                 {
+                    // The position is read before the node is detached (a detached node's Index
+                    // is -1 under Mono).
+                    int Posicao = Selecionado.Index;
                     Selecionado.Parent.Nodes.Remove(Selecionado);
                     // A screen moving past a sibling folder enters it. Moving up, it goes to the
                     // folder's end; moving down, it goes to the folder's start. Folders only swap
@@ -260,7 +263,7 @@ namespace MenuDinamico
                     }
                     else
                     {
-                        OldParent.Nodes.Insert(Selecionado.Index + AddIndex, Selecionado);
+                        OldParent.Nodes.Insert(Posicao + AddIndex, Selecionado);
                         AtualizaOrdem(Selecionado, Sobe);
                     }
                 }
