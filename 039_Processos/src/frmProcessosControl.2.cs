@@ -113,7 +113,7 @@ namespace Processos
 
         private void bgWorkDetran_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            Object[] retWork = (Object[])e.Result;
+            Object[] retWork = e.Error == null ? (Object[])e.Result : new Object[] { null, e.Error.Message, null };
             Xmlzavel retWs = null;
             List<Xmlzavel> Operacoes = (List<Xmlzavel>)retWork[2];
 
