@@ -942,7 +942,7 @@ namespace Processos
         {
             // _conteudo is reset before each reply is handled. CarregaObjeto copies it into obj.
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             string Mensagem = retorno[1] as string;
             // A message is shown whenever it is not empty, even when a reply was parsed. The
             // dialog then still closes with OK.
@@ -971,7 +971,7 @@ namespace Processos
         private void bgWork18_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             string Mensagem = retorno[1] as string;
             if (Mensagem != string.Empty)
             {
@@ -1013,7 +1013,7 @@ namespace Processos
         private void bgWork23_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             string Mensagem = retorno[1] as string;
             if (Mensagem != string.Empty)
             {
@@ -1032,7 +1032,7 @@ namespace Processos
         private void bgWork26_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             string Mensagem = retorno[1] as string;
             if (Mensagem != string.Empty)
             {
@@ -1051,7 +1051,7 @@ namespace Processos
         private void bgWork15_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             string Mensagem = retorno[1] as string;
             if (Mensagem != string.Empty)
             {
@@ -1073,7 +1073,7 @@ namespace Processos
         private void bgWork16_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _conteudo = null;
-            object[] retorno = e.Result as object[];
+            object[] retorno = e.Error == null ? e.Result as object[] : new object[] { null, e.Error.Message };
             Retorno3016 ret = retorno[0] as Retorno3016;
             // Any reply code other than "P000" is handled here and ends the method. The generic
             // message and the null check below then run only for "P000" replies, for null replies
