@@ -343,7 +343,7 @@ namespace RelValeAula
                         ConversoesMetricas.MillimeterToHundredthOfInch(DimensoesMargem.Width), ConversoesMetricas.MillimeterToHundredthOfInch(DimensoesMargem.Height)), false, GetDataTable(PagePrinting), PagePrinting - 1, ConversoesMetricas.MillimeterToHundredthOfInch(_LarguraItem),
                         ConversoesMetricas.MillimeterToHundredthOfInch(_EspacoHoriz), ConversoesMetricas.MillimeterToHundredthOfInch(_EspacoVertical));
             // Printing stops after the last computed page.
-            if (PagePrinting == _QtdPaginas)
+            if (PagePrinting >= _QtdPaginas)
             {
                 e.HasMorePages = false;
             }
