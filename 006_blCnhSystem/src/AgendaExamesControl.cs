@@ -181,8 +181,7 @@ namespace blCnhSystem
 
             }
 
-            // base.write runs after the exam and its slots have already been written here.
-            return base.write(obj);
+            return result;
         }
         /// <summary>
         /// Syncs the stored slots with obj.Itens: every slot in the list is written with this
