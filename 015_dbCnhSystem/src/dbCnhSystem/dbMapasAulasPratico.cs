@@ -167,7 +167,7 @@ namespace dbCnhSystem
                 String.Format (" SELECT nome FROM aulas_criadas_pratico_vw  " +
                                 " WHERE 1=1 " +
                                 " AND id_clientes = '{0}' " +
-                                " AND ( hora_inicio BETWEEN '{1}' AND '{2}' OR hora_fim BETWEEN '{3}' AND '{4}' )" + 
+                                " AND ( hora_inicio <= '{2}' AND hora_fim >= '{1}' )" + 
                                 " AND data_aula = '{5}' ", id_clientes, EscapaSql(hora_inicio), EscapaSql(hora_fim), EscapaSql(hora_inicio), EscapaSql(hora_fim), data.ToString("yyyy-MM-dd"))
                 );
         }
@@ -179,7 +179,7 @@ namespace dbCnhSystem
                 String.Format(" SELECT nome FROM aulas_criadas_pratico_vw  " +
                                 " WHERE 1=1 " +
                                 " AND id_clientes = '{0}' " +
-                                " AND ( hora_inicio BETWEEN '{1}' AND '{2}' OR hora_fim BETWEEN '{3}' AND '{4}' )" +
+                                " AND ( hora_inicio <= '{2}' AND hora_fim >= '{1}' )" +
                                 " AND data_aula = '{5}' " +
                                 " AND id <> '{6}' ", id_clientes, EscapaSql(hora_inicio), EscapaSql(hora_fim), EscapaSql(hora_inicio), EscapaSql(hora_fim), data.ToString("yyyy-MM-dd"), id)
                 );
@@ -203,7 +203,7 @@ namespace dbCnhSystem
                 String.Format (" SELECT nome FROM aulas_criadas_pratico_vw " +
                                 " WHERE 1=1 " +
                                 " AND id_colaboradores_instrutor = {0} " +
-                                " AND ( hora_inicio BETWEEN '{1}' AND '{2}' OR hora_fim BETWEEN '{3}' AND '{4}' ) " +
+                                " AND ( hora_inicio <= '{2}' AND hora_fim >= '{1}' ) " +
                                 " AND data_aula = '{5}' ", id_colaborador, EscapaSql(hora_inicio), EscapaSql(hora_fim), EscapaSql(hora_inicio), EscapaSql(hora_fim), data.ToString("yyyy-MM-dd"))
                 );
         }
@@ -215,7 +215,7 @@ namespace dbCnhSystem
                 String.Format (" SELECT nome FROM aulas_criadas_pratico_vw " +
                                 " WHERE 1=1 " +
                                 " AND id_colaboradores_instrutor = {0} " +
-                                " AND ('{1}' BETWEEN hora_inicio   AND hora_fim OR '{2}' BETWEEN hora_inicio   AND hora_fim  ) " +
+                                " AND ( hora_inicio <= '{2}' AND hora_fim >= '{1}' ) " +
                                 " AND data_aula = '{5}' " +
                                 " AND id <> '{6}' ", id_colaborador, EscapaSql(hora_inicio), EscapaSql(hora_fim), EscapaSql(hora_inicio), EscapaSql(hora_fim), data.ToString("yyyy-MM-dd"), id)
                 );
