@@ -163,9 +163,9 @@ namespace dbCnhSystem
 
         public void dbDelete(int id, DateTime dtExclusao)
         {
-            // Soft delete writes only the date part of dtExclusao, and rows that are already
-            // deleted keep their first deletion date.
-            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_hora_exclusao='{0}' where id_processos_artefatos = {1} and data_hora_exclusao is null",dtExclusao.ToString("yyyy-MM-dd"), id), true);
+            // Soft delete writes dtExclusao with its time, and rows that are already deleted keep
+            // their first deletion date.
+            SingleConnect.ExecuteCMDLivre(String.Format("update " + _tabela + " set data_hora_exclusao='{0}' where id_processos_artefatos = {1} and data_hora_exclusao is null",dtExclusao.ToString("yyyy-MM-dd HH:mm:ss"), id), true);
         }
 
         public static DataTable dbGetProximoCodigo()
