@@ -113,10 +113,9 @@ namespace dbCnhSystem
 
 		public void dbDelete(int id, DateTime dtExclusao)
 		{
-			// Only the date part is stored ("yyyy-MM-dd"), so two deletions on the same day carry
-			// the same value. Placeholders are numbered out of order: {0} date, {2} operator, {1}
-			// id.
-			string comandoSQL = string.Format("update " + _tabela + " set data_hora_exclusao ='{0}',id_operador_ultima_acao={2} where id_processos_documentos = {1}",dtExclusao.ToString("yyyy-MM-dd"),id, dbVariaveisSistema.idOperador);
+			// The date and time are stored ("yyyy-MM-dd HH:mm:ss"). Placeholders are numbered out
+			// of order: {0} date, {2} operator, {1} id.
+			string comandoSQL = string.Format("update " + _tabela + " set data_hora_exclusao ='{0}',id_operador_ultima_acao={2} where id_processos_documentos = {1}",dtExclusao.ToString("yyyy-MM-dd HH:mm:ss"),id, dbVariaveisSistema.idOperador);
 			SingleConnect.ExecuteCMDLivre(comandoSQL, true);
 		}
 	}
