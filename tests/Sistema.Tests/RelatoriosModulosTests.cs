@@ -472,5 +472,21 @@ namespace Sistema.Tests
                 MenuBase.VariaveisSistema.IdUsuarios = usuario;
             }
         }
+
+        [Fact]
+        public void ValeAula_sem_vales_imprime_uma_pagina_e_para()
+        {
+            // Loose vouchers, quantity 0: an A4 page with 10 mm margins, two vouchers a row.
+            using (var frm = new RelValeAula.frmGeraValeAula(0, Usuario, 2, 5, 297, 210, 10, 10, 10, 10, 1, 5, "AV", 0, false, false, string.Empty))
+            using (var bmp = new System.Drawing.Bitmap(827, 1169))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                frm.Show();
+                var pagina = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
+                typeof(RelValeAula.frmGeraValeAula).GetMethod("prtDoc_PrintPage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { frm, pagina });
+                Assert.False(pagina.HasMorePages);
+            }
+        }
     }
 }
