@@ -243,6 +243,11 @@ namespace Sistema.Tests
                 Controle<NorviTro.CRIARComboBox>(frm, "cmbFuncao").Combo.SelectedValue = "ModuloTeste.dll";
                 Assert.Equal("Módulo de teste", descricao.Text);
                 descricao.Text = "Módulo nos relatórios";
+                // The new folder, last on the ribbon, moves up above Cadastros.
+                trv.SelectedNode = trv.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Relatórios");
+                Controle<NorviTro.CRIARButton>(frm, "btnUp").PerformClick();
+                List<string> pastas = trv.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                Assert.Equal(pastas.IndexOf("Cadastros") - 1, pastas.IndexOf("Relatórios"));
                 Controle<NorviTro.CRIARButton>(frm, "btnSalvar").PerformClick();
                 Espera(() => Controle<GroupBox>(frm, "groupBox1").Enabled);
                 // Saved, it closes without asking about unsaved changes.
@@ -254,6 +259,7 @@ namespace Sistema.Tests
             Assert.Equal("Módulo nos relatórios", item.TEXTOITEM);
             Assert.Equal("ModuloTeste.dll", item.FUNCAOITEM);
             Assert.Equal(Util.Enums.TipoMenu.Tela, item.TIPOITEM);
+            Assert.True(pasta.ORDEMITEM < new MenuItemControl().GetAllItemsMenu(fx.IdSistemas).Single(p => p.TEXTOITEM == "Cadastros").ORDEMITEM);
         }
 
         [Fact]
