@@ -207,11 +207,11 @@ namespace MenuDinamico
                 var Pai = CurNode.Parent;
                 if (AtualizarOrdem)
                 {
+                    // The position is read before the node is detached (a detached node's Index
+                    // is -1 under Mono).
+                    var Posicao = CurNode.Index;
                     CurNode.Parent.Nodes.Remove(CurNode);
-                    // The node has already been detached, so Index is -1 here, and the insert
-                    // position is computed from that detached state. Changing the removal order
-                    // changes where the node lands.
-                    Pai.Nodes.Insert(CurNode.Index + soma, CurNode);
+                    Pai.Nodes.Insert(Posicao + soma, CurNode);
                     AtualizaOrdem(CurNode, Sobe);
                 }
                 else
@@ -837,7 +837,7 @@ namespace MenuDinamico
                     // once the background save finishes.
                     FecharAposSalvar = true;
                     btnSalvar_Click(sender, e);
-                    e.Cancel = true;
+                    cancel = true;
                 }
                 else if (dr == DialogResult.No)
                 {
@@ -893,6 +893,14 @@ namespace MenuDinamico
             {
                 if (ldgSalvar != null)
                     Loading.HideLoading(ldgSalvar);
+                if (e.Error != null)
+                {
+                    groupBox1.Enabled = true;
+                    FecharAposSalvar = false;
+                    ctlNotf.Texto = e.Error.Message;
+                    ctlNotf.ShowNtf(TipoNotificacao.Erro);
+                    return;
+                }
                 ItensGravar.Clear();
                 ItensDeletar.Clear();
                 // Reloads from the database so new ids and the stored order replace the in-memory

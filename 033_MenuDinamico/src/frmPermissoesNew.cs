@@ -249,6 +249,9 @@ namespace MenuDinamico
                 TreeNode OldParent = Selecionado.Parent;
                 if (TemIrmao)
                 {
+                    // The position is read before the node is detached (a detached node's Index
+                    // is -1 under Mono).
+                    int Posicao = Selecionado.Index;
                     Selecionado.Parent.Nodes.Remove(Selecionado);
                     // A screen moving past a sibling folder enters it. Moving up, it goes to the
                     // folder's end; moving down, it goes to the folder's start. Folders only swap
@@ -260,7 +263,7 @@ namespace MenuDinamico
                     }
                     else
                     {
-                        OldParent.Nodes.Insert(Selecionado.Index + AddIndex, Selecionado);
+                        OldParent.Nodes.Insert(Posicao + AddIndex, Selecionado);
                         AtualizaOrdem(Selecionado, Sobe);
                     }
                 }
@@ -323,8 +326,8 @@ namespace MenuDinamico
                 MenuIt.ID_PAI = ((MenuBase.MenuAcessos)trn.Parent.Tag).Id;
                 AddBufferGravacao(trn);
             }
-            // The siblings left behind are renumbered only when moving up.
-            if (OldParent != null & Sobe)
+            // The siblings left behind are renumbered as well.
+            if (OldParent != null)
             {
                 AtualizaOrdem(OldParent.FirstNode, null, Sobe);
             }
@@ -773,7 +776,7 @@ namespace MenuDinamico
 
             // Missing ancestors are created recursively from the top down, using the catalogue
             // item fetched by id. Buffered nodes are preferred over ones found in the tree.
-            bool ExisteBanco = ItensDB.Any(p => p.IdMenuProgramas == it.ID_PAI);
+            bool ExisteBanco = ItensDB.Any(p => p.IdMenuProgramas == it.ID_PAI) && this.ProcuraNode(NodeBasePermissoes, it.ID_PAI) != null;
             bool ExisteGravar = ItensGravar.Any(p => ((MenuBase.MenuAcessos)p.Tag).IdMenuProgramas == it.ID_PAI);
             if (!ExisteBanco && !ExisteGravar)
             {
@@ -908,16 +911,16 @@ namespace MenuDinamico
             {
                 ldgSalvar = NorviTro.Loading.ShowLoading(groupBox1, NorviTro.LoadingType.Bar);
                 groupBox1.Enabled = false;
+                Salvando = true;
                 bgWork.RunWorkerAsync();
             }
         }
 
         private void bgWork_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Salvando is raised here and lowered in RunWorkerCompleted. While it is set,
+            // Salvando is raised in btnSalvar_Click and lowered in RunWorkerCompleted. While it is set,
             // ldrEntidade_ObjChanged does not reload the tree or clear the buffers that this
             // worker is still iterating.
-            Salvando = true;
             foreach (TreeNode trn in ItensGravar)
             {
                 Grava(trn);
@@ -969,6 +972,15 @@ namespace MenuDinamico
         private void bgWork_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (ldgSalvar != null) { NorviTro.Loading.HideLoading(ldgSalvar); }
+            if (e.Error != null)
+            {
+                groupBox1.Enabled = true;
+                ctlNotf.Texto = e.Error.Message;
+                ctlNotf.ShowNtf(NorviTro.TipoNotificacao.Erro);
+                FecharAposSalvar = false;
+                Salvando = false;
+                return;
+            }
             // After saving, the buffers are emptied and the tree is reloaded, so new Ids and the
             // snapshot come from the database.
             ItensGravar.Clear();

@@ -343,6 +343,15 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void InstrutorLidoDoBancoTrazSeusContatosGravados()
+        {
+            int id = Insere("insert into colaboradores_tbl (nome, id_usuarios, situacao) values (@n, @u, 'A')", "@n", P + "Bruno Lima", "@u", U);
+            Insere("insert into colaboradores_contatos_tbl (id_colaboradores, id_usuarios, tipo, valor, principal) values (@c, @u, 'EM', 'bruno@autoescola.com', 'S')", "@c", id, "@u", U);
+            var colaborador = (blCnhSystem.Colaboradores)new blCnhSystem.ColaboradoresControl("", false).getById(id);
+            Assert.Equal(new[] { "bruno@autoescola.com" }, colaborador.Contatos.Select(c => c.Valor).ToArray());
+        }
+
+        [Fact]
         public void LivroAtaIncluiPesquisaAlteraExcluiEExigeNumero()
         {
             using (LivroAta.frmLivroAta frm = Abre<LivroAta.frmLivroAta>())
@@ -369,6 +378,24 @@ namespace Sistema.Tests
                 frm.btnSalvar.PerformClick();
                 Assert.Equal("Campo obrigatório", Erro(numero));
             }
+        }
+
+        /// <summary>
+        /// A parameter's latest value is deleted: the next save of a value makes the earlier one
+        /// current again, not the deleted one.
+        /// </summary>
+        [Fact]
+        public void Parametros2ValorExcluidoDeixaDeSerOAtual()
+        {
+            int id = new dbCnhSystem.dbParametros().dbWrite(new object[] { 0, U, "CAPACIDADE_MAPA_AULA_PRATICA", null, null, DateTime.Today });
+            var valores = new dbCnhSystem.dbParametrosValores();
+            valores.dbWrite(new object[] { 0, id, "12", DateTime.Today.AddDays(-2), DateTime.Now, U, 7 });
+            int excluido = valores.dbWrite(new object[] { 0, id, "15", DateTime.Today.AddDays(-1), DateTime.Now, U, 7 });
+            Assert.Equal("15", Linha("select valor from parametros_tbl where id_parametros = " + id));
+
+            new blCnhSystem.ParametrosValoresControl().DeleteById(excluido);
+            valores.dbWrite(new object[] { 0, id, "20", DateTime.Today.AddDays(10), DateTime.Now, U, 7 });
+            Assert.Equal("12", Linha("select valor from parametros_tbl where id_parametros = " + id));
         }
 
         [Fact]

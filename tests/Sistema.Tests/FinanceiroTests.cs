@@ -152,6 +152,28 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void Condicao_de_pagamento_padrao_nao_e_excluida_e_mantem_as_parcelas()
+        {
+            int cond = Insere("insert into condicoes_pagamento_tbl (descricao, parcelas, padrao) values ('FinTest 30 60', 2, 'S')");
+            try
+            {
+                Insere("insert into parcela_condicoes_pagamento_tbl (id_condicoes_pagamento, numero_parcela, quantidade_dias) values (" + cond + ", 1, 30)");
+                Insere("insert into parcela_condicoes_pagamento_tbl (id_condicoes_pagamento, numero_parcela, quantidade_dias) values (" + cond + ", 2, 60)");
+                VariaveisFinanceiro.GetValorParametro = (chave, idUsuario) => chave == "ID_CONDICAO_PAGAMENTO_PADRAO" ? cond.ToString() : "0";
+                string msg;
+
+                Assert.False(new CondicoesPagamentoControl().isValidDelete(new CondicoesPagamento { IDCondicoesPagamento = cond }, out msg));
+                Assert.Equal("Impossível excluir.\r\nUtilizada no parâmetro: Condição de pagamento padrão", msg);
+                Assert.Equal(new[] { 30, 60 }, new ParcelaCondicoesPagamentoControl().GetParcelaCondicoesPagamentoByIdCondPagto(cond).Select(p => p.QuantidadeDias));
+            }
+            finally
+            {
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from parcela_condicoes_pagamento_tbl where id_condicoes_pagamento = " + cond, false);
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from condicoes_pagamento_tbl where id_condicoes_pagamento = " + cond, false);
+            }
+        }
+
+        [Fact]
         public void Categoria_e_forma_de_pagamento_em_uso_nao_sao_excluidas()
         {
             int ag = Agente("FinTest Uso");
@@ -213,6 +235,35 @@ namespace Sistema.Tests
             DespesasFixas vazia = new DespesasFixas { Recorrencia = "M" };
             ctl.PopulaValidacoes(vazia);
             Assert.Equal(new[] { "agente", "formapagamento", "centrocusto", "dataemissao", "datainicio", "valor", "qtderecorrencia" }, vazia.Validacoes.Select(v => v.Campo));
+        }
+
+        [Fact]
+        public void Despesa_fixa_com_titulo_baixado_mantem_os_titulos_ao_salvar()
+        {
+            DespesasFixasControl ctl = new DespesasFixasControl();
+            DespesasFixas desp = new DespesasFixas
+            {
+                IDAgentes = Agente("FinTest Internet"),
+                IDFormasPagamento = 1,
+                IDCentroCusto = CentroCusto("FinTest Despesas"),
+                Valor = 100,
+                DataEmissao = new DateTime(2024, 1, 5),
+                Recorrencia = "M",
+                DataInicioRecorrencia = new DateTime(2024, 1, 10),
+                QtdeRecorrencia = 3,
+                IdUsuarios = Usuario
+            };
+            int id = ctl.write(desp);
+            Func<List<int>> titulos = () => new TitulosControl().GetByIdOrigemChave(id, "DFX").Select(t => t.IDTitulos).OrderBy(i => i).ToList();
+            List<int> gerados = titulos();
+            new TitulosBaixaControl().write(new TitulosBaixa { IDUsuarios = Usuario, IDTitulos = gerados[0], IDAgentes = desp.IDAgentes, IDLocaisBaixa = 1, Data = new DateTime(2024, 1, 10), Valor = 100 });
+
+            // The first bill is settled and cannot be deleted, so saving the expense again keeps
+            // its three bills and makes no new ones.
+            desp.SetPK(id);
+            desp.Valor = 120;
+            ctl.write(desp);
+            Assert.Equal(gerados, titulos());
         }
 
         [Fact]

@@ -356,6 +356,22 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void CandidatosRegiao_filtra_pelo_estado_escolhido()
+        {
+            Aluno("RelTest Centro MG");
+            using (var frm = Tela<RelCandidatosRegiao.frmRelCandidatosRegiao>())
+            {
+                frm.cmbUF.Combo.SelectedItem = "SP";
+                frm.btnConsultar.PerformClick();
+                Assert.False(frm.btnVisualizar.Enabled);
+
+                frm.cmbUF.Combo.SelectedItem = "MG";
+                frm.btnConsultar.PerformClick();
+                Assert.Equal(new[] { "RelTest Centro MG" }, Coluna(Visualiza(frm), "nome"));
+            }
+        }
+
+        [Fact]
         public void FluxoCaixa_lista_os_movimentos_do_cliente_e_o_saldo()
         {
             int ag = Cadastro("agentes_tbl", "nome", "RelTest Cliente Fluxo");
@@ -454,6 +470,22 @@ namespace Sistema.Tests
             finally
             {
                 MenuBase.VariaveisSistema.IdUsuarios = usuario;
+            }
+        }
+
+        [Fact]
+        public void ValeAula_sem_vales_imprime_uma_pagina_e_para()
+        {
+            // Loose vouchers, quantity 0: an A4 page with 10 mm margins, two vouchers a row.
+            using (var frm = new RelValeAula.frmGeraValeAula(0, Usuario, 2, 5, 297, 210, 10, 10, 10, 10, 1, 5, "AV", 0, false, false, string.Empty))
+            using (var bmp = new System.Drawing.Bitmap(827, 1169))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                frm.Show();
+                var pagina = new System.Drawing.Printing.PrintPageEventArgs(g, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
+                typeof(RelValeAula.frmGeraValeAula).GetMethod("prtDoc_PrintPage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(frm, new object[] { frm, pagina });
+                Assert.False(pagina.HasMorePages);
             }
         }
     }
