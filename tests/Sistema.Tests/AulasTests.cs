@@ -14,7 +14,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The lesson screens (issue 9) against MariaDB, on instructors, vehicles and students entered
+    /// The lesson screens against MariaDB, on instructors, vehicles and students entered
     /// through the business classes: 011 builds an instructor's grid of practical lessons for a
     /// vehicle, 029 books a student into the practical map, moves and removes the lesson, 030 books
     /// a student's lessons automatically, 057 shows the day's lessons per vehicle.
@@ -585,7 +585,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- issue 19: lessons dated with a time, a moved theory lesson ----
+        // ---- lessons dated with a time, a moved theory lesson ----
 
         [Fact]
         public void Aula_marcada_e_movida_no_mapa_pratico_aparece_na_visualizacao_do_dia()

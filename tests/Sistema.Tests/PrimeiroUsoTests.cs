@@ -10,7 +10,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// A new school on the rows of db/seed.sql (issue 16): its user (domain AUTOESCOLA) opens
+    /// A new school on the rows of db/seed.sql: its user (domain AUTOESCOLA) opens
     /// Parâmetros filled from the seed, chooses the job functions and the payment term it registered
     /// first, changes a value and saves; only what changed gets a dated value.
     /// </summary>
