@@ -21,7 +21,7 @@ create database if not exists criar_db character set utf8mb4;
 create database if not exists criar_cnhsystem_db character set utf8mb4;
 
 -- ---------------------------------------------------------------------------
--- criar_db: the shared tables of the base layer (014_dbBase dbLayer, 032_MenuBase).
+-- criar_db: the shared tables of the base layer (dbBase dbLayer, MenuBase).
 -- The code reads them through the *_vw views of criar_cnhsystem_db (below) and
 -- names criar_db.sistemas_tbl / criar_db.municipios_tbl directly.
 -- ---------------------------------------------------------------------------
@@ -1571,7 +1571,7 @@ from processos_tbl p
 
 
 -- ---------------------------------------------------------------------------
--- Routines the given code calls (014_dbBase procedures through MySqlCommand with
+-- Routines the given code calls (dbBase procedures through MySqlCommand with
 -- CommandType.StoredProcedure, "call prepared_delete_sp(...)", OExutor's
 -- add_column_if_not_exists, and the functions used inside SELECTs). Each procedure
 -- declares exactly the parameters its caller adds. write_*: id 0 (or an id that does
@@ -2018,7 +2018,7 @@ begin
   deallocate prepare prepared_delete_st;
 end$$
 
--- Called by 034_OExutor before it runs update scripts.
+-- Called by OExutor before it runs update scripts.
 create or replace procedure add_column_if_not_exists(in p_db varchar(64), in p_tabela varchar(64),
   in p_coluna varchar(64), in p_definicao varchar(255))
 begin

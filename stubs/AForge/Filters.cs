@@ -1,4 +1,4 @@
-// Stand-in for the AForge.Imaging.Filters library (not served): the filters 025_CsLibImag calls,
+// Stand-in for the AForge.Imaging.Filters library (not served): the filters LibImageForms calls,
 // each doing its plain pixel work on a copy of the image. Written from the callers only.
 using System;
 using System.Drawing;

@@ -1,6 +1,6 @@
 // Stand-in for the AForge.Video, AForge.Video.DirectShow and AForge.Controls libraries (not served):
 // there is no camera here, so the device list holds one simulated camera whose frames are blank.
-// Written from the callers (025_CsLibImag dlgCapturaCamera) only.
+// Written from the callers (LibImageForms dlgCapturaCamera) only.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 // Stand-in for the WIA scanner library (Windows Image Acquisition, a device interface): there is
 // no scanner here, so the acquire dialog "scans" a blank white page. Written from its callers
-// (013_CsLibImag Scanner) only.
+// (CsLibImag Scanner) only.
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;

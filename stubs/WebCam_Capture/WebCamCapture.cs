@@ -1,5 +1,5 @@
 // Stand-in for the WebCam_Capture library (a camera device): there is no camera here, so the
-// capture raises blank frames at the interval set. Written from its callers (013_CsLibImag
+// capture raises blank frames at the interval set. Written from its callers (CsLibImag
 // WebCam) only.
 using System;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stand-in for the WeifenLuo docking library (not served): the dock manager is a plain panel that
-// shows one document at a time, filling it. Written from the callers (025_CsLibImag) only.
+// shows one document at a time, filling it. Written from the callers (LibImageForms) only.
 using System.Windows.Forms;
 
 namespace WeifenLuo.WinFormsUI

@@ -1,5 +1,5 @@
 // Stand-in for the browser's HTML document interfaces (mshtml). Under Mono there is no COM and the
-// WebBrowser control has no document, so these are plain interfaces that let 055_UtilCNHSystem
+// WebBrowser control has no document, so these are plain interfaces that let UtilCNHSystem
 // compile: its embedded DispHTMLDocument returns the three empty ones, and dlgCapturaBiometriaControl
 // sets the text of a script element. Written from those callers only.
 namespace mshtml

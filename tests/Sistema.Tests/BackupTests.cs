@@ -13,7 +13,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The backup and restore program (002_ApplicativoBackupCNH): frmBkp dumps both databases into a
+    /// The backup and restore program (ApplicativoBackupCNH): frmBkp dumps both databases into a
     /// folder through BackMngr (mysqldump), frmRestauracao loads the dumps back (mysql); a folder
     /// left empty or missing is refused.
     /// </summary>

@@ -16,7 +16,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The financial business layer (007_BlModuloFinanceiro) against MariaDB: bills with their
+    /// The financial business layer (BlModuloFinanceiro) against MariaDB: bills with their
     /// settlement, the batch settlement search, recurring expenses, the rules that refuse bad input
     /// or a delete, and the restrictions its searches run. Every row made here belongs to user 9701.
     /// </summary>

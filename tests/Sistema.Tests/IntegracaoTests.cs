@@ -12,7 +12,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// 024_Integracao: the traffic portal's session (cookie, certificate login over the raw socket)
+    /// Integracao: the traffic portal's session (cookie, certificate login over the raw socket)
     /// and the candidate registration pages, round-tripping through the local replacement of the
     /// portal (stubs/ServicosLocais, address from ServicosSet.Default.UrlPortal).
     /// </summary>

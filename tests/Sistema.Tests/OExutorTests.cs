@@ -11,7 +11,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The script runner (034_OExutor): its window and Executor run the .sql files of the version
+    /// The script runner (OExutor): its window and Executor run the .sql files of the version
     /// folders newer than the database's version on the local MariaDB, and log the failures.
     /// </summary>
     public class OExutorTests : IDisposable

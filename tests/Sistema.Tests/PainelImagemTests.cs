@@ -14,7 +14,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The image editing panel (025_CsLibImag, exe LibImageForms): from its start, an image made
+    /// The image editing panel (LibImageForms, exe LibImageForms): from its start, an image made
     /// here is opened, turned with dlgGirar and saved; then the rules its tools rest on (undo, cut,
     /// the pen's detail view, the angle's limits, the camera as source, a file that cannot be read).
     /// </summary>

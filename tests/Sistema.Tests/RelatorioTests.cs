@@ -18,7 +18,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The base of the report screens (038_PrintCnhSystem: frmRelatorioBase, RelatorioControlMaster,
+    /// The base of the report screens (PrintCnhSystem: frmRelatorioBase, RelatorioControlMaster,
     /// RptViewer) on screens built the way 040-053 build theirs, over bills of user 9702 in MariaDB;
     /// the report renderer is the stand-in, whose listing shows what the report was handed.
     /// </summary>

@@ -15,8 +15,8 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The registration base (004_BaseForm) and the controls the screens are made of (012_NorviTro,
-    /// 026_ListaPesquisas), run against the dynamic-report registrations of MariaDB
+    /// The registration base (BaseForm) and the controls the screens are made of (NorviTro,
+    /// ListaPesquisas), run against the dynamic-report registrations of MariaDB
     /// (relatorio_dinamico_tbl, through BLBase's RelatorioDinamicoControl).
     /// </summary>
     public class TelaBaseTests

@@ -15,7 +15,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// 055_UtilCNHSystem: the rules the lesson-map and exam screens rest on (the map item's lock,
+    /// UtilCNHSystem: the rules the lesson-map and exam screens rest on (the map item's lock,
     /// colours, texts and capacity; the exam item's type/category rules; the lesson-time dialog),
     /// the text and validation helpers, the certificate status, and the lesson opening/closing
     /// dialog writing to MariaDB.
