@@ -2073,7 +2073,7 @@ delimiter ;
 -- schema had).
 use criar_cnhsystem_db;
 
--- 040 RelCandidatosRegiao: students with their address, municipality/UF and number of processes.
+-- RelCandidatosRegiao: students with their address, municipality/UF and number of processes.
 drop table if exists rel_candidatos_regiao_vw;
 create or replace view criar_cnhsystem_db.rel_candidatos_regiao_vw as
 select c.id_clientes, c.id_usuarios, c.nome, c.inscricao as cpf,
@@ -2084,7 +2084,7 @@ from clientes_tbl c
   left join criar_db.municipios_tbl mu on mu.id_municipios = c.id_municipios
 where c.data_hora_exclusao is null;
 
--- 041 RelClientesLadvNaoEmitida: processes whose LADV (the item of parameter ID_ITEM_LADV)
+-- RelClientesLadvNaoEmitida: processes whose LADV (the item of parameter ID_ITEM_LADV)
 -- was not delivered, with the theory hours done and the practical lessons bought
 -- (as dbClientes.dbGetVerificaPossuiLadv reads them for one process).
 drop table if exists rel_clientes_ladv_nao_emitida_vw;
@@ -2113,7 +2113,7 @@ where p.data_hora_exclusao is null
                    where d.id_processos = p.id_processos and d.data_entrega is not null
                      and d.id_item = f_retorna_valor_parametros('ID_ITEM_LADV', p.id_usuarios));
 
--- 042 RelComissaoCFC: one row per process brought by a CFC (agent of the indication), with
+-- RelComissaoCFC: one row per process brought by a CFC (agent of the indication), with
 -- its titles (titulos_tbl chave_origem 'prc', id_origem = the process's grouping).
 drop table if exists comissao_cfc_vw;
 create or replace view criar_cnhsystem_db.comissao_cfc_vw as
@@ -2130,7 +2130,7 @@ from processos_tbl p
 where p.data_hora_exclusao is null
 group by p.id_processos;
 
--- 045 RelFluxoCaixa: every settlement (titulos_baixa_tbl) of a title: received ('R') is
+-- RelFluxoCaixa: every settlement (titulos_baixa_tbl) of a title: received ('R') is
 -- entrada, paid ('P') is saida; the operator who settled it and the title's agent.
 drop table if exists fluxo_caixa_vw;
 create or replace view criar_cnhsystem_db.fluxo_caixa_vw as
@@ -2143,7 +2143,7 @@ from titulos_baixa_tbl b
   left join agentes_tbl a on a.id_agentes = t.id_agentes
   left join criar_db.operadores_tbl o on o.id_operadores = b.id_operador_baixa;
 
--- 046 RelFluxoCaixaDiario: each title with its settlement day (open titles by due date).
+-- RelFluxoCaixaDiario: each title with its settlement day (open titles by due date).
 drop table if exists fluxo_caixa_diario_vw;
 create or replace view criar_cnhsystem_db.fluxo_caixa_diario_vw as
 select t.id_titulos as id_fluxo_caixa_vw, t.id_usuarios, t.tipo, t.valor_documento,
@@ -2153,7 +2153,7 @@ from titulos_tbl t
   left join titulos_baixa_tbl b on b.id_titulos = t.id_titulos
   left join agentes_tbl a on a.id_agentes = t.id_agentes;
 
--- 047 RelMapaMarcacaoExame: the practical exams booked for an instructor on a day.
+-- RelMapaMarcacaoExame: the practical exams booked for an instructor on a day.
 drop table if exists mapa_marcacao_exame_vw;
 create or replace view criar_cnhsystem_db.mapa_marcacao_exame_vw as
 select m.id_colaboradores, date(e.data_exame) as data_exame, c.nome as nome_cliente, c.inscricao, v.placa
@@ -2163,7 +2163,7 @@ from exames_marcacao_tbl m
   left join veiculos_tbl v on v.id_veiculos = m.id_veiculos
 where e.tipo_exame = 'P';
 
--- 049 RelProcessosInativos: open processes (not concluded, cancelled or inactive) with their
+-- RelProcessosInativos: open processes (not concluded, cancelled or inactive) with their
 -- last change (the process's change or its student's last lesson).
 drop table if exists processos_inativos_vw;
 create or replace view criar_cnhsystem_db.processos_inativos_vw as
@@ -2180,7 +2180,7 @@ from processos_tbl p
   left join criar_db.usuarios_tbl u on u.id_usuarios = p.id_usuarios
 where p.data_hora_exclusao is null and coalesce(p.situacao, '') not in ('C', 'D', 'X');
 
--- 051 RelResAulasPraticas: the practical lesson slots of the instructors and vehicles.
+-- RelResAulasPraticas: the practical lesson slots of the instructors and vehicles.
 drop table if exists resumo_aulas_praticas_vw;
 create or replace view criar_cnhsystem_db.resumo_aulas_praticas_vw as
 select ma.id_usuarios, ma.id_colaboradores_instrutor as id_colaboradores, col.nome as instrutor,
@@ -2191,14 +2191,14 @@ from mapas_aulas_pratico_tbl ma
   left join veiculos_tbl v on v.id_veiculos = ma.id_veiculos
 where ma.data_hora_exclusao is null;
 
--- 050 RelRecibo: the receipts grid searches " id=0" (MontaQueryRelRecibo.id is set to 0 by
+-- RelRecibo: the receipts grid searches " id=0" (MontaQueryRelRecibo.id is set to 0 by
 -- Consultar): the receipt just generated (the newest) has id 0, the others their own key.
 create or replace view criar_cnhsystem_db.vw_rel_recibo as
 select r.*, c.nome,
   case when r.id_recibo = (select max(id_recibo) from recibo_tbl) then 0 else r.id_recibo end as id
 from recibo_tbl r left join clientes_tbl c on c.id_clientes = r.id_aluno;
 
--- 052 RelValeAula, nominal: each practical lesson booked for a student, with its voucher number;
+-- RelValeAula, nominal: each practical lesson booked for a student, with its voucher number;
 -- realizada 1 once the lesson was attended (its aulas_alunos_tbl row closed). The school's
 -- heading (nome, end_completo, municipio) is what the drawn vouchers print.
 drop table if exists vale_aula_vw;
@@ -2220,7 +2220,7 @@ from mapas_alunos_pratico_tbl ap
   left join criar_db.municipios_tbl mu on mu.id_municipios = u.id_municipios
 where ap.data_hora_exclusao is null and ma.data_hora_exclusao is null;
 
--- 052 RelValeAula, loose (avulso): the numbered vouchers 1..1000 of each user (id <= quantity
+-- RelValeAula, loose (avulso): the numbered vouchers 1..1000 of each user (id <= quantity
 -- asked), with the school's heading; MariaDB's sequence engine gives the numbers.
 drop table if exists vale_aula_avulso_vw;
 create or replace view criar_cnhsystem_db.vale_aula_avulso_vw as

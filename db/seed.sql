@@ -46,7 +46,7 @@ select k.chave, '', u.id_usuarios, 'N', now()
 --    attachments of students and instructors, the LADV and the DAE), the nationality, the user's
 --    cost centres (receipts and fees of the processes), a payment method and the user's settlement
 --    place. The nationality takes id 10, the id the students' rules and the traffic portal's forms
---    (ClientesControl, 024 InclusaoCandidado) take for Brazilian. Job functions (Funções) and payment
+--    (ClientesControl, Integracao InclusaoCandidado) take for Brazilian. Job functions (Funções) and payment
 --    terms (Condições de pagamento) have screens of their own: the user registers them and chooses
 --    them in Parâmetros.
 insert into criar_cnhsystem_db.tipos_itens_tbl (descricao, data_hora_cadastro, regulamentado)

@@ -89,7 +89,7 @@ namespace BaseForm
         }
 
         /// <summary>
-        /// A dynamic report (022) listed like a registration: its fields in their order and width,
+        /// A dynamic report (GeradorRelatorioDinamico) listed like a registration: its fields in their order and width,
         /// read from its view.
         /// </summary>
         public RelCadastros(BLBase.RelatorioDinamico RelDin, string filtro, Color cor)

@@ -138,7 +138,7 @@ namespace blCnhSystem
 			Alunos=0,
 			Aula=1,
 			Selecionados=2,
-			Dados = Alunos, tudo = Aula, Varios = Selecionados // the names 055 ItemExamesMarcacao uses
+			Dados = Alunos, tudo = Aula, Varios = Selecionados // the names UtilCNHSystem ItemExamesMarcacao uses
 		}
 	}
 

@@ -15,9 +15,9 @@ namespace Sistema.Tests
 {
     /// <summary>
     /// The lesson screens against MariaDB, on instructors, vehicles and students entered
-    /// through the business classes: 011 builds an instructor's grid of practical lessons for a
-    /// vehicle, 029 books a student into the practical map, moves and removes the lesson, 030 books
-    /// a student's lessons automatically, 057 shows the day's lessons per vehicle.
+    /// through the business classes: CriacaoGradeAulas builds an instructor's grid of practical lessons for a
+    /// vehicle, MapaAulasNovo books a student into the practical map, moves and removes the lesson, MarcacaoAutomatica books
+    /// a student's lessons automatically, VisualizacaoGradeAula shows the day's lessons per vehicle.
     /// </summary>
     public class AulasTests : IClassFixture<ServicosLocaisFixture>, IDisposable
     {
@@ -262,7 +262,7 @@ namespace Sistema.Tests
             return F<bool>(campo, "_Erro") ? F<string>(campo, "men") : null;
         }
 
-        // ---- 011 CriacaoGradeAulas ----
+        // ---- CriacaoGradeAulas ----
 
         private static CriacaoGradeAulas.frmCriacaoGradeAulas Grade(Colaboradores instrutor, Veiculos veiculo, DateTime ini, DateTime fim)
         {
@@ -338,7 +338,7 @@ namespace Sistema.Tests
             Assert.Equal(0, Linhas("select * from mapas_aulas_pratico_tbl where id_usuarios = " + Usuario).Rows.Count);
         }
 
-        // ---- 029 MapaAulasNovo (practical map) ----
+        // ---- MapaAulasNovo (practical map) ----
 
         /// <summary>The practical map of a vehicle, or the theory map ("Teórico") of a room.</summary>
         private static MapaAulasNovo.frmMapaAulasNovo Mapa(BLBase.busMaster entidade, string parametro = "Prático")
@@ -469,7 +469,7 @@ namespace Sistema.Tests
             Assert.Equal(new[] { "08:00-08:50 Aulas Gabi" }, Aulas(veiculo));
         }
 
-        // ---- 030 MarcacaoAutomatica ----
+        // ---- MarcacaoAutomatica ----
 
         /// <summary>Answers the lesson-grid dialog of the automatic booking with "Marcar aulas".</summary>
         private static Modais MarcaAulasNaGrade()
@@ -547,7 +547,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- 057 VisualizacaoGradeAula ----
+        // ---- VisualizacaoGradeAula ----
 
         [Fact]
         public void Visualizacao_da_grade_mostra_as_aulas_do_dia_por_veiculo()

@@ -12,11 +12,11 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The registration modules (008 CFC, 009 CondicoesPagto, 020 Funcoes, 028 LocaisExames,
-    /// 056 VeiculosModelos): each screen, run through its own control class against MariaDB,
+    /// The registration modules (CFC, CondicoesPagto, Funcoes, LocaisExames,
+    /// VeiculosModelos): each screen, run through its own control class against MariaDB,
     /// includes a record, finds it through the grid's search, alters and deletes it, and refuses
-    /// an empty required field with its message. Also 054's parameter fill-in of a template and
-    /// 017's list of intranet systems (from the local replacement of the outside servers).
+    /// an empty required field with its message. Also TemplateParametros's parameter fill-in of a template and
+    /// SistemasIntranets's list of intranet systems (from the local replacement of the outside servers).
     /// </summary>
     public class CadastrosTests : IClassFixture<ServicosLocaisFixture>
     {

@@ -15,8 +15,8 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// The registration modules 001 AgendaExames, 010 ControleVeiculos (with its expense dialogs),
-    /// 023 Instrutores (with its contact dialog), 027 LivroAta and 037 Parametros2 (with its value
+    /// The registration modules AgendaExames, ControleVeiculos (with its expense dialogs),
+    /// Instrutores (with its contact dialog), LivroAta and Parametros2 (with its value
     /// history): each screen, run through its own control class against MariaDB, includes a record,
     /// finds it through the search, alters and deletes it, and refuses an empty required field with
     /// its message. The screens run for a user of their own (U), whose parameters they read.

@@ -19,8 +19,8 @@ namespace Sistema.Tests
 {
     /// <summary>
     /// The jobs that ask the traffic department's socket service (its stand-in, stubs/SocketDetran,
-    /// found through the parameter IP_SND_DETRAN of user 9718): report 043's references and
-    /// productivity, report 044's attendance, 039's exam query, LADV and DAE; and what each shows
+    /// found through the parameter IP_SND_DETRAN of user 9718): report RelConsultaProdutividade's references and
+    /// productivity, report RelControleFrequencia's attendance, Processos's exam query, LADV and DAE; and what each shows
     /// when nothing answers there.
     /// </summary>
     public class DetranTests
@@ -285,7 +285,7 @@ namespace Sistema.Tests
             Executa("update parametros_tbl set valor = '127.0.0.2' where chave = 'IP_SND_DETRAN' and id_usuarios = " + Usuario);
             using (DialogWatcher d = new DialogWatcher())
             {
-                // 043 shows nothing: its dialog comes only with a reply.
+                // RelConsultaProdutividade shows nothing: its dialog comes only with a reply.
                 using (var frm = Relatorio<RelConsultaProdutividade.frmRelConsultaProdutividade>())
                 {
                     var consulta = (BackgroundWorker)frm.RelControl.GetType()

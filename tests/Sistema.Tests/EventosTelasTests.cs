@@ -11,8 +11,8 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// Lookups and keys that must reach the screen's handlers: 046's Caixa search lists the school's
-    /// cash registers, and Enter in 009's "Dias para pagamento" adds the instalment.
+    /// Lookups and keys that must reach the screen's handlers: RelFluxoCaixaDiario's Caixa search lists the school's
+    /// cash registers, and Enter in CondicoesPagto's "Dias para pagamento" adds the instalment.
     /// </summary>
     public class EventosTelasTests
     {

@@ -14,7 +14,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// 039's "Incluir candidato" dialog (dlgInclusaoCandidatoControl, as frmProcessos opens it): the
+    /// Processos's "Incluir candidato" dialog (dlgInclusaoCandidatoControl, as frmProcessos opens it): the
     /// certificate tool run through the command interpreter of the settings (its stand-in,
     /// stubs/CertificadoDigital), the pre-registration on the local portal stand-in and the
     /// confirmation.

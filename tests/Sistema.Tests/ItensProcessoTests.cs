@@ -16,7 +16,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// 039 Processos and 035 Orcamentos as a user sees them on the screen (Xvfb): a service with two
+    /// Processos and Orcamentos as a user sees them on the screen (Xvfb): a service with two
     /// categories shows its category combo where it belongs and the process is saved with the
     /// category chosen; the item lists of the processes' add-items dialog and of the quote show each
     /// item's name. Against MariaDB for user 9743, with a student, the service and three items.

@@ -17,7 +17,7 @@ using Xunit;
 namespace Sistema.Tests
 {
     /// <summary>
-    /// 039 Processos: a candidate's process opened on the screen, its items (with their bills),
+    /// Processos: a candidate's process opened on the screen, its items (with their bills),
     /// fees and documents added through the screen's dialogs, saved and found again; the rules the
     /// job rests on (client and service before items, items below the service's minimum, a fee the
     /// service requires, an exam that depends on another); and the students' registration

@@ -99,7 +99,7 @@ namespace Sistema.Tests
             }
         }
 
-        /// <summary>A report screen whose preview is a plain grid, as 043-046 and 049 have.</summary>
+        /// <summary>A report screen whose preview is a plain grid, as RelConsultaProdutividade to RelFluxoCaixaDiario and RelProcessosInativos have.</summary>
         public class frmRelGrade : frmRelatorioBase
         {
             public readonly DataGridView dgv = new DataGridView { Name = "dgvConsultas" };
@@ -224,7 +224,7 @@ namespace Sistema.Tests
             foreach (string velho in Directory.GetFiles(Path.GetTempPath(), "RelTitulosDetalhado-impressao-*.txt"))
                 File.Delete(velho);
 
-            // A grid bound to the rows read from MariaDB (049).
+            // A grid bound to the rows read from MariaDB (RelProcessosInativos).
             using (frmRelGrade frm = new frmRelGrade())
             {
                 frm.Show();
@@ -237,7 +237,7 @@ namespace Sistema.Tests
                 Assert.Contains(pagar[1] + "\t25", texto);
             }
 
-            // Rows added by hand (043): the listing names the columns by their headers.
+            // Rows added by hand (RelConsultaProdutividade): the listing names the columns by their headers.
             using (frmRelGrade frm = new frmRelGrade())
             {
                 frm.Show();

@@ -49,9 +49,9 @@ namespace Sistema.Tests
 
     /// <summary>
     /// The sales and office screens, each run through its own control class against MariaDB as the
-    /// menu opens it for user 9735: 035 a quote with three items saved and e-mailed (received by the
-    /// local mail replacement), 036 a service order, 003 two receivables settled in one batch with
-    /// their receipts, 021 a document filled for a student through the Word stand-in, 022 a dynamic
+    /// menu opens it for user 9735: Orcamentos a quote with three items saved and e-mailed (received by the
+    /// local mail replacement), OrdemServicos a service order, BaixaLote two receivables settled in one batch with
+    /// their receipts, GeradorDocumentos a document filled for a student through the Word stand-in, GeradorRelatorioDinamico a dynamic
     /// report listed with its filters; then the rules and error paths these rest on.
     /// </summary>
     public class VendasTests : IClassFixture<SmtpLocalFixture>
@@ -248,7 +248,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- 035 quotes ----
+        // ---- Orcamentos quotes ----
 
         private int Servico()
         {
@@ -380,7 +380,7 @@ namespace Sistema.Tests
             Assert.Equal(0, Linhas("select * from entrega_orcamentos_tbl where id_orcamentos = " + orc).Rows.Count);
         }
 
-        // ---- 036 service orders ----
+        // ---- OrdemServicos service orders ----
 
         private static int[] VeiculoInstrutorFornecedor()
         {
@@ -438,7 +438,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- 003 batch settlement ----
+        // ---- BaixaLote batch settlement ----
 
         /// <summary>Carla's two receivables (450,00 and 380,50, issued 20 days ago) and the cash desk where they are paid.</summary>
         private static int[] TitulosDaCarla(out int localBaixa)
@@ -506,7 +506,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- 021 documents ----
+        // ---- GeradorDocumentos documents ----
 
         private static readonly string Modelos = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Modelos");
 
@@ -566,7 +566,7 @@ namespace Sistema.Tests
             }
         }
 
-        // ---- 022 dynamic reports ----
+        // ---- GeradorRelatorioDinamico dynamic reports ----
 
         private static RelatorioDinamico Relatorio(bool comCampos = true)
         {

@@ -1,7 +1,7 @@
 namespace Integracao.Properties
 {
     /// <summary>
-    /// The part's settings (039 imports this namespace). It holds none of its own: the portal's
+    /// The part's settings (Processos imports this namespace). It holds none of its own: the portal's
     /// address is blCnhSystem.ServicosSet.Default.UrlPortal.
     /// </summary>
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase

@@ -11,7 +11,7 @@ namespace UtilCNHSystem
         NaoEmitido,
         ///<summary> Verifica se existe algum Certificado no sistema. Caso contrário a solicitação esta errada e uma exceção deve ser exibida. </summary>
         NaoExistente,
-        ///<summary> Os nomes que 039 usa: impresso = emitido, pendente = não emitido, sem certificado = não existente. </summary>
+        ///<summary> Os nomes que Processos usa: impresso = emitido, pendente = não emitido, sem certificado = não existente. </summary>
         Impresso = Emitido, Pendente = NaoEmitido, SemCertificado = NaoExistente
     }
 

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace UtilCNHSystem
 {
     /// <summary>
-    /// Editor of an HTML message (the e-mail body of 035's dlgEnviaEmail). Stand-in for the
+    /// Editor of an HTML message (the e-mail body of Orcamentos's dlgEnviaEmail). Stand-in for the
     /// browser-hosted editor, which edited through the browser's COM interfaces (mshtml): under Mono
     /// there is no COM, so the text is typed in a plain multi-line box and InnerHtml hands it back
     /// as HTML (characters escaped, line breaks as &lt;br&gt;).

@@ -85,7 +85,7 @@ namespace UtilCNHSystem
                     return -4;//retorna errado para não bater as condições
                 case DiasDaSemana.SS:
                     return -3;//retorna errado para não bater as condições
-                // 006's DiasDaSemana has no "dias úteis e feriados" (8) nor "fim de semana e feriados" (9):
+                // blCnhSystem's DiasDaSemana has no "dias úteis e feriados" (8) nor "fim de semana e feriados" (9):
                 // case DiasDaSemana.DiasuteisFeriado: return 8;  case DiasDaSemana.FimdesemanaFeriado: return 9;
                 default:
                     return 0;

@@ -9,7 +9,7 @@ using blCnhSystem;
 namespace UtilCNHSystem
 {
     /// <summary>
-    /// Alunos de uma aula do mapa (ItemMapaAula, 029): marca quem sai da aula ("Remover") e quem
+    /// Alunos de uma aula do mapa (ItemMapaAula, MapaAulasNovo): marca quem sai da aula ("Remover") e quem
     /// faltou ("Faltou"). Ao concluir, AlunosRemove / AlunosRemoveByIdCliente trazem os removidos e
     /// Alunos os que ficam, com a falta marcada; cancelando nada muda.
     /// </summary>

@@ -27,6 +27,6 @@ namespace UtilCNHSystem.Enums
         [System.ComponentModel.Description("E")]
         E,
         [System.ComponentModel.Description("Selecione...")]
-        Nenhum = T // the name 039 uses for the prompt
+        Nenhum = T // the name Processos uses for the prompt
     }
 }

@@ -83,6 +83,6 @@ namespace UtilCNHSystem.Enums
         [System.ComponentModel.Description("Polícia Militar")]
         PM,
         [System.ComponentModel.Description("Selecione...")]
-        Nenhum = S // the name 039 uses for the prompt
+        Nenhum = S // the name Processos uses for the prompt
     }
 }

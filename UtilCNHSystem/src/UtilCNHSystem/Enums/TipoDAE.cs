@@ -28,6 +28,6 @@ namespace UtilCNHSystem.Enums
         [Description("Inscrição para exame de habilitação")]
         inscricao_exame_habilitacao = 6,
         [Description("Selecione...")]
-        Nenhum = S // the name 039 uses for the prompt
+        Nenhum = S // the name Processos uses for the prompt
     }
 }

@@ -71,6 +71,6 @@ namespace UtilCNHSystem.Enums
         [Description("Tocantins")]
         TO = 27,
         [Description("Selecione...")]
-        Nenhum = S // the name 039 uses for the prompt
+        Nenhum = S // the name Processos uses for the prompt
     }
 }

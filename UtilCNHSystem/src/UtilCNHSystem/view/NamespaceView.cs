@@ -1,7 +1,7 @@
 namespace UtilCNHSystem.view
 {
     /// <summary>
-    /// 029's frmMapaAulasNovo imports the namespace UtilCNHSystem.view and uses nothing of it; this
+    /// MapaAulasNovo's frmMapaAulasNovo imports the namespace UtilCNHSystem.view and uses nothing of it; this
     /// empty type only makes the namespace exist.
     /// </summary>
     internal static class NamespaceView
