@@ -1038,7 +1038,7 @@ create or replace view criar_cnhsystem_db.sistemas_vw as
 create or replace view criar_cnhsystem_db.municipios_vw as
   select * from criar_db.municipios_tbl;
 
--- dbIxleTo.dbMunicipio.GetTableName() names municipios_tbl unqualified (search/navigation).
+-- dbCnhSystem.dbMunicipio.GetTableName() names municipios_tbl unqualified (search/navigation).
 create or replace view criar_cnhsystem_db.municipios_tbl as
   select * from criar_db.municipios_tbl;
 
