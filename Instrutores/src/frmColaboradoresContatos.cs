@@ -157,7 +157,7 @@ namespace Instrutores
                 cControl.delete(contato, out erro);
                 if (!string.IsNullOrEmpty(erro))
                 {
-                    MessageBox.Show(this, erro);
+                    Mensagens.MostrarMensagens.MostrarErro(erro, this.BackColor, this);
                     return;
                 }
                 this.Close();
