@@ -174,9 +174,10 @@ namespace blCnhSystem
         { 
             get
             {
-                // Applies the discount, then discounts by the number of instalments at JurosMes;
-                // _CondPag is only ever a fresh CondicoesPagamento here, so the count comes from
-                // whatever that object holds.
+                // Applies the discount, then adds simple interest at JurosMes over the instalments
+                // of the chosen condition, reloaded whenever IDCondicaoPagamento no longer matches it.
+                if (_CondPag.GetPK() != IDCondicaoPagamento)
+                    _CondPag = (CondicoesPagamento)new CondicoesPagamentoControl().getById(IDCondicaoPagamento);
                 return OperacoesFinanceiras.ValorPresenteSimples(OperacoesFinanceiras.CalculaDesconto(Itens.Sum(p => p.ValorTotal), Desconto),_CondPag.lstParcelas.Count,JurosMes);
             }
         }

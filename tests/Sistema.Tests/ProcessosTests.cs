@@ -299,6 +299,10 @@ namespace Sistema.Tests
                 Clica(frm, "editarts");
                 Assert.Equal(id.ToString().PadLeft(10, '0'), frm.lblNrProcesso.Text);
                 Assert.Equal(new[] { 2, 1 }, ((BindingList<ProcessosItensAgrupamento>)frm.dgvDados.DataSource).Single().Itens.OrderBy(i => i.IDItens).Select(i => i.Quantidade));
+                // At 2% a month, the chosen term's two instalments add 2 x 5.20 to the 260.
+                ProcessosItensAgrupamento salvo = ((BindingList<ProcessosItensAgrupamento>)frm.dgvDados.DataSource).Single();
+                salvo.JurosMes = 2;
+                Assert.Equal(270.4, salvo.ValorFinal);
                 Assert.Equal(2, ((BindingList<ProcessosTaxas>)frm.dgvTaxas.DataSource).Count);
                 Assert.NotEqual(DateTime.MinValue, ((BindingList<ProcessosDocumentos>)frm.dgvDocumentos.DataSource).Single(p => p.IDItem == itemDoc).DataEntrega);
                 Assert.Equal(260m, Convert.ToDecimal(Linhas("select sum(valor_documento) from titulos_tbl where chave_origem = 'prc' and id_usuarios = " + Usuario).Rows[0][0]));
