@@ -85,10 +85,10 @@ namespace blCnhSystem
                 lblStatus.BringToFront();
 
                 // Restarts the services quietly at startup: messages are off, so missing files
-                // only return early. The Tag is set only after this call, so if the restart
-                // throws, setup runs again on the next instance.
-                ReiniciaServicos(null, null, false);
+                // only return early. The Tag is set before this call, so if the restart throws,
+                // the next instance still finds the controls added and adds no second set.
                 _pnl.Tag = true;
+                ReiniciaServicos(null, null, false);
             }
         }
 
