@@ -69,6 +69,7 @@ namespace blCnhSystem
             Dados.writeDouble(this.Quantidade);
             Dados.writeDouble(ValorUnitario);
             Dados.writeDouble(ValorTotal);
+            Dados.writeDouble(Desconto);
             Dados.writeInt(IdAgentes);
             Dados.writeInt(this.IdPacotesItens);
 
@@ -93,6 +94,7 @@ namespace blCnhSystem
             this.Quantidade = Dados.readDouble();
             this.ValorUnitario = Dados.readDouble();
             this.ValorTotal = Dados.readDouble();
+            this.Desconto = Dados.readDouble();
             this.IdAgentes = Dados.readInt();
             this.IdPacotesItens = Dados.readInt();
 

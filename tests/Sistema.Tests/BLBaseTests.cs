@@ -166,6 +166,16 @@ namespace Sistema.Tests
             Assert.Throws<System.IO.EndOfStreamException>(() => new Ficha().deserializar(dados));
         }
 
+        [Fact]
+        public void ItemDeOrcamentoVoltaComODesconto()
+        {
+            var lido = (blCnhSystem.OrcamentosItens)new blCnhSystem.OrcamentosItens().deserializar(
+                new blCnhSystem.OrcamentosItens { ValorTotal = 90, Desconto = 10, IdAgentes = 7, IdPacotesItens = 5 }.serializar());
+            Assert.Equal(10, lido.Desconto);
+            Assert.Equal(7, lido.IdAgentes);
+            Assert.Equal(5, lido.IdPacotesItens);
+        }
+
         // ---- ControlMaster and ReativacaoControler on relatorio_dinamico (MariaDB) ----
 
         private static RelatorioDinamico NovoRelatorio()
