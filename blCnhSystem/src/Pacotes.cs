@@ -66,9 +66,10 @@ namespace blCnhSystem
             // back through its string form.
             Dados.writeDouble(Util.Util.ParseDouble(this.Desconto));
             Dados.writeChar(this.Situacao);
-            // The date travels as text made by ParseDateString. ParseDateTime on the reading side
+            // The dates travel as text made by ParseDateString. ParseDateTime on the reading side
             // must accept that format.
             Dados.writeUTF(Util.Util.ParseDateString(this.DataHoraCadastro));
+            Dados.writeUTF(Util.Util.ParseDateString(this.DataValidade));
 
             return ArrayDeBytes.toByteArray();
         }
@@ -88,6 +89,7 @@ namespace blCnhSystem
             this.Desconto = decimal.Parse(Dados.readDouble().ToString());
             this.Situacao = Dados.readChar();
             this.DataHoraCadastro = Util.Util.ParseDateTime(Dados.readUTF());
+            this.DataValidade = Util.Util.ParseDateTime(Dados.readUTF());
 
             return this;
         }

@@ -176,6 +176,15 @@ namespace Sistema.Tests
             Assert.Equal(5, lido.IdPacotesItens);
         }
 
+        [Fact]
+        public void PacoteVoltaComAValidade()
+        {
+            var lido = (blCnhSystem.Pacotes)new blCnhSystem.Pacotes().deserializar(
+                new blCnhSystem.Pacotes { Descricao = "Pacote B", Situacao = 'A', DataValidade = new DateTime(2025, 6, 30) }.serializar());
+            Assert.Equal(new DateTime(2025, 6, 30), lido.DataValidade);
+            Assert.Equal('A', lido.Situacao);
+        }
+
         // ---- ControlMaster and ReativacaoControler on relatorio_dinamico (MariaDB) ----
 
         private static RelatorioDinamico NovoRelatorio()
