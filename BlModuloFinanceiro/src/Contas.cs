@@ -186,6 +186,13 @@ namespace BlModuloFinanceiro
             dos.writeInt(Id_Municipios);
             dos.writeUTF(Bairro);
             dos.writeUTF(Numero_Endereco);
+            dos.writeChar(TipodaConta);
+            dos.writeDouble(SaldoInicial);
+            dos.writeInt(DigitoAgencia);
+            dos.writeInt(DigitoConta);
+            dos.writeUTF(Instrucoes1);
+            dos.writeUTF(Instrucoes2);
+            dos.writeUTF(Instrucoes3);
             dos.writeInt(BaseSequenciaRemessa);
             return boas.toByteArray();
         }
@@ -209,6 +216,13 @@ namespace BlModuloFinanceiro
             Id_Municipios = dis.readInt();
             Bairro = dis.readUTF();
             Numero_Endereco = dis.readUTF();
+            TipodaConta = dis.readChar();
+            SaldoInicial = dis.readDouble();
+            DigitoAgencia = dis.readInt();
+            DigitoConta = dis.readInt();
+            Instrucoes1 = dis.readUTF();
+            Instrucoes2 = dis.readUTF();
+            Instrucoes3 = dis.readUTF();
             BaseSequenciaRemessa = dis.readInt();
             return this;
         }

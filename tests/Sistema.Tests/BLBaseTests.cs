@@ -185,6 +185,16 @@ namespace Sistema.Tests
             Assert.Equal('A', lido.Situacao);
         }
 
+        [Fact]
+        public void ContaVoltaComDigitosInstrucoesTipoESaldo()
+        {
+            var conta = new BlModuloFinanceiro.Contas { Agencia = "1234", DigitoAgencia = 5, DigitoConta = 7, Instrucoes1 = "Não receber após o vencimento", Instrucoes2 = "Multa de 2%", Instrucoes3 = "Juros de 1% ao mês", TipodaConta = 'C', SaldoInicial = 1500.25, BaseSequenciaRemessa = 9 };
+            var lida = (BlModuloFinanceiro.Contas)new BlModuloFinanceiro.Contas().deserializar(conta.serializar());
+            Assert.Equal(conta, lida);
+            Assert.Equal('C', lida.TipodaConta);
+            Assert.Equal(9, lida.BaseSequenciaRemessa);
+        }
+
         // ---- ControlMaster and ReativacaoControler on relatorio_dinamico (MariaDB) ----
 
         private static RelatorioDinamico NovoRelatorio()
