@@ -73,13 +73,13 @@ namespace BlModuloFinanceiro
             // The date travels as text, so the reader must parse it back with the matching
             // Util.Util.ParseDateTime or Data comes back different.
             outStream.writeUTF(Util.Util.ParseDateString(this.Data));
-            // IdFormasPagamento and IDOperador_baixa are not written, so a serialize/deserialize
-            // round trip leaves them at whatever the target object already held.
             outStream.writeDouble(this.Valor);
             outStream.writeDouble(this.Desconto);
             outStream.writeDouble(this.CustoProcessos);
             outStream.writeDouble(this.Juros);
             outStream.writeDouble(this.CustoBancario);
+            outStream.writeInt(this.IdFormasPagamento);
+            outStream.writeInt(this.IDOperador_baixa);
             outStream.writeInt(this.AgenciaCheque);
             outStream.writeInt(this.ContaCheque);
             outStream.writeInt(this.NumeroCheque);
@@ -108,6 +108,8 @@ namespace BlModuloFinanceiro
             this.CustoProcessos = inStream.readDouble();
             this.Juros = inStream.readDouble();
             this.CustoBancario = inStream.readDouble();
+            this.IdFormasPagamento = inStream.readInt();
+            this.IDOperador_baixa = inStream.readInt();
             this.AgenciaCheque = inStream.readInt();
             this.ContaCheque = inStream.readInt();
             this.NumeroCheque = inStream.readInt();
@@ -131,8 +133,7 @@ namespace BlModuloFinanceiro
         }
         public override Object[] GetValues()
         {
-            // Values follow property declaration order, including IdFormasPagamento and
-            // IDOperador_baixa, which the binary form omits.
+            // Values follow property declaration order, as the binary form does.
             return new Object[] { this.IDTitulosBaixa  ,
                                   this.IDUsuarios ,
                                   this.IDTitulos ,

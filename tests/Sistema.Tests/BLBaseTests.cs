@@ -195,6 +195,17 @@ namespace Sistema.Tests
             Assert.Equal(9, lida.BaseSequenciaRemessa);
         }
 
+        [Fact]
+        public void BaixaVoltaComFormaDePagamentoEOperador()
+        {
+            var lida = (BlModuloFinanceiro.TitulosBaixa)new BlModuloFinanceiro.TitulosBaixa().deserializar(
+                new BlModuloFinanceiro.TitulosBaixa { Valor = 100, CustoBancario = 2, IdFormasPagamento = 3, IDOperador_baixa = 4, AgenciaCheque = 111, NumeroCheque = 333 }.serializar());
+            Assert.Equal(3, lida.IdFormasPagamento);
+            Assert.Equal(4, lida.IDOperador_baixa);
+            Assert.Equal(111, lida.AgenciaCheque);
+            Assert.Equal(333, lida.NumeroCheque);
+        }
+
         // ---- ControlMaster and ReativacaoControler on relatorio_dinamico (MariaDB) ----
 
         private static RelatorioDinamico NovoRelatorio()
