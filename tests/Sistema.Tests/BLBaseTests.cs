@@ -167,43 +167,31 @@ namespace Sistema.Tests
         }
 
         [Fact]
-        public void ItemDeOrcamentoVoltaComODesconto()
+        public void ItensPacotesContasEBaixasVoltamComTodosOsCampos()
         {
             var lido = (blCnhSystem.OrcamentosItens)new blCnhSystem.OrcamentosItens().deserializar(
                 new blCnhSystem.OrcamentosItens { ValorTotal = 90, Desconto = 10, IdAgentes = 7, IdPacotesItens = 5 }.serializar());
             Assert.Equal(10, lido.Desconto);
             Assert.Equal(7, lido.IdAgentes);
             Assert.Equal(5, lido.IdPacotesItens);
-        }
 
-        [Fact]
-        public void PacoteVoltaComAValidade()
-        {
-            var lido = (blCnhSystem.Pacotes)new blCnhSystem.Pacotes().deserializar(
+            var pacote = (blCnhSystem.Pacotes)new blCnhSystem.Pacotes().deserializar(
                 new blCnhSystem.Pacotes { Descricao = "Pacote B", Situacao = 'A', DataValidade = new DateTime(2025, 6, 30) }.serializar());
-            Assert.Equal(new DateTime(2025, 6, 30), lido.DataValidade);
-            Assert.Equal('A', lido.Situacao);
-        }
+            Assert.Equal(new DateTime(2025, 6, 30), pacote.DataValidade);
+            Assert.Equal('A', pacote.Situacao);
 
-        [Fact]
-        public void ContaVoltaComDigitosInstrucoesTipoESaldo()
-        {
             var conta = new BlModuloFinanceiro.Contas { Agencia = "1234", DigitoAgencia = 5, DigitoConta = 7, Instrucoes1 = "Não receber após o vencimento", Instrucoes2 = "Multa de 2%", Instrucoes3 = "Juros de 1% ao mês", TipodaConta = 'C', SaldoInicial = 1500.25, BaseSequenciaRemessa = 9 };
             var lida = (BlModuloFinanceiro.Contas)new BlModuloFinanceiro.Contas().deserializar(conta.serializar());
             Assert.Equal(conta, lida);
             Assert.Equal('C', lida.TipodaConta);
             Assert.Equal(9, lida.BaseSequenciaRemessa);
-        }
 
-        [Fact]
-        public void BaixaVoltaComFormaDePagamentoEOperador()
-        {
-            var lida = (BlModuloFinanceiro.TitulosBaixa)new BlModuloFinanceiro.TitulosBaixa().deserializar(
+            var baixa = (BlModuloFinanceiro.TitulosBaixa)new BlModuloFinanceiro.TitulosBaixa().deserializar(
                 new BlModuloFinanceiro.TitulosBaixa { Valor = 100, CustoBancario = 2, IdFormasPagamento = 3, IDOperador_baixa = 4, AgenciaCheque = 111, NumeroCheque = 333 }.serializar());
-            Assert.Equal(3, lida.IdFormasPagamento);
-            Assert.Equal(4, lida.IDOperador_baixa);
-            Assert.Equal(111, lida.AgenciaCheque);
-            Assert.Equal(333, lida.NumeroCheque);
+            Assert.Equal(3, baixa.IdFormasPagamento);
+            Assert.Equal(4, baixa.IDOperador_baixa);
+            Assert.Equal(111, baixa.AgenciaCheque);
+            Assert.Equal(333, baixa.NumeroCheque);
         }
 
         // ---- ControlMaster and ReativacaoControler on relatorio_dinamico (MariaDB) ----
