@@ -55,7 +55,12 @@ namespace MenuDinamico
             if (data.Count > 0)
             {
                 //Mostra os sistemas cadastrados.
+                // Bound without the handler, then set to id_programa, so the combo shows the system
+                // the steps use; from then on choosing another system updates id_programa.
+                cboSistemas.Combo.SelectedIndexChanged -= new EventHandler(cboSistemas_SelectedIndexChanged);
                 cboSistemas.Combo.DataSource = data;
+                cboSistemas.Combo.SelectedValue = id_programa;
+                cboSistemas.Combo.SelectedIndexChanged += new EventHandler(cboSistemas_SelectedIndexChanged);
 
                 lblStatusCadSistema.Text = GetDescStatus('C');
                 pctSistema.Image = GetImgStatus('C');
@@ -163,8 +168,7 @@ namespace MenuDinamico
                 //Apenas se existir operador que representa o usuario logado!
                 cboSistemas.Combo.SelectedIndexChanged -= new EventHandler(cboSistemas_SelectedIndexChanged);
                 // Remove before add so the handler is attached at most once, however often this
-                // runs. It is attached only after an operator exists, so changing the system
-                // before then does not update id_programa or refresh the later steps.
+                // runs.
                 cboSistemas.Combo.SelectedIndexChanged += new EventHandler(cboSistemas_SelectedIndexChanged);
                 
                 lblStatusOper.Text = GetDescStatus('C');

@@ -12,7 +12,8 @@ namespace Sistema.Tests
     /// <summary>
     /// A new school on the rows of db/seed.sql: its user (domain AUTOESCOLA) opens
     /// Parâmetros filled from the seed, chooses the job functions and the payment term it registered
-    /// first, changes a value and saves; only what changed gets a dated value.
+    /// first, changes a value and saves; only what changed gets a dated value. The first-run wizard
+    /// follows the system chosen in its combo.
     /// </summary>
     public class PrimeiroUsoTests : IDisposable
     {
@@ -87,6 +88,39 @@ namespace Sistema.Tests
             Assert.Equal(funcao.ToString(), Valor("select valor from parametros_tbl where chave = 'ID_FUNCAO_INSTRUTOR_PRATICO' and id_usuarios = " + U));
             // The changed value and the four choices; the values the seed gave are kept as they were.
             Assert.Equal(antes + 5, Convert.ToInt64(Valor(historico)));
+        }
+
+        [Fact]
+        public void AssistenteSegueOSistemaEscolhidoAntesDeHaverOperador()
+        {
+            // A second system, without user, profile or operator: the wizard opens on it.
+            SingleConnect.ExecuteCMDLivreUnhandled("insert into criar_db.sistemas_tbl (id_sistemas, descricao, versao, data_ultima_alteracao) values (9001, 'PrimeiroUso Outro', '1.0.0', now())", false);
+            try
+            {
+                using (MenuDinamico.frmWizard frm = new MenuDinamico.frmWizard { id_programa = 9001 })
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ComboBox sistemas = ((NorviTro.CRIARComboBox)frm.Controls.Find("cboSistemas", true)[0]).Combo;
+                    Control usuario = frm.Controls.Find("lblStatusUsuario", true)[0];
+                    Assert.Equal(9001, sistemas.SelectedValue);
+                    Assert.Equal("Em aberto", usuario.Text);
+
+                    // The school's system, which has its user: the steps now count its records.
+                    sistemas.SelectedValue = 1;
+                    Assert.Equal(1, frm.id_programa);
+                    Assert.Equal("Concluído", usuario.Text);
+                    Assert.Equal(U, frm._id_usuario);
+
+                    sistemas.SelectedValue = 9001;
+                    Assert.Equal(9001, frm.id_programa);
+                    Assert.Equal("Em aberto", usuario.Text);
+                }
+            }
+            finally
+            {
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from criar_db.sistemas_tbl where id_sistemas = 9001", false);
+            }
         }
     }
 }
