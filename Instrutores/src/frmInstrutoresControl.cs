@@ -565,7 +565,9 @@ namespace Instrutores
             frmEsp.txtObservacoes.Text = colab.Observacoes;
 
             // Contacts added or edited in the dialog are held in colcont and written only here,
-            // after the instructor exists, so they receive its key.
+            // after the instructor exists, so they receive its key. That is while the editor
+            // shows: a record opened from the grid was left without saving, and its pending
+            // contacts are dropped, not written to the record now loaded.
             foreach (blCnhSystem.ColaboradoresContatos cont in colcont)
             {
                 if (cont != null)
@@ -574,13 +576,14 @@ namespace Instrutores
                 }
                 blCnhSystem.ColaboradoresContatosControl contcontrol = new blCnhSystem.ColaboradoresContatosControl();
 
-                // Writing requires both the salvar flag and a non-null last-edited contact.
-                if (salvar)
+                // Writing requires the salvar flag, a non-null last-edited contact and the editor
+                // showing.
+                if (salvar && frm.pnlEditor.Visible)
                     if (contato != null)
                         contcontrol.write(cont);
             }
             // The pending list is emptied before reloading, so contacts now persisted are not
-            // shown twice.
+            // shown twice, and those dropped are not written later.
             colcont.Clear();
             RecarregarContatos(colcont);
 
@@ -608,6 +611,8 @@ namespace Instrutores
             // false is passed for LimpaPictureBox. The two picture boxes are cleared explicitly
             // below instead.
             base.clear(LimpaCombos, false);
+            // Contacts still pending belong to the record left behind, not to the new one.
+            colcont.Clear();
             biometria_aux = '0';
             frmEsp.pctBiometria.Image = null;
             frmEsp.pctFoto.Image = null;

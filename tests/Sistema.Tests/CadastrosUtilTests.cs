@@ -342,6 +342,47 @@ namespace Sistema.Tests
             }
         }
 
+        /// <summary>
+        /// A contact added to one instructor, whose editor is then closed without saving, is not
+        /// written to the instructor opened next.
+        /// </summary>
+        [Fact]
+        public void InstrutoresContatoNaoSalvoNaoVaiParaOutroInstrutor()
+        {
+            int funcao = Insere("insert into funcoes_tbl (descricao) values (@d)", "@d", P + "Instrutor");
+            foreach (string chave in new[] { "ID_FUNCAO_INSTRUTOR_TEORICO", "ID_FUNCAO_INSTRUTOR_PRATICO", "ID_ARTEFATO_BIOMETRIA_INSTRUTOR" })
+                Insere("insert into parametros_tbl (id_usuarios, chave, valor) values (@u, @c, @v)", "@u", U, "@c", chave, "@v", funcao.ToString());
+            foreach (string nome in new[] { "Carla Dias", "Davi Reis" })
+                Insere("insert into colaboradores_tbl (nome, id_usuarios, situacao, id_funcoes) values (@n, @u, 'A', @f)", "@n", P + nome, "@u", U, "@f", funcao);
+            using (Instrutores.frmInstrutores frm = Abre<Instrutores.frmInstrutores>())
+            {
+                Action<string> edita = nome =>
+                {
+                    frm.grpagBase.Controls.Find("txtFiltro", true)[0].Text = P + nome;
+                    Assert.Equal(new[] { P + nome }, frm.grpagBase.bsGrid.Cast<DataRowView>().Select(r => r.Row[1].ToString()).ToArray());
+                    Clica(frm, "editarts");
+                };
+                edita("Carla Dias");
+                using (Responde<Instrutores.frmColaboradoresContato>(d =>
+                {
+                    F<CRIARComboBox>(d, "cmbTipo").Combo.SelectedValue = blCnhSystem.TiposContato.EM;
+                    F<CRIARMaskEdit>(d, "txtContato").Text = "carla@autoescola.com";
+                    Clica(d, "btnSalvar");
+                }))
+                {
+                    F<TabControl>(frm, "tabControl1").SelectedIndex = 2;
+                    Clica(frm, "btnNovoContato");
+                }
+                using (new DialogWatcher(DialogResult.No))
+                {
+                    frm.btnFecharEditor.PerformClick();
+                    edita("Davi Reis");
+                }
+                Assert.True(frm.pnlEditor.Visible);
+                Assert.Null(Linha("select c.valor from colaboradores_contatos_tbl c join colaboradores_tbl using (id_colaboradores) where nome like 'CadUtil %'"));
+            }
+        }
+
         [Fact]
         public void InstrutorLidoDoBancoTrazSeusContatosGravados()
         {
