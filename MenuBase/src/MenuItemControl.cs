@@ -108,12 +108,12 @@ namespace MenuBase
         }
 
         /// <summary>
-        /// GetMenuItemByIDthis.
+        /// GetMenuItemByIDthis: fills the given item from the stored row.
         /// </summary>
         /// <param name="id_item">id_item.</param>
-        public void GetMenuItemByIDthis(int id_item)
+        /// <param name="m">The item filled.</param>
+        public void GetMenuItemByIDthis(int id_item, MenuItem m)
         {
-            MenuItem m = new MenuItem();
             m.FILHOS = new List<MenuItem>();
             DataTable dt = dbLayer.dbMenuItem.dbGetMenuItemByID(id_item);
 

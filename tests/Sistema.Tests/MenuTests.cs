@@ -260,6 +260,10 @@ namespace Sistema.Tests
             Assert.Equal("ModuloTeste.dll", item.FUNCAOITEM);
             Assert.Equal(Util.Enums.TipoMenu.Tela, item.TIPOITEM);
             Assert.True(pasta.ORDEMITEM < new MenuItemControl().GetAllItemsMenu(fx.IdSistemas).Single(p => p.TEXTOITEM == "Cadastros").ORDEMITEM);
+            // Read again by its key into an item the caller holds, which keeps its system.
+            MenuBase.MenuItem lido = new MenuBase.MenuItem { ID_PROGRAMA = fx.IdSistemas };
+            new MenuItemControl().GetMenuItemByIDthis(item.ID_MENU_PROGRAMAS, lido);
+            Assert.Equal("Módulo nos relatórios|ModuloTeste.dll|" + pasta.ID_MENU_PROGRAMAS + "|" + fx.IdSistemas, lido.TEXTOITEM + "|" + lido.FUNCAOITEM + "|" + lido.ID_PAI + "|" + lido.ID_PROGRAMA);
         }
 
         [Fact]
