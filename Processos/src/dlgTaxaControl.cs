@@ -373,15 +373,15 @@ namespace Processos
             frmEsp.ldrTaxa.SetaValor(taxa);
             frmEsp.txtValorTaxa.Text = string.Format("{0:0.00}", taxa.Valor);
             frmEsp.ldrLocalBaixa.SetaValor((LocaisBaixa)new LocaisBaixaControl().getById(processosTaxas.IdLocalBaixa));
-            // Setting Checked here raises chkPagaPeloCliente_CheckedChanged, which hides the
-            // settlement fields and clears them when the client pays.
-            frmEsp.chkPagaPeloCliente.Checked = processosTaxas.PagoPeloCliente;
             // A supplier saved on the record wins; otherwise the fee item's default supplier is
             // offered.
             if (processosTaxas.IDAgentes > 0)
                 frmEsp.ldrFornecedor.SetaValor((Agentes)new AgentesControl().getById(processosTaxas.IDAgentes));
             else if (taxa.IdFornecedor > 0)
                 frmEsp.ldrFornecedor.SetaValor((Agentes)new AgentesControl().getById(taxa.IdFornecedor));
+            // Setting Checked last raises chkPagaPeloCliente_CheckedChanged, which hides the
+            // settlement fields and clears them, the supplier too, when the client pays.
+            frmEsp.chkPagaPeloCliente.Checked = processosTaxas.PagoPeloCliente;
         }
 
         protected override void FocusPrimeiroCampoEditor()

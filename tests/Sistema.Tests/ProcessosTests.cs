@@ -275,6 +275,11 @@ namespace Sistema.Tests
                 }))
                     frm.btnAddTaxa.PerformClick();
                 Assert.Equal(new[] { itemTaxa, itemTaxa2 }, ((BindingList<ProcessosTaxas>)frm.dgvTaxas.DataSource).Select(t => t.IDItens));
+                // Opened again, the fee the client pays takes no supplier (its item's default is not kept).
+                frm.dgvTaxas.Rows[1].Selected = true;
+                using (new Janelas().Quando<dlgTaxa>(dlg => dlg.btnConcluir.PerformClick()))
+                    frm.btnEntregarTaxa.PerformClick();
+                Assert.Equal(0, ((BindingList<ProcessosTaxas>)frm.dgvTaxas.DataSource).Single(t => t.IDItens == itemTaxa2).IDAgentes);
 
                 using (new Janelas())
                     frm.btnSalvar.PerformClick();
