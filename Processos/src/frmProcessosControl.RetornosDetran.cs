@@ -366,15 +366,15 @@ namespace Processos
 
             if (Data1 != DateTime.MinValue)
             {
-                // When the item already has rows, only the one with the earliest scheduled date is
-                // updated, and its realization date is left as it is.
-                if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1))
+                // A row of the item already on that date only has its situation updated.
+                if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == Data1))
                 {
-                    ProcessosExames pe = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == System.Linq.Enumerable.Min<ProcessosExames, DateTime>(lst1.Where(t => t.IDItens == IdExame1), s => s.DataHoraRealizacao));
+                    ProcessosExames pe = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == Data1);
                     pe.Situacao = Resultado.ToLower() == ResultadoCorreto ? "A" : SitAdversa;
                     pe.Alterou = true;
                 }
-                else if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue && p.DataHoraRealizacao != DateTime.MinValue))
+                // Otherwise a pending row of the item (no date yet) takes the date and situation.
+                else if (System.Linq.Enumerable.Any<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue))
                 {
                     ProcessosExames pe1 = System.Linq.Enumerable.First<ProcessosExames>(lst, p => p.IDItens == IdExame1 && p.DataHoraRealizacao == DateTime.MinValue);
                     pe1.Situacao = Resultado.ToLower() == ResultadoCorreto ? "A" : SitAdversa;

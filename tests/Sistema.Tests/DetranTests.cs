@@ -203,6 +203,31 @@ namespace Sistema.Tests
         }
 
         [Fact]
+        public void ConsultaExames_preenche_o_exame_pendente_e_acrescenta_a_nova_tentativa()
+        {
+            int medico = Insere("insert into itens_tbl (descricao, id_tipos_itens, valor) values ('Detran Exame médico', 0, 0)");
+            int teorico = Insere("insert into itens_tbl (descricao, id_tipos_itens, valor) values ('Detran Exame teórico', 0, 0)");
+            Executa(string.Format("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values ('ID_EXAME_MEDICO', '{0}', {2}, '2000-01-01'), ('ID_EXAME_TEORICO', '{1}', {2}, '2000-01-01')", medico, teorico, Usuario));
+            using (frmProcessos frm = Processo())
+            {
+                // The medical exam not yet taken; the theory exam failed on 01/03.
+                frm.dgvExames.DataSource = new BindingList<ProcessosExames>
+                {
+                    new ProcessosExames { IDItens = medico, Tentativa = 1 },
+                    new ProcessosExames { IDItens = teorico, Tentativa = 1, DataHoraRealizacao = new DateTime(2024, 3, 1), Situacao = "R" }
+                };
+                // The reply of the exam query: medical exam passed on 01/02, theory exam passed on 01/04.
+                object ctl = ProcessosTests.F<object>(frm, "ControlerForm");
+                ctl.GetType().GetMethod("TrataExames", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[]
+                {
+                    new Retorno1000 { DtExameMedico = new DateTime(2024, 2, 1), ResultadoMedico = "Apto", DataExame = new DateTime(2024, 4, 1), ResultadoExame = "Aprovado" }
+                });
+                Assert.Equal(new[] { "1 01/02/2024 A", "1 01/03/2024 R", "2 01/04/2024 A" },
+                    ((BindingList<ProcessosExames>)frm.dgvExames.DataSource).Select(p => p.Tentativa + " " + p.DataHoraRealizacao.ToString("dd/MM/yyyy") + " " + p.Situacao));
+            }
+        }
+
+        [Fact]
         public void Ladv_confirmada_entra_nos_documentos_do_processo()
         {
             using (frmProcessos frm = Processo())
