@@ -253,19 +253,19 @@ namespace RelRecibo
                     DataHoraGeracao = data
                 };
 
-                // The receipt is saved first and then read back, so the settings check below
-                // cannot undo the save.
-                ObjRecibo = (Recibo)ctl.getById(ctl.write(ObjRecibo));
-
-                // A key of 0 after saving means the insert failed.
-                if (ObjRecibo.GetPK() == 0)
-                    throw new Exception("Não gerou recibo");
-
                 // Settings are reloaded before SalvarMargens, which overwrites them from the form.
                 objConfigRecibo = new ConfiguracoesReciboControl().dbGetByIDUsuarios(frmEsp._id_usuario);
 
                 if (SalvarMargens())
                 {
+                    // The receipt is saved only once the settings are accepted, and then read
+                    // back.
+                    ObjRecibo = (Recibo)ctl.getById(ctl.write(ObjRecibo));
+
+                    // A key of 0 after saving means the insert failed.
+                    if (ObjRecibo.GetPK() == 0)
+                        throw new Exception("Não gerou recibo");
+
                     btnConsultar_Click(sender, e);
 
                     if (frmEsp.chkImprimePapelTimbrado.Checked)

@@ -317,6 +317,10 @@ namespace Sistema.Tests
         {
             Clientes aluno = Aluno("RelTest Recibo");
             Func<int> recibos = () => Convert.ToInt32(SingleConnect.ExecuteQueryLivre("select count(*) from recibo_tbl where descricao like 'RelTest%'").Rows[0][0]);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from configuracoes_recibo_tbl where id_usuarios = " + Usuario, false);
+            // The school the letterhead receipt names.
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from criar_db.usuarios_tbl where id_usuarios = " + Usuario, false);
+            SingleConnect.ExecuteCMDLivreUnhandled("insert into criar_db.usuarios_tbl (id_usuarios, id_sistemas, nome, usuario, dominio, endereco, numero, bairro, cep, uf) values (" + Usuario + ", 1, 'RelTest Autoescola', 'RELTEST', 'RELTEST', 'Rua B', '20', 'Centro', '30130000', 'MG')", false);
             using (var frm = Tela<RelRecibo.frmRelRecibo>())
             {
                 // Nothing filled: refused, nothing written and no viewer.
@@ -334,6 +338,22 @@ namespace Sistema.Tests
                 Assert.Contains("  valor = 150,50", rel);
                 Assert.Equal(new[] { "RelTest Recibo" }, Coluna(rel, "nome"));
                 Assert.Equal(new[] { "150.50" }, Coluna(rel, "valor").Select(v => v.Replace(",", ".")));
+
+                // On letterhead paper with no page size or margins: refused twice, and no receipt written.
+                frm.chkImprimePapelTimbrado.Checked = true;
+                frm.btnVisualizar.PerformClick();
+                frm.btnVisualizar.PerformClick();
+                Assert.Equal(1, recibos());
+                // Filled in: the receipt is written once and opens in its own window.
+                frm.mskLarguraFolha.Text = "210";
+                frm.mskAlturaFolha.Text = "297";
+                frm.txtTop.Text = frm.txtBot.Text = frm.txtEsquerda.Text = frm.txtDireita.Text = "10";
+                frm.mskItensLinha.Text = "1";
+                frm.mskEspacoHorizontal.Text = frm.mskEspacoVertical.Text = "5";
+                frm.btnVisualizar.PerformClick();
+                Assert.Equal(2, recibos());
+                Assert.Empty(Application.OpenForms.OfType<RptViewer>());
+                Application.OpenForms.OfType<RelRecibo.frmGeraRecibo>().Single().Close();
             }
         }
 
