@@ -188,6 +188,21 @@ namespace Sistema.Tests
         }
 
         /// <summary>
+        /// The approvals' monthly counts and the passed students of a period take in the whole end
+        /// date: an exam in the afternoon of the month's last day counts.
+        /// </summary>
+        [Fact]
+        public void AprovacoesContamODiaFinalInteiro()
+        {
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from aprovacoes_alunos_vw where year(data_hora_realizacao) = 2031", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("insert into aprovacoes_alunos_vw (data_hora_realizacao, descricao, id_clientes, situacao, situacao_filtro) values " +
+                "('2031-03-01 09:00', 'EXAME PRÁTICO', 1, 'Aprovado', 'A'), ('2031-03-31 15:30', 'EXAME PRÁTICO', 2, 'Aprovado', 'A')", false);
+            var mes = new blCnhSystem.AprovacoesAlunosControl().GetDadosTabela(new blCnhSystem.PainelCentralizador { DataInicial = new DateTime(2031, 3, 1), DataFinal = new DateTime(2031, 3, 1) });
+            Assert.Equal(2, mes.Sum(a => a.NroAlunos));
+            Assert.Equal(2, new dbCnhSystem.dbAprovacoesAlunos().dbGetAprovados("P", new DateTime(2031, 3, 1), new DateTime(2031, 3, 31)).Rows.Count);
+        }
+
+        /// <summary>
         /// Every data class once against the schema: its own dbWrite (insert) and dbGetByID, or, for the
         /// read-only report classes, a read of the table/view it names. A table or column the code
         /// needs and the schema lacks shows as a database error here.

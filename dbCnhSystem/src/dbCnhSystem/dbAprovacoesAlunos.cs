@@ -39,8 +39,8 @@ namespace dbCnhSystem
 
         /// <summary>
         /// Counts students per month and status. Months are formatted mm/YYYY, so March 2024
-        /// becomes 03/2024. Bounds are dates at midnight, so rows later on the end date fall
-        /// outside the range. tipos is not used.
+        /// becomes 03/2024. The end bound runs to 23:59:59, so the whole end date is counted. tipos
+        /// is not used.
         /// </summary>
         public DataTable GetDadosTabela(DateTime dtInicio, DateTime dtFim, List<string> tipos)
         {
@@ -51,7 +51,7 @@ namespace dbCnhSystem
                                 "SITUACAO, SITUACAO_FILTRO " +
                                 "FROM "+
                                 "aprovacoes_alunos_vw " +
-                                " WHERE data_hora_realizacao BETWEEN TIMESTAMP('{0}') AND TIMESTAMP('{1}') "+
+                                " WHERE data_hora_realizacao BETWEEN TIMESTAMP('{0}') AND TIMESTAMP('{1} 23:59:59') "+
                                 " GROUP BY date_format(`data_hora_realizacao`,'%m/%Y'), SITUACAO, SITUACAO_FILTRO ",
                 dtInicio.ToString("yyyy-MM-dd"), dtFim.ToString("yyyy-MM-dd")));
 
@@ -67,7 +67,7 @@ namespace dbCnhSystem
             DataTable dtRetorno = new DataTable();
 
             string strSQL = "select distinct id_clientes FROM aprovacoes_alunos_vw " +
-                            " WHERE data_hora_realizacao BETWEEN '{0}' AND '{1}'";
+                            " WHERE data_hora_realizacao BETWEEN '{0}' AND '{1} 23:59:59'";
 
             if (tipoExame == "T")
             {
