@@ -113,6 +113,7 @@ namespace Sistema.Tests
         [InlineData("dbModuloFinanceiro.dbContas")]
         [InlineData("dbModuloFinanceiro.dbCondicoesPagamento")]
         [InlineData("dbCnhSystem.dbLocaisExames")]
+        [InlineData("dbCnhSystem.dbColaboradoresContatos")]
         public void IncluiAlteraNavegaEExclui(string classe)
         {
             using (var dialogos = new DialogWatcher())

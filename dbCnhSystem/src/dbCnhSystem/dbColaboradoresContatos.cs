@@ -142,18 +142,14 @@ namespace dbCnhSystem
         #region IDBClass Members
 
 
-        /// <summary>
-        /// GetPkName and GetTableName return each other's values; callers get the table name as the
-        /// key and the key as the table.
-        /// </summary>
         public string GetPkName()
         {
-            return "colaboradores_contatos_tbl";
+            return "id_colaboradores_contatos";
         }
 
         public string GetTableName()
         {
-            return "id_colaboradores_contatos";
+            return "colaboradores_contatos_tbl";
         }
 
         public string GetFieldExclusao()
