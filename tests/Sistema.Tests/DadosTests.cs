@@ -204,6 +204,21 @@ namespace Sistema.Tests
         }
 
         /// <summary>
+        /// The batched write of practical lesson slots, saved twice on the same control with the
+        /// execute flag: each save stores its own slot once.
+        /// </summary>
+        [Fact]
+        public void AulaPraticaEmLoteGravaCadaHorarioUmaVez()
+        {
+            const int mapa = 979601;
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa, false);
+            var control = new blCnhSystem.MapasAulasPraticoControl();
+            foreach (string h in new[] { "08:00", "09:00" })
+                control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), SalvarPerfomance = true, ExecutarSalvar = true });
+            Assert.Equal(new[] { "08:00", "09:00" }, SingleConnect.ExecuteQueryLivre("select hora_inicio from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        /// <summary>
         /// Every data class once against the schema: its own dbWrite (insert) and dbGetByID, or, for the
         /// read-only report classes, a read of the table/view it names. A table or column the code
         /// needs and the schema lacks shows as a database error here.

@@ -539,11 +539,11 @@ namespace dbCnhSystem
 
             if (EXECUTAR_SALVAR)
             {
-                // The buffer is a field that is never cleared here, so every queued INSERT or
-                // UPDATE since this instance was created is sent again on each save. All braces
-                // are stripped and the whole text is lower-cased first, which also lower-cases
-                // plate, description and time values inside the quotes.
+                // Every INSERT or UPDATE queued since the last save is sent, and the buffer is then
+                // emptied. All braces are stripped and the whole text is lower-cased first, which
+                // also lower-cases plate, description and time values inside the quotes.
                 SingleConnect.ExecuteQueryLivre(SqlCmdNew.ToString().Replace("{","").Replace("}","").ToLower ());
+                SqlCmdNew.Clear();
             }
 
             return ID_MAPAS_AULAS;
