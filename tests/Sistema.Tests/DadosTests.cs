@@ -113,6 +113,7 @@ namespace Sistema.Tests
         [InlineData("dbModuloFinanceiro.dbContas")]
         [InlineData("dbModuloFinanceiro.dbCondicoesPagamento")]
         [InlineData("dbCnhSystem.dbLocaisExames")]
+        [InlineData("dbCnhSystem.dbColaboradoresContatos")]
         public void IncluiAlteraNavegaEExclui(string classe)
         {
             using (var dialogos = new DialogWatcher())
@@ -185,6 +186,36 @@ namespace Sistema.Tests
                 Assert.NotEqual(DBNull.Value, db.dbGetByID(fornecedor).Rows[0]["data_hora_exclusao"]);
                 Assert.Empty(dialogos.Textos);
             }
+        }
+
+        /// <summary>
+        /// The approvals' monthly counts and the passed students of a period take in the whole end
+        /// date: an exam in the afternoon of the month's last day counts.
+        /// </summary>
+        [Fact]
+        public void AprovacoesContamODiaFinalInteiro()
+        {
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from aprovacoes_alunos_vw where year(data_hora_realizacao) = 2031", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("insert into aprovacoes_alunos_vw (data_hora_realizacao, descricao, id_clientes, situacao, situacao_filtro) values " +
+                "('2031-03-01 09:00', 'EXAME PRÁTICO', 1, 'Aprovado', 'A'), ('2031-03-31 15:30', 'EXAME PRÁTICO', 2, 'Aprovado', 'A')", false);
+            var mes = new blCnhSystem.AprovacoesAlunosControl().GetDadosTabela(new blCnhSystem.PainelCentralizador { DataInicial = new DateTime(2031, 3, 1), DataFinal = new DateTime(2031, 3, 1) });
+            Assert.Equal(2, mes.Sum(a => a.NroAlunos));
+            Assert.Equal(2, new dbCnhSystem.dbAprovacoesAlunos().dbGetAprovados("P", new DateTime(2031, 3, 1), new DateTime(2031, 3, 31)).Rows.Count);
+        }
+
+        /// <summary>
+        /// The batched write of practical lesson slots, saved twice on the same control with the
+        /// execute flag: each save stores its own slot once.
+        /// </summary>
+        [Fact]
+        public void AulaPraticaEmLoteGravaCadaHorarioUmaVez()
+        {
+            const int mapa = 979601;
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa, false);
+            var control = new blCnhSystem.MapasAulasPraticoControl();
+            foreach (string h in new[] { "08:00", "09:00" })
+                control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), SalvarPerfomance = true, ExecutarSalvar = true });
+            Assert.Equal(new[] { "08:00", "09:00" }, SingleConnect.ExecuteQueryLivre("select hora_inicio from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         /// <summary>
