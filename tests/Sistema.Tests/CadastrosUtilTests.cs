@@ -318,16 +318,7 @@ namespace Sistema.Tests
                     {
                         apelido.Text = "Aninha";
                         // A contact from its dialog, kept with the next save.
-                        using (Responde<Instrutores.frmColaboradoresContato>(d =>
-                        {
-                            F<CRIARComboBox>(d, "cmbTipo").Combo.SelectedValue = blCnhSystem.TiposContato.EM;
-                            F<CRIARMaskEdit>(d, "txtContato").Text = "ana@autoescola.com";
-                            Clica(d, "btnSalvar");
-                        }))
-                        {
-                            F<TabControl>(frm, "tabControl1").SelectedIndex = 2;
-                            Clica(frm, "btnNovoContato");
-                        }
+                        AdicionaEmail(frm, "ana@autoescola.com");
                     },
                     () =>
                     {
@@ -339,6 +330,21 @@ namespace Sistema.Tests
                 Clica(frm, "novoTs");
                 frm.btnSalvar.PerformClick();
                 Assert.Equal("Campo obrigatório", Erro(nome));
+            }
+        }
+
+        /// <summary>An e-mail contact added through the instructor's contact dialog.</summary>
+        private static void AdicionaEmail(Instrutores.frmInstrutores frm, string email)
+        {
+            using (Responde<Instrutores.frmColaboradoresContato>(d =>
+            {
+                F<CRIARComboBox>(d, "cmbTipo").Combo.SelectedValue = blCnhSystem.TiposContato.EM;
+                F<CRIARMaskEdit>(d, "txtContato").Text = email;
+                Clica(d, "btnSalvar");
+            }))
+            {
+                F<TabControl>(frm, "tabControl1").SelectedIndex = 2;
+                Clica(frm, "btnNovoContato");
             }
         }
 
@@ -363,16 +369,7 @@ namespace Sistema.Tests
                     Clica(frm, "editarts");
                 };
                 edita("Carla Dias");
-                using (Responde<Instrutores.frmColaboradoresContato>(d =>
-                {
-                    F<CRIARComboBox>(d, "cmbTipo").Combo.SelectedValue = blCnhSystem.TiposContato.EM;
-                    F<CRIARMaskEdit>(d, "txtContato").Text = "carla@autoescola.com";
-                    Clica(d, "btnSalvar");
-                }))
-                {
-                    F<TabControl>(frm, "tabControl1").SelectedIndex = 2;
-                    Clica(frm, "btnNovoContato");
-                }
+                AdicionaEmail(frm, "carla@autoescola.com");
                 using (new DialogWatcher(DialogResult.No))
                 {
                     frm.btnFecharEditor.PerformClick();
