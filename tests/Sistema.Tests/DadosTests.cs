@@ -189,6 +189,26 @@ namespace Sistema.Tests
         }
 
         /// <summary>
+        /// A student's open installments are the open titles of the agent with the student's CPF,
+        /// not every open title of the school.
+        /// </summary>
+        [Fact]
+        public void ParcelasAbertasSaoSoAsDoAluno()
+        {
+            const int usuario = 9793;
+            foreach (string t in new[] { "titulos_tbl", "agentes_tbl", "clientes_tbl" })
+                SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + usuario, false);
+            Func<string, int> insere = sql => Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
+            Func<string, int> titulo = cpf => insere("insert into titulos_tbl (id_agentes, id_usuarios, situacao) values (" +
+                insere("insert into agentes_tbl (nome, cnpj_cpf, id_usuarios) values ('Dados Agente', '" + cpf + "', " + usuario + ")") + ", " + usuario + ", 'A')");
+            int aluno = insere("insert into clientes_tbl (nome, inscricao, id_usuarios) values ('Dados Aluno', '11144477735', " + usuario + ")");
+            insere("insert into clientes_tbl (nome, inscricao, id_usuarios) values ('Dados Outro', '52998224725', " + usuario + ")");
+            int doAluno = titulo("11144477735");
+            titulo("52998224725");
+            Assert.Equal(new[] { doAluno }, dbCnhSystem.dbClientes.dbGetVerificaParcelasAbertas(aluno).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+        }
+
+        /// <summary>
         /// The approvals' monthly counts and the passed students of a period take in the whole end
         /// date: an exam in the afternoon of the month's last day counts.
         /// </summary>

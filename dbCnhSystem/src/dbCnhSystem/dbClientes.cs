@@ -761,15 +761,16 @@ namespace dbCnhSystem
         }
 
         /// <summary>
-        /// Lists titles in situacao 'A'. They are joined through the student's id_usuarios, not
-        /// through the student.
+        /// Lists titles in situacao 'A' of the agent whose cnpj_cpf equals the student's CPF, within
+        /// the student's id_usuarios.
         /// </summary>
         public static DataTable dbGetVerificaParcelasAbertas(int idClientes)
         {
             DataTable dtString = new DataTable();
             
             return dtString = SingleConnect.ExecuteQueryLivre(string.Format(" SELECT tit.id_titulos FROM titulos_tbl tit" +
-                                                                            " INNER JOIN clientes_tbl cli ON cli.id_usuarios = tit.id_usuarios"+
+                                                                            " INNER JOIN agentes_tbl agente ON agente.id_agentes = tit.id_agentes" +
+                                                                            " INNER JOIN clientes_tbl cli ON cli.id_usuarios = tit.id_usuarios AND cli.inscricao = agente.cnpj_cpf"+
                                                                             " WHERE tit.situacao = 'A'"+
                                                                             " AND cli.id_clientes = {0} ",
                                                                             idClientes));
