@@ -32,9 +32,9 @@ namespace BLBase
             string saida = "";
             foreach(var item in lista)
             {
-                // Each line ends with "\n\r", so whoever reads the text back has to split on both
-                // characters and drop the empty entries.
-                saida += Textualizar(item) + "\n\r";
+                // Each line ends with "\r\n", so a standard line reader gets one record a line and
+                // the import screen (drop '\n', split on '\r') reads the same lines.
+                saida += Textualizar(item) + "\r\n";
             }
             return saida;
         }

@@ -166,6 +166,36 @@ namespace Sistema.Tests
             Assert.Throws<System.IO.EndOfStreamException>(() => new Ficha().deserializar(dados));
         }
 
+        /// <summary>A record exported as text (Textualizavel), one field per property.</summary>
+        private class Registro : Textualizavel<Registro>
+        {
+            public int Codigo { get; set; }
+            public string Nome { get; set; }
+            public Registro() { Nome = ""; }
+            public override int GetPK() { return Codigo; }
+            public override void SetPK(int Valor) { Codigo = Valor; }
+            public override object[] GetValues() { return new object[] { Codigo, Nome }; }
+        }
+
+        /// <summary>
+        /// An exported list read back with a standard line reader gives one record a line and no
+        /// empty lines between them; the import screen's split (drop '\n', split on '\r') gives the
+        /// same lines.
+        /// </summary>
+        [Fact]
+        public void TextoExportadoVoltaLinhaALinha()
+        {
+            string texto = Textualizavel<Registro>.Textualizar(new System.Collections.Generic.List<Registro> { new Registro { Codigo = 1, Nome = "Ana" }, new Registro { Codigo = 2, Nome = "Bia" } });
+            var linhas = new System.Collections.Generic.List<string>();
+            using (var leitor = new System.IO.StringReader(texto))
+                for (string l; (l = leitor.ReadLine()) != null;) linhas.Add(l);
+            System.Collections.Generic.List<string> erros;
+            var lidos = Textualizavel<Registro>.Destextualizar(linhas.ToArray(), out erros);
+            Assert.Empty(erros);
+            Assert.Equal(new[] { "Ana", "Bia" }, lidos.Select(r => r.Nome));
+            Assert.Equal(linhas, texto.Replace("\n", "").Split('\r').Where(l => l != ""));
+        }
+
         [Fact]
         public void ItensPacotesContasEBaixasVoltamComTodosOsCampos()
         {
