@@ -241,6 +241,7 @@ namespace BaseForm
         /// Caso o objeto atual seja o primeiro ou o último, são atualizados
         /// os identificadores do primeiro e do último registro.
         /// No fim chama o método <i>clear</i> para limpar os campos a serem apresentados.
+        /// Se o controlador recusar a exclusão, mostra a mensagem devolvida e a tela fica como está.
         /// </summary>
         protected virtual void btnExcluir_Click(object sender, EventArgs e)
         {
@@ -248,10 +249,16 @@ namespace BaseForm
             {
                 int idLocal = ObjetoAtual.GetPK();
                 String reterno;
+                bool excluido;
                 if (String.IsNullOrEmpty(this.FIELD_EXCLUIDO))
-                    this.Controler.delete(ObjetoAtual, DateTime.Now, out reterno);
+                    excluido = this.Controler.delete(ObjetoAtual, DateTime.Now, out reterno);
                 else
-                    this.Controler.delete(ObjetoAtual, out reterno);
+                    excluido = this.Controler.delete(ObjetoAtual, out reterno);
+                if (!excluido)
+                {
+                    MostrarMensagens.MostrarErro(String.IsNullOrEmpty(reterno) ? "Não foi possível excluir" : reterno, this.BackColor, this);
+                    return;
+                }
                 // idLocal is read before the delete, so the cached bounds are re-queried only when
                 // the deleted record was one of them.
                 if (idLocal == _idLast)

@@ -35,9 +35,9 @@ namespace Sistema.Tests
             public readonly CRIARTextBox txtNome = new CRIARTextBox { Property = "Nome", Location = new System.Drawing.Point(10, 20) };
             public readonly CRIARTextBox txtVisao = new CRIARTextBox { Property = "Visao", Location = new System.Drawing.Point(10, 50) };
 
-            public frmCadRelatorios()
+            public frmCadRelatorios(RelatorioDinamicoControl controler = null)
             {
-                Controler = new RelatorioDinamicoControl();
+                Controler = controler ?? new RelatorioDinamicoControl();
                 ObjetoAtual = new RelatorioDinamico();
                 Table = "relatorio_dinamico_tbl";
                 Field_PK = "id_relatorio_dinamico";
@@ -120,6 +120,40 @@ namespace Sistema.Tests
                 using (new DialogWatcher(DialogResult.No))
                     frm.btnLast.PerformClick();
                 Assert.NotEqual(idVeiculos, frm.Atual.GetPK());
+            }
+        }
+
+        /// <summary>The controller of a report that is still in use: it refuses the delete.</summary>
+        private class RelatorioEmUsoControl : RelatorioDinamicoControl
+        {
+            public override bool isValidDelete(busMaster obj, out string Mensagem)
+            {
+                Mensagem = "Relatório em uso";
+                return false;
+            }
+        }
+
+        [Fact]
+        public void CadastroComExclusaoRecusadaMostraAMensagemEFicaNoRegistro()
+        {
+            using (frmCadRelatorios frm = new frmCadRelatorios(new RelatorioEmUsoControl()))
+            {
+                frm._Incluir = frm._Alterar = frm._Excluir = true;
+                using (new DialogWatcher(DialogResult.No))
+                {
+                    frm.Show();
+                    Inclui(frm, "Alunos");
+                }
+                int id = frm.Atual.GetPK();
+                using (DialogWatcher d = new DialogWatcher(DialogResult.Yes))
+                {
+                    frm.btnExcluir.PerformClick();
+                    Assert.Contains(d.Textos, t => t.Contains("Relatório em uso"));
+                }
+                Assert.Equal(id, frm.Atual.GetPK());
+                Assert.Equal(Prefixo + "Alunos", frm.txtNome.Text);
+                Assert.True(frm.btnExcluir.Enabled);
+                Assert.Equal(1, Linhas("and data_hora_exclusao is null").Rows.Count);
             }
         }
 
