@@ -450,8 +450,8 @@ namespace blCnhSystem
             List<ValidacoesMapaAula<MapasAulas, MapasAlunos>> retorno = new List<ValidacoesMapaAula<MapasAulas, MapasAlunos>>();
             ValidacoesMapaAula<MapasAulas, MapasAlunos> validacao;
             List<ErroAgrupamento<MapasAlunos>> erros;
-            int TempoAulaTeorica = Parameters.Any(p=>p.Key=="TEMPO_AULA_TEORICA")? Util.Util.ParseInt(Parameters["TEMPO_AULA_TEORICA"]) : 0;
-            int TempoAulaPratica = Parameters.Any(p => p.Key == "TEMPO_AULA_TEORICA") ? Util.Util.ParseInt(Parameters["TEMPO_AULA_TEORICA"]) : 0;
+            int IdItensAulaTeorica = Parameters.Any(p=>p.Key=="ID_ITENS_AULA_TEORICA")? Util.Util.ParseInt(Parameters["ID_ITENS_AULA_TEORICA"]) : 0;
+            int IdItensCursoLegislacao = Parameters.Any(p => p.Key == "ID_ITENS_CURSO_LEGISLACAO") ? Util.Util.ParseInt(Parameters["ID_ITENS_CURSO_LEGISLACAO"]) : 0;
             bool PermitirAulaDiaExame = Parameters.Any(p => p.Key == "PERMITIR_AULAS_DIA_EXAME") ? (Util.Util.ParseString(Parameters["PERMITIR_AULAS_DIA_EXAME"]) =="S"?true:false): false;
             bool PermitirAulaFeriado = Parameters.Any(p => p.Key == "PERMITIR_AULAS_FERIADOS") ? (Util.Util.ParseString(Parameters["PERMITIR_AULAS_FERIADOS"]) == "S" ? true : false) :false;
             Boolean TemErroProibitivo;
@@ -529,7 +529,7 @@ namespace blCnhSystem
                         }
 
                         //Se a Empresa parametrizou o máximo de aulas diárias, verifica o limite. 
-                        qtdAulaMaxTeoricaDia =new ServicosItensControl().GetQtdLimiteAulasDiaByIdsItens(lstAlunosIncluindo[i].IDProcessos, ""+TempoAulaTeorica+", "+TempoAulaPratica+"");
+                        qtdAulaMaxTeoricaDia =new ServicosItensControl().GetQtdLimiteAulasDiaByIdsItens(lstAlunosIncluindo[i].IDProcessos, ""+IdItensAulaTeorica+", "+IdItensCursoLegislacao+"");
                         if (qtdAulaMaxTeoricaDia > 0)
                         {
                             //Busca o Número de aulas que o aluno já tem marcado no dia. 

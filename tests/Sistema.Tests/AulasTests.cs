@@ -83,13 +83,14 @@ namespace Sistema.Tests
 
         private static void Limpa()
         {
-            foreach (string t in new[] { "mapas_alunos_pratico_tbl", "mapas_aulas_pratico_tbl", "mapas_pratico_tbl", "mapas_aulas_tbl", "mapas_tbl", "salas_tbl", "parametros_tbl", "colaboradores_tbl", "veiculos_tbl", "clientes_tbl", "processos_tbl", "funcoes_tbl" })
+            foreach (string t in new[] { "mapas_alunos_pratico_tbl", "mapas_aulas_pratico_tbl", "mapas_pratico_tbl", "mapas_alunos_tbl", "mapas_aulas_tbl", "mapas_tbl", "salas_tbl", "parametros_tbl", "colaboradores_tbl", "veiculos_tbl", "clientes_tbl", "processos_tbl", "funcoes_tbl" })
                 SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + Usuario, false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from colaboradores_horarios_tbl where id_colaboradores not in (select id_colaboradores from colaboradores_tbl)", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from veiculos_modelos_tbl where descricao like 'Aulas %'", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from veiculos_fabricantes_tbl where descricao like 'Aulas %'", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from servicos_tbl where descricao like 'Aulas %'", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from processos_itens_tbl where id_processos not in (select id_processos from processos_tbl)", false);
+            SingleConnect.ExecuteCMDLivreUnhandled("delete from servicos_itens_tbl where id_servico not in (select id_servicos from servicos_tbl)", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from itens_tbl where descricao like 'Aulas %'", false);
             SingleConnect.ExecuteCMDLivreUnhandled("delete from disciplinas_tbl where descricao like 'Aulas %'", false);
         }
@@ -640,7 +641,13 @@ namespace Sistema.Tests
             var sala = new Salas { IDSalas = Insere("insert into salas_tbl (descricao, id_usuarios, quantidade_vagas) values (@d, @u, 20)", "@d", P + "Sala 1", "@u", Usuario) };
             var legislacao = new DisciplinasControl("").getById(Insere("insert into disciplinas_tbl (descricao, carga_horaria) values (@d, 18)", "@d", P + "Legislação"));
             Func<string[]> aulas = () => Linhas("select hora_inicio from mapas_aulas_tbl where data_hora_exclusao is null and id_usuarios = " + Usuario).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
-            using (new Modais())
+            // The theory lesson item allows one lesson a day in Ana's service.
+            var ana = Aluno("Ana teórica");
+            int teorica = Insere("insert into itens_tbl (descricao, id_tipos_itens) values (@d, 1)", "@d", P + "Aula teórica");
+            Executa("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values ('ID_ITENS_AULA_TEORICA', @v, @u, now())", "@v", teorica.ToString(), "@u", Usuario);
+            Executa("insert into servicos_itens_tbl (id_servico, id_item, qtd_limite_aulas_dia) select id_servicos, @i, 1 from processos_tbl where id_clientes = @c", "@i", teorica, "@c", ana.IDClientes);
+            Func<string[]> aulasAna = () => Linhas("select a.hora_inicio from mapas_alunos_tbl m join mapas_aulas_tbl a using (id_mapas_aulas) where m.id_clientes = " + ana.IDClientes).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            using (var modais = new Modais())
             {
                 using (var frm = Mapa(sala, "Teórico"))
                 {
@@ -651,7 +658,17 @@ namespace Sistema.Tests
                 }
                 Assert.Equal(new[] { "10:00" }, aulas());
                 using (var frm = Mapa(sala, "Teórico"))
+                {
                     Assert.Equal("10:00", ((MapaAulasNovo.MapaTeoricoContent)frm.ctlMapa21.lstData.Single()).objData.HoraInicio);
+
+                    // Ana's first lesson of the day is booked, a second one the same day is over her daily limit.
+                    Solta(frm.ctlMapa21, new List<Clientes> { ana }, Ponto(frm.ctlMapa21, 0, "10:00"));
+                    Pump(() => aulasAna().Length == 1, 10);
+                    Solta(frm.ctlMapa21, new List<Clientes> { ana }, Ponto(frm.ctlMapa21, 0, "08:00"));
+                    frm.Close();
+                }
+                Assert.Contains(modais.Textos, t => t.Contains("O aluno Aulas Ana teórica já atingiu o limite de aulas diárias."));
+                Assert.Equal(new[] { "10:00" }, aulasAna());
             }
         }
 
