@@ -793,7 +793,7 @@ namespace MapaAulasNovo
                                                                         GetColaboradoresList(),
                                                                         new DisciplinasControl("").GetDisciplinas(),
                                                                         null,
-                                                                        double.Parse(Parameters["TEMPO_AULA_TEORICA"]),
+                                                                        Parameters.Any(p => p.Key == "TEMPO_AULA_TEORICA") ? double.Parse(Parameters["TEMPO_AULA_TEORICA"]) : 50,
                                                                         GetDtAtualPerformance(),
                                                                         objCapaMapa.GetPK(),
                                                                         "T");

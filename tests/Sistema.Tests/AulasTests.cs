@@ -647,7 +647,17 @@ namespace Sistema.Tests
             Executa("insert into parametros_tbl (chave, valor, id_usuarios, data_base) values ('ID_ITENS_AULA_TEORICA', @v, @u, now())", "@v", teorica.ToString(), "@u", Usuario);
             Executa("insert into servicos_itens_tbl (id_servico, id_item, qtd_limite_aulas_dia) select id_servicos, @i, 1 from processos_tbl where id_clientes = @c", "@i", teorica, "@c", ana.IDClientes);
             Func<string[]> aulasAna = () => Linhas("select a.hora_inicio from mapas_alunos_tbl m join mapas_aulas_tbl a using (id_mapas_aulas) where m.id_clientes = " + ana.IDClientes).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
-            using (var modais = new Modais())
+            string fimSlot = null;
+            using (var modais = new Modais(f =>
+            {
+                if (!(f is MapaAulasNovo.dlgAddHorarioMapa)) return false;
+                // One lesson from 08:00 ends after the lesson time.
+                F<NorviTro.CRIARMaskEdit>(f, "mskHoraInício").Text = "08:00";
+                F<NorviTro.CRIARComboBox>(f, "cmbQtdadeAula").Combo.SelectedIndex = 1;
+                fimSlot = F<NorviTro.CRIARMaskEdit>(f, "mskHoraFim").Text;
+                F<NorviTro.CRIARButton>(f, "btnCancelar").PerformClick();
+                return true;
+            }))
             {
                 using (var frm = Mapa(sala, "Teórico"))
                 {
@@ -669,6 +679,15 @@ namespace Sistema.Tests
                 }
                 Assert.Contains(modais.Textos, t => t.Contains("O aluno Aulas Ana teórica já atingiu o limite de aulas diárias."));
                 Assert.Equal(new[] { "10:00" }, aulasAna());
+
+                // Without a theory lesson time the new slot's dialog takes 50 minutes, as the map does.
+                Executa("delete from parametros_tbl where chave = 'TEMPO_AULA_TEORICA' and id_usuarios = @u", "@u", Usuario);
+                using (var frm = Mapa(sala, "Teórico"))
+                {
+                    frm.btnAddHorario.PerformClick();
+                    frm.Close();
+                }
+                Assert.Equal("08:50", fimSlot);
             }
         }
 
