@@ -205,7 +205,8 @@ namespace Sistema.Tests
 
         /// <summary>
         /// The batched write of practical lesson slots, saved twice on the same control with the
-        /// execute flag: each save stores its own slot once.
+        /// execute flag: each save stores its own slot once, with the plate and description as
+        /// written.
         /// </summary>
         [Fact]
         public void AulaPraticaEmLoteGravaCadaHorarioUmaVez()
@@ -214,8 +215,9 @@ namespace Sistema.Tests
             SingleConnect.ExecuteCMDLivreUnhandled("delete from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa, false);
             var control = new blCnhSystem.MapasAulasPraticoControl();
             foreach (string h in new[] { "08:00", "09:00" })
-                control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), SalvarPerfomance = true, ExecutarSalvar = true });
+                control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), Placa = "ABC1D23", Descricao = "Aula {B}", SalvarPerfomance = true, ExecutarSalvar = true });
             Assert.Equal(new[] { "08:00", "09:00" }, SingleConnect.ExecuteQueryLivre("select hora_inicio from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "ABC1D23 Aula {B}", "ABC1D23 Aula {B}" }, SingleConnect.ExecuteQueryLivre("select concat(placa, ' ', descricao) from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         /// <summary>

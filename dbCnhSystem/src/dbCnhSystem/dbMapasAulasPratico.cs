@@ -539,10 +539,9 @@ namespace dbCnhSystem
 
             if (EXECUTAR_SALVAR)
             {
-                // Every INSERT or UPDATE queued since the last save is sent, and the buffer is then
-                // emptied. All braces are stripped and the whole text is lower-cased first, which
-                // also lower-cases plate, description and time values inside the quotes.
-                SingleConnect.ExecuteQueryLivre(SqlCmdNew.ToString().Replace("{","").Replace("}","").ToLower ());
+                // Every INSERT or UPDATE queued since the last save is sent as written, and the
+                // buffer is then emptied.
+                SingleConnect.ExecuteQueryLivre(SqlCmdNew.ToString());
                 SqlCmdNew.Clear();
             }
 
