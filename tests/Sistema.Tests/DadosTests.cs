@@ -205,19 +205,21 @@ namespace Sistema.Tests
 
         /// <summary>
         /// The batched write of practical lesson slots, saved twice on the same control with the
-        /// execute flag: each save stores its own slot once, with the plate and description as
-        /// written.
+        /// execute flag: each save stores its own slot once, under the id it gives back, with the
+        /// plate and description as written.
         /// </summary>
         [Fact]
         public void AulaPraticaEmLoteGravaCadaHorarioUmaVez()
         {
             const int mapa = 979601;
-            SingleConnect.ExecuteCMDLivreUnhandled("delete from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa, false);
+            // A row added and removed last leaves the table's next automatic key past the highest key.
+            SingleConnect.ExecuteCMDLivreUnhandled("insert into mapas_aulas_pratico_tbl (id_mapas_pratico) values (" + mapa + "); delete from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa, false);
             var control = new blCnhSystem.MapasAulasPraticoControl();
+            var ids = new List<int>();
             foreach (string h in new[] { "08:00", "09:00" })
-                control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), Placa = "ABC1D23", Descricao = "Aula {B}", SalvarPerfomance = true, ExecutarSalvar = true });
+                ids.Add(control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), Placa = "ABC1D23", Descricao = "Aula {B}", SalvarPerfomance = true, ExecutarSalvar = true }));
             Assert.Equal(new[] { "08:00", "09:00" }, SingleConnect.ExecuteQueryLivre("select hora_inicio from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
-            Assert.Equal(new[] { "ABC1D23 Aula {B}", "ABC1D23 Aula {B}" }, SingleConnect.ExecuteQueryLivre("select concat(placa, ' ', descricao) from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(ids.Select(i => i + " ABC1D23 Aula {B}"), SingleConnect.ExecuteQueryLivre("select concat(id_mapas_aulas_pratico, ' ', placa, ' ', descricao) from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         /// <summary>

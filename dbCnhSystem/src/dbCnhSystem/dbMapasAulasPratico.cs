@@ -519,11 +519,11 @@ namespace dbCnhSystem
                 // Statements are appended with a trailing semicolon so several can be queued and
                 // sent later as one batch when EXECUTAR_SALVAR is true.
                 SqlCmdNew.Append(" INSERT INTO " + _tabela);
-                SqlCmdNew.Append(" ( id_usuarios, id_mapas_pratico, id_colaboradores_instrutor, id_veiculos, placa, data, descricao, hora_inicio, hora_fim, indice, qtd_aulas )");
-                // Placeholder {0} is not used, so the id from GetUltId is not written and the
-                // column takes whatever the database assigns. The returned id and the stored key
-                // can therefore differ. INDICE is quoted as text while QTD_AULAS is not.
-                SqlCmdNew.AppendFormat("VALUES ( {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', {11} ); ",
+                SqlCmdNew.Append(" ( id_mapas_aulas_pratico, id_usuarios, id_mapas_pratico, id_colaboradores_instrutor, id_veiculos, placa, data, descricao, hora_inicio, hora_fim, indice, qtd_aulas )");
+                // The id from GetUltId is written as the key, so the returned id is the stored
+                // row's. GetUltId does not see inserts still queued, so at most one insert can wait
+                // for a save. INDICE is quoted as text while QTD_AULAS is not.
+                SqlCmdNew.AppendFormat("VALUES ( {0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', {11} ); ",
                     ID_MAPAS_AULAS, ID_USUARIOS, ID_MAPAS, ID_COLABORADORES_INSTRUTOR, ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE, QTD_AULAS );
             }
             else
