@@ -206,7 +206,8 @@ namespace Sistema.Tests
         /// <summary>
         /// The batched write of practical lesson slots, saved twice on the same control with the
         /// execute flag: each save stores its own slot once, under the id it gives back, with the
-        /// plate and description as written.
+        /// plate and description as written. An edit through it saves the new date, plate, index
+        /// and count.
         /// </summary>
         [Fact]
         public void AulaPraticaEmLoteGravaCadaHorarioUmaVez()
@@ -220,6 +221,9 @@ namespace Sistema.Tests
                 ids.Add(control.write(new blCnhSystem.MapasAulasPratico { IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 3), HoraInicio = h, HoraFim = h.Replace(":00", ":50"), Placa = "ABC1D23", Descricao = "Aula {B}", SalvarPerfomance = true, ExecutarSalvar = true }));
             Assert.Equal(new[] { "08:00", "09:00" }, SingleConnect.ExecuteQueryLivre("select hora_inicio from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(ids.Select(i => i + " ABC1D23 Aula {B}"), SingleConnect.ExecuteQueryLivre("select concat(id_mapas_aulas_pratico, ' ', placa, ' ', descricao) from mapas_aulas_pratico_tbl where id_mapas_pratico = " + mapa + " order by id_mapas_aulas_pratico").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            control.write(new blCnhSystem.MapasAulasPratico { IDMapasAulasPratico = ids[0], IDUsuarios = 1, IDMapasPratico = mapa, Data = new DateTime(2031, 3, 4), HoraInicio = "10:00", HoraFim = "11:40", Placa = "XYZ9K87", Indice = 2, SalvarPerfomance = true, ExecutarSalvar = true });
+            Assert.Equal("2031-03-04 XYZ9K87 10:00 11:40 2 " + control.CalculaQtdAulas(new TimeSpan(10, 0, 0), new TimeSpan(11, 40, 0), "N"),
+                SingleConnect.ExecuteQueryLivre("select concat(data, ' ', placa, ' ', hora_inicio, ' ', hora_fim, ' ', indice, ' ', qtd_aulas) from mapas_aulas_pratico_tbl where id_mapas_aulas_pratico = " + ids[0]).Rows[0][0].ToString());
         }
 
         /// <summary>

@@ -530,10 +530,9 @@ namespace dbCnhSystem
             {
                 SqlCmdNew.Append("UPDATE " + _tabela);
                 SqlCmdNew.AppendFormat(" SET id_colaboradores_instrutor =  {0} ", ID_COLABORADORES_INSTRUTOR);
-                // Only placeholders {4} and {5} are read, so this sets hora_inicio from HORA_FIM
-                // and hora_fim from INDICE. The vehicle, plate, date and description passed in are
-                // ignored on this path.
-                SqlCmdNew.AppendFormat(", hora_inicio =  '{4}', hora_fim =  '{5}' ", ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE);
+                // As in dbWriteSinc, the plate, date, times, index and count change. The vehicle
+                // and description passed in are ignored on this path.
+                SqlCmdNew.AppendFormat(", placa =  '{1}', data =  '{2}', hora_inicio =  '{4}', hora_fim =  '{5}', indice = {6}, qtd_aulas = {7} ", ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE, QTD_AULAS);
                 SqlCmdNew.AppendFormat(" WHERE id_mapas_aulas_pratico = {0}; ", ID_MAPAS_AULAS);
             }
 
