@@ -584,7 +584,7 @@ namespace Sistema.Tests
                 Assert.Empty(mapa.lstData);
             }
 
-            // A map of gol whose id is no vehicle's: its lessons carry gol's plate.
+            // A map of gol whose id is no vehicle's: its lessons, and each alone, carry gol's plate.
             Executa("insert into mapas_pratico_tbl (id_mapas_pratico, id_usuarios, id_veiculos) values (972901, @u, @v)", "@u", Usuario, "@v", gol.IDVeiculos);
             DateTime logo = DateTime.Now.AddMinutes(2);
             var dias = new[] { logo.ToString("yyyy-MM-dd ") + logo.ToString("HH:mm"), DateTime.Today.ToString("yyyy-MM-dd ") + "00:00", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd ") + "00:10", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd ") + "23:59" };
@@ -593,6 +593,7 @@ namespace Sistema.Tests
                 ultima = Insere("insert into mapas_aulas_pratico_tbl (id_usuarios, id_mapas_pratico, id_veiculos, id_colaboradores_instrutor, data, hora_inicio, hora_fim) values (@u, 972901, @v, @i, @d, '00:00', @h)",
                     "@u", Usuario, "@v", gol.IDVeiculos, "@i", instrutor.IDColaboradores, "@d", d.Substring(0, 10), "@h", d.Substring(11));
             Assert.Equal(Enumerable.Repeat("AUL5E55", 4), dbCnhSystem.dbMapasAulasPratico.dbGetMapasAulasBydIdMapas(972901).Rows.Cast<DataRow>().Select(r => r["descricao1"].ToString()));
+            Assert.Equal("AUL5E55", dbCnhSystem.dbMapasAulasPratico.dbGetMapasAulasBydIdMapaAula(ultima).Rows.Cast<DataRow>().Single()["descricao1"].ToString());
         }
 
         // ---- lessons dated with a time, a moved theory lesson ----

@@ -221,9 +221,7 @@ namespace dbCnhSystem
         public static DataTable dbGetMapasAulasBydIdMapaAula(int id_mapa_aula)
         {
             DataTable dtRetorno = new DataTable();
-            // The vehicle join uses the map id, so the plate shown belongs to the vehicle whose id
-            // equals the map id.
-            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_mapas_pratico\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
+            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_veiculos\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
                                                            String.Format(" where mapas_aulas_pratico_tbl.id_mapas_aulas_pratico={0}", id_mapa_aula));
         }
 
