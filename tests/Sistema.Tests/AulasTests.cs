@@ -585,6 +585,7 @@ namespace Sistema.Tests
             }
 
             // A map of gol whose id is no vehicle's: its lessons, and each alone, carry gol's plate.
+            // Gol's open lessons are those of later days and today's still to end.
             Executa("insert into mapas_pratico_tbl (id_mapas_pratico, id_usuarios, id_veiculos) values (972901, @u, @v)", "@u", Usuario, "@v", gol.IDVeiculos);
             DateTime logo = DateTime.Now.AddMinutes(2);
             var dias = new[] { logo.ToString("yyyy-MM-dd ") + logo.ToString("HH:mm"), DateTime.Today.ToString("yyyy-MM-dd ") + "00:00", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd ") + "00:10", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd ") + "23:59" };
@@ -594,6 +595,8 @@ namespace Sistema.Tests
                     "@u", Usuario, "@v", gol.IDVeiculos, "@i", instrutor.IDColaboradores, "@d", d.Substring(0, 10), "@h", d.Substring(11));
             Assert.Equal(Enumerable.Repeat("AUL5E55", 4), dbCnhSystem.dbMapasAulasPratico.dbGetMapasAulasBydIdMapas(972901).Rows.Cast<DataRow>().Select(r => r["descricao1"].ToString()));
             Assert.Equal("AUL5E55", dbCnhSystem.dbMapasAulasPratico.dbGetMapasAulasBydIdMapaAula(ultima).Rows.Cast<DataRow>().Single()["descricao1"].ToString());
+            Assert.Equal(new[] { dias[0], dias[2], terca.ToString("yyyy-MM-dd ") + "10:50" },
+                new MapasAulasPraticoControl().GetAulasAbertasByIdVeiculos(gol.IDVeiculos).Select(a => a.Data.ToString("yyyy-MM-dd ") + a.HoraFim).OrderBy(a => a).ToArray());
         }
 
         // ---- lessons dated with a time, a moved theory lesson ----

@@ -127,9 +127,8 @@ namespace dbCnhSystem
             // The hour and minute are not zero-padded, so 9:05 becomes "9:5". It is compared as
             // text with hora_fim, so the result depends on how the column stores times.
             string horaAtual = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
-            // data is compared with current_timestamp, so a lesson dated today at midnight is
-            // earlier than any later moment in the same day and is excluded.
-            string sql = string.Format("select * from mapas_aulas_pratico_tbl where id_veiculos ={0} and data >= current_timestamp and hora_fim>'{1}'", id_veiculos, horaAtual);
+            // Lessons of a later day are open; those of today only while they have not ended.
+            string sql = string.Format("select * from mapas_aulas_pratico_tbl where id_veiculos ={0} and (data > current_date or (data = current_date and hora_fim>'{1}'))", id_veiculos, horaAtual);
             DataTable dtRetorno = new DataTable();
             return SingleConnect.ExecuteQueryLivre(sql);
         }
