@@ -124,9 +124,8 @@ namespace dbCnhSystem
 
         public static DataTable dbGetMapasAulasAbertasByIdVeiculos(int id_veiculos)
         {
-            // The hour and minute are not zero-padded, so 9:05 becomes "9:5". It is compared as
-            // text with hora_fim, so the result depends on how the column stores times.
-            string horaAtual = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
+            // The time is zero-padded as hora_fim stores it ("09:05"), so the two compare as text.
+            string horaAtual = DateTime.Now.ToString(@"HH\:mm");
             // Lessons of a later day are open; those of today only while they have not ended.
             string sql = string.Format("select * from mapas_aulas_pratico_tbl where id_veiculos ={0} and (data > current_date or (data = current_date and hora_fim>'{1}'))", id_veiculos, horaAtual);
             DataTable dtRetorno = new DataTable();
