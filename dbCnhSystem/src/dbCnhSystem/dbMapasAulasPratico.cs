@@ -124,12 +124,10 @@ namespace dbCnhSystem
 
         public static DataTable dbGetMapasAulasAbertasByIdVeiculos(int id_veiculos)
         {
-            // The hour and minute are not zero-padded, so 9:05 becomes "9:5". It is compared as
-            // text with hora_fim, so the result depends on how the column stores times.
-            string horaAtual = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
-            // data is compared with current_timestamp, so a lesson dated today at midnight is
-            // earlier than any later moment in the same day and is excluded.
-            string sql = string.Format("select * from mapas_aulas_pratico_tbl where id_veiculos ={0} and data >= current_timestamp and hora_fim>'{1}'", id_veiculos, horaAtual);
+            // The time is zero-padded as hora_fim stores it ("09:05"), so the two compare as text.
+            string horaAtual = DateTime.Now.ToString(@"HH\:mm");
+            // Lessons of a later day are open; those of today only while they have not ended.
+            string sql = string.Format("select * from mapas_aulas_pratico_tbl where id_veiculos ={0} and (data > current_date or (data = current_date and hora_fim>'{1}'))", id_veiculos, horaAtual);
             DataTable dtRetorno = new DataTable();
             return SingleConnect.ExecuteQueryLivre(sql);
         }
@@ -144,9 +142,7 @@ namespace dbCnhSystem
         public static DataTable dbGetMapasAulasBydIdMapas(int id_mapas)
         {
             DataTable dtRetorno = new DataTable();
-            // Vehicles are joined on the map id, not the vehicle id, so the plate shown belongs to
-            // the vehicle whose id equals the map id.
-            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_mapas_pratico\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
+            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_veiculos\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
                                                            String.Format(" where mapas_pratico_tbl.id_mapas_pratico={0}", id_mapas));
         }
 
@@ -223,8 +219,7 @@ namespace dbCnhSystem
         public static DataTable dbGetMapasAulasBydIdMapaAula(int id_mapa_aula)
         {
             DataTable dtRetorno = new DataTable();
-            // The vehicle join uses the map id, as in dbGetMapasAulasBydIdMapas.
-            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_mapas_pratico\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
+            return SingleConnect.ExecuteQueryLivre("select \r\n	                        mapas_aulas_pratico_tbl.*,\r\n	                        veiculos_tbl.placa descricao, \r\n                            colaboradores_tbl.nome instrutor\r\n                            from mapas_aulas_pratico_tbl\r\n                                inner join mapas_pratico_tbl ON mapas_aulas_pratico_tbl.id_mapas_pratico = mapas_pratico_tbl.id_mapas_pratico\r\n	                            inner join veiculos_tbl on  veiculos_tbl.id_veiculos = mapas_pratico_tbl.id_veiculos\r\n                                inner join colaboradores_tbl on colaboradores_tbl.id_colaboradores = mapas_aulas_pratico_tbl.id_colaboradores_instrutor" +
                                                            String.Format(" where mapas_aulas_pratico_tbl.id_mapas_aulas_pratico={0}", id_mapa_aula));
         }
 
@@ -519,30 +514,28 @@ namespace dbCnhSystem
                 // Statements are appended with a trailing semicolon so several can be queued and
                 // sent later as one batch when EXECUTAR_SALVAR is true.
                 SqlCmdNew.Append(" INSERT INTO " + _tabela);
-                SqlCmdNew.Append(" ( id_usuarios, id_mapas_pratico, id_colaboradores_instrutor, id_veiculos, placa, data, descricao, hora_inicio, hora_fim, indice, qtd_aulas )");
-                // Placeholder {0} is not used, so the id from GetUltId is not written and the
-                // column takes whatever the database assigns. The returned id and the stored key
-                // can therefore differ. INDICE is quoted as text while QTD_AULAS is not.
-                SqlCmdNew.AppendFormat("VALUES ( {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', {11} ); ",
+                SqlCmdNew.Append(" ( id_mapas_aulas_pratico, id_usuarios, id_mapas_pratico, id_colaboradores_instrutor, id_veiculos, placa, data, descricao, hora_inicio, hora_fim, indice, qtd_aulas )");
+                // The id from GetUltId is written as the key, so the returned id is the stored
+                // row's. GetUltId does not see inserts still queued, so at most one insert can wait
+                // for a save. INDICE is quoted as text while QTD_AULAS is not.
+                SqlCmdNew.AppendFormat("VALUES ( {0}, {1}, {2}, {3}, {4}, '{5}', '{6}', '{7}', '{8}', '{9}', '{10}', {11} ); ",
                     ID_MAPAS_AULAS, ID_USUARIOS, ID_MAPAS, ID_COLABORADORES_INSTRUTOR, ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE, QTD_AULAS );
             }
             else
             {
                 SqlCmdNew.Append("UPDATE " + _tabela);
                 SqlCmdNew.AppendFormat(" SET id_colaboradores_instrutor =  {0} ", ID_COLABORADORES_INSTRUTOR);
-                // Only placeholders {4} and {5} are read, so this sets hora_inicio from HORA_FIM
-                // and hora_fim from INDICE. The vehicle, plate, date and description passed in are
-                // ignored on this path.
-                SqlCmdNew.AppendFormat(", hora_inicio =  '{4}', hora_fim =  '{5}' ", ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE);
+                // As in dbWriteSinc, the plate, date, times, index and count change. The vehicle
+                // and description passed in are ignored on this path.
+                SqlCmdNew.AppendFormat(", placa =  '{1}', data =  '{2}', hora_inicio =  '{4}', hora_fim =  '{5}', indice = {6}, qtd_aulas = {7} ", ID_VEICULOS, EscapaSql(PLACA), DATA.ToString("yyyy-MM-dd"), EscapaSql(DESCRICAO), EscapaSql(HORA_INICIO), EscapaSql(HORA_FIM), INDICE, QTD_AULAS);
                 SqlCmdNew.AppendFormat(" WHERE id_mapas_aulas_pratico = {0}; ", ID_MAPAS_AULAS);
             }
 
             if (EXECUTAR_SALVAR)
             {
-                // Every INSERT or UPDATE queued since the last save is sent, and the buffer is then
-                // emptied. All braces are stripped and the whole text is lower-cased first, which
-                // also lower-cases plate, description and time values inside the quotes.
-                SingleConnect.ExecuteQueryLivre(SqlCmdNew.ToString().Replace("{","").Replace("}","").ToLower ());
+                // Every INSERT or UPDATE queued since the last save is sent as written, and the
+                // buffer is then emptied.
+                SingleConnect.ExecuteQueryLivre(SqlCmdNew.ToString());
                 SqlCmdNew.Clear();
             }
 
