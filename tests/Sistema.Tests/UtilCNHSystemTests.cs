@@ -47,6 +47,9 @@ namespace Sistema.Tests
         {
             Assert.Equal("42", Tratamentos.extraiDado("<td name='x' value='42'>", "name='x' ", "value='", "'>"));
             Assert.Equal("", Tratamentos.extraiDado("<td>", "name='y' ", "value='", "'>"));
+            // Other text between the field's name and its value.
+            Assert.Equal("42", Tratamentos.extraiDado("<td name='x'  value='42'>", "name='x' ", "value='", "'>"));
+            Assert.Equal("42", Tratamentos.extraiDado("<td name='x' id='x' value='42'>", "name='x' ", "value='", "'>"));
 
             Assert.Equal(new TimeSpan(18, 46, 0), Tratamentos.HoraFracionadaToTimeSpam(18.77));
             Assert.Equal(new TimeSpan(2, 0, 0), Tratamentos.HoraFracionadaToTimeSpam(1.995));

@@ -103,10 +103,10 @@ namespace UtilCNHSystem
         /// <returns>Retorna o valor entre</returns>
         public static string extraiDado(string Pagina, string InicializarEm, string CortarInicio, string CotarFim)
         {
-            // The text is cut after InicializarEm, then cut again between the markers. The length
-            // is IndexOf(CotarFim) minus CortarInicio.Length, which spans the value exactly when
-            // CortarInicio starts the remaining text. Example: "<b>42</b>" gives start 3 and
-            // length 5 − 3 = 2, which is "42". Any exception yields "".
+            // The text is cut after InicializarEm, then cut again between the markers. The value
+            // starts after CortarInicio, wherever it sits in the remaining text, and runs up to
+            // the first CotarFim of that text. Example: " <b>42</b>" gives start 4 and length
+            // 6 − 4 = 2, which is "42". Any exception yields "".
             string resp = Pagina;
             try
             {
@@ -114,7 +114,7 @@ namespace UtilCNHSystem
                 if (posInicio < 0)
                     return "";
                 resp = resp.Substring(posInicio + InicializarEm.Length);
-                resp = resp.Substring(resp.IndexOf(CortarInicio) + CortarInicio.Length, resp.IndexOf(CotarFim, 0) - CortarInicio.Length);
+                resp = resp.Substring(resp.IndexOf(CortarInicio) + CortarInicio.Length, resp.IndexOf(CotarFim, 0) - resp.IndexOf(CortarInicio) - CortarInicio.Length);
             }
             catch (Exception)
             {
