@@ -34,6 +34,11 @@ namespace Sistema.Tests
             return (T)pai.Controls.Find(nome, true).First();
         }
 
+        private static IEnumerable<Control> Descendentes(Control pai)
+        {
+            return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendentes(c)));
+        }
+
         // ---- text and validation helpers ----
 
         [Fact]
@@ -322,6 +327,9 @@ namespace Sistema.Tests
             var aulasAlunos = new AulasAlunosControl().GetAulasAlunosByIdAulasList(aula.IDAulas);
             Assert.Equal(new[] { clientes[0] }, aulasAlunos.Select(a => a.IDClientes).ToArray());
             Assert.Equal(77, aulasAlunos[0].IDProcessos);
+            // The student's info form counts the lessons of the student's own process.
+            using (var info = new frmInfoAlunos(new List<Clientes> { new Clientes { IDClientes = clientes[0], Nome = "UtilCNH Ana", IdProcesso = 77 } }))
+                Assert.Contains(Descendentes(info).OfType<Label>(), l => l.Text == "O aluno realizou 1 aulas de 15.");
 
             using (var dlg = Dialogo(mapaAula))
             {

@@ -54,7 +54,7 @@ namespace UtilCNHSystem
         string QuantidadeAulasRealizadas(Clientes aluno)
         {
             AulasAlunosControl aa_control = new AulasAlunosControl();
-            int quantidade_realizada = aa_control.QuantidadeAulasByIdClientes_IdProcessos(aluno.IDClientes, 1);
+            int quantidade_realizada = aa_control.QuantidadeAulasByIdClientes_IdProcessos(aluno.IDClientes, aluno.IdProcesso);
 
             int numeroAulasTeoricas = 15;
 
