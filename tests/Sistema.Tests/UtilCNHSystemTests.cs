@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -93,6 +95,48 @@ namespace Sistema.Tests
         {
             // Round trip to the biometrics server's root given by ServicosSet (the local replacement).
             Assert.True(Validacoes.VerificaInternet());
+        }
+
+        // ---- biometrics capture dialog ----
+
+        [Fact]
+        public void Captura_de_biometria_encerra_so_o_java_do_programa()
+        {
+            // Two stand-ins named java (copies of tail, waiting on /dev/null): one started by the
+            // program itself, as its browser starts the page's applet, and one started by another
+            // program (a shell that stays its parent).
+            string pasta = Path.Combine(Path.GetTempPath(), "UtilCNH_java");
+            Directory.CreateDirectory(pasta);
+            string java = Path.Combine(pasta, "java");
+            File.Copy("/usr/bin/tail", java, true);
+            Process doPrograma = Process.Start(new ProcessStartInfo(java, "-f /dev/null") { UseShellExecute = false });
+            Process outroPrograma = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"'" + java + "' -f /dev/null; true\"") { UseShellExecute = false });
+            Process javaAlheio = null;
+            for (int i = 0; i < 50 && javaAlheio == null; i++)
+            {
+                Thread.Sleep(100);
+                javaAlheio = Process.GetProcessesByName("java").FirstOrDefault(p => p.Id != doPrograma.Id);
+            }
+            try
+            {
+                Assert.NotNull(javaAlheio);
+                using (var dlg = new dlgCapturaBiometria())
+                {
+                    new dlgCapturaBiometriaControl("Biometria", new Clientes(), new ClientesControl(), "Incluindo", Color.LightGray, dlg);
+                    dlg.Show();
+                    Application.DoEvents();
+                    Assert.True(doPrograma.WaitForExit(5000));
+                    Assert.Contains(javaAlheio.Id, Process.GetProcessesByName("java").Select(p => p.Id));
+                    // Closed before any page has loaded.
+                    dlg.Close();
+                }
+            }
+            finally
+            {
+                if (!doPrograma.HasExited) doPrograma.Kill();
+                if (javaAlheio != null && Process.GetProcessesByName("java").Any(p => p.Id == javaAlheio.Id)) javaAlheio.Kill();
+                outroPrograma.WaitForExit(5000);
+            }
         }
 
         // ---- lesson map item (ItemMapaAula) ----

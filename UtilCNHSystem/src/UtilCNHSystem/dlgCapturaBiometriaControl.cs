@@ -119,15 +119,43 @@ namespace UtilCNHSystem
 
             frmEsp.wbApplet.TabIndex = 3;
 
+            // Ends only the Java processes this program started (the page's applet, run by its
+            // browser); other Java programs on the machine keep running. One that has already
+            // ended is passed over.
             foreach (Process p in Process.GetProcessesByName("java"))
             {
-                p.Kill();
-                p.WaitForExit();
+                try
+                {
+                    if (IdProcessoPai(p) == Process.GetCurrentProcess().Id)
+                    {
+                        p.Kill();
+                        p.WaitForExit();
+                    }
+                }
+                catch (InvalidOperationException) { }
+                catch (System.IO.IOException) { }
                 p.Close();
             }
             
             this.frmEsp.wbApplet.Navigate(string.Format(IP, CodificaParametro(tipo), CodificaParametro(inscricao),
                 CodificaParametro(registro), CodificaParametro(nome), CodificaParametro(area), CodificaParametro(tentativas)));
+        }
+
+        /// <summary>
+        /// Id of the process that started p: on Linux (Mono) the field after the state in
+        /// /proc/ID/stat, on Windows the ParentProcessId given by WMI (0 if p has ended).
+        /// </summary>
+        private static int IdProcessoPai(Process p)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                string stat = System.IO.File.ReadAllText("/proc/" + p.Id + "/stat");
+                return int.Parse(stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1]);
+            }
+            using (var wmi = new System.Management.ManagementObjectSearcher("SELECT ParentProcessId FROM Win32_Process WHERE ProcessId = " + p.Id))
+                foreach (System.Management.ManagementObject o in wmi.Get())
+                    return Convert.ToInt32(o["ParentProcessId"]);
+            return 0;
         }
 
         private static string CodificaParametro(string valor)
