@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using NorviTro;
 using Dialogos;
@@ -93,8 +94,8 @@ namespace blCnhSystem
         }
 
         /// <summary>
-        /// Gives true only when a javaw process and a sndsvc process both exist. Any failure while
-        /// listing processes counts as inactive.
+        /// Gives true only when the service's javaw process (EhServicoIntegracao) and a sndsvc
+        /// process both exist. Any failure while listing processes counts as inactive.
         /// </summary>
         private bool AtualizaStatus()
         {
@@ -102,7 +103,7 @@ namespace blCnhSystem
             {
                 var Ret = false;
                 // Verifica se existe os serviços ativos, se não o tag ficará false
-                foreach (Process p in Process.GetProcessesByName("javaw"))
+                foreach (Process p in Process.GetProcessesByName("javaw").Where(EhServicoIntegracao))
                 {
                     if (p.Id > 0)
                     {
@@ -138,9 +139,10 @@ namespace blCnhSystem
         }
 
         /// <summary>
-        /// Kills every javaw and sndsvc process and starts both services again from the first
-        /// install folder that holds both files. ExibeMsgs controls whether dialogs are shown.
-        /// Errors while killing or starting are passed on to the caller.
+        /// Kills the service's javaw process (EhServicoIntegracao) and every sndsvc process and
+        /// starts both services again from the first install folder that holds both files.
+        /// ExibeMsgs controls whether dialogs are shown. Errors while killing or starting are
+        /// passed on to the caller.
         /// </summary>
         private void ReiniciaServicos(object sender, EventArgs e, bool ExibeMsgs)
         {
@@ -168,10 +170,10 @@ namespace blCnhSystem
             // Termina os processos informados
             try
             {
-                // This kills every javaw process on the machine, not only the integration one.
+                // Only the integration's javaw is ended; other Java programs keep running.
                 foreach (Process p in Process.GetProcessesByName("javaw"))
                 {
-                    if (p.Id > 0)
+                    if (p.Id > 0 && EhServicoIntegracao(p))
                         p.Kill();
                 }
                 foreach (Process p in Process.GetProcessesByName("sndsvc"))
@@ -198,6 +200,22 @@ namespace blCnhSystem
             // Refreshes the label after the restart. At startup this runs inside the constructor,
             // after the label has been created.
             btnAtualizar_Click(sender, e);
+        }
+
+        /// <summary>
+        /// True for the integration's own javaw, the one whose command line names ECRV.jar (the
+        /// jar ReiniciaServicos starts): read from /proc on Linux (Mono), from WMI on Windows.
+        /// </summary>
+        private static bool EhServicoIntegracao(Process p)
+        {
+            string linha = "";
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                linha = System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline");
+            else
+                using (var wmi = new System.Management.ManagementObjectSearcher("SELECT CommandLine FROM Win32_Process WHERE ProcessId = " + p.Id))
+                    foreach (System.Management.ManagementObject o in wmi.Get())
+                        linha = (o["CommandLine"] as string) ?? "";
+            return linha.IndexOf("ECRV.jar", StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         private void btnAtualizar_Click(object sender, EventArgs e)

@@ -1,12 +1,16 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using blCnhSystem;
 using dbBase;
 using Integracao;
 using Integracao.Consultas;
+using MenuBase;
 using Xunit;
 
 namespace Sistema.Tests
@@ -126,6 +130,52 @@ namespace Sistema.Tests
             string confirmacao = inclusao.ConfirmarInclusao();
             Assert.Contains("<title>/sdaf/paginas/sdaf0402.asp</title>", confirmacao);
             Assert.Contains("name='nomeCandidatoconf' value='Ana Souza'", confirmacao);
+        }
+
+        [Fact]
+        public void Reinicio_da_integracao_encerra_so_o_java_do_servico()
+        {
+            // The restart looks for the service's files under a Windows path, which this machine
+            // reads as one file name in the working folder (made with touch, as Mono's file
+            // streams would turn the backslashes into folders).
+            string pasta = Path.Combine(Path.GetTempPath(), "Integracao_javaw");
+            Directory.CreateDirectory(pasta);
+            string servico = @"C:\Program Files (x86)\Criar\SND-CNHSYSTEM\";
+            Process.Start(new ProcessStartInfo("touch", "\"" + servico + "ECRV.jar\" \"" + servico + "sndsvc.exe\"") { UseShellExecute = false, WorkingDirectory = pasta }).WaitForExit();
+            // Stand-ins (copies of tail, waiting on /dev/null): the service's javaw, run with its
+            // jar, another Java program's javaw, and the service's sndsvc.
+            string javaw = Path.Combine(pasta, "javaw"), sndsvc = Path.Combine(pasta, "sndsvc");
+            File.Copy("/usr/bin/tail", javaw, true);
+            File.Copy("/usr/bin/tail", sndsvc, true);
+            Process outroJava = Process.Start(new ProcessStartInfo(javaw, "-f /dev/null") { UseShellExecute = false });
+            Process servicoSnd = Process.Start(new ProcessStartInfo(sndsvc, "-f /dev/null") { UseShellExecute = false });
+            Process doServico = null;
+            string pastaAntes = Environment.CurrentDirectory;
+            Panel barraAntes = VariaveisSistema.PnlRightStatusBar;
+            try
+            {
+                Environment.CurrentDirectory = pasta;
+                // The status is read, then the services are restarted, when the status is first
+                // built. Starting the service again fails here, as no Java service is installed
+                // on this machine.
+                VariaveisSistema.PnlRightStatusBar = new Panel();
+                Record.Exception(() => new StatusIntegracao());
+                Assert.Contains(VariaveisSistema.PnlRightStatusBar.Controls.OfType<Label>(), l => l.Text == "Desativado");
+                Assert.True(servicoSnd.WaitForExit(5000));
+
+                doServico = Process.Start(new ProcessStartInfo(javaw, "-q -f /dev/null \"" + servico + "ECRV.jar\"") { UseShellExecute = false, WorkingDirectory = pasta });
+                VariaveisSistema.PnlRightStatusBar = new Panel();
+                Record.Exception(() => new StatusIntegracao());
+                Assert.True(doServico.WaitForExit(5000));
+                Assert.False(outroJava.HasExited);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = pastaAntes;
+                VariaveisSistema.PnlRightStatusBar = barraAntes;
+                foreach (Process p in new[] { doServico, outroJava, servicoSnd })
+                    if (p != null && !p.HasExited) p.Kill();
+            }
         }
     }
 }
