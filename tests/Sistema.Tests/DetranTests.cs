@@ -224,6 +224,10 @@ namespace Sistema.Tests
                 });
                 Assert.Equal(new[] { "1 01/02/2024 A", "1 01/03/2024 R", "2 01/04/2024 A" },
                     ((BindingList<ProcessosExames>)frm.dgvExames.DataSource).Select(p => p.Tentativa + " " + p.DataHoraRealizacao.ToString("dd/MM/yyyy") + " " + p.Situacao));
+                // A reply's occurrences are read into the list the caller is given.
+                var lido = new Retorno1000();
+                lido.Read("<operacao codigo=\"1000\"><ocorrencia><ordem>1</ordem><data>01/03/2024</data><texto>Reprovado</texto><descricao>Exame teórico</descricao></ocorrencia></operacao>");
+                Assert.Equal(new[] { "1 01/03/2024 Reprovado Exame teórico" }, lido.Ocorrencias.Select(o => o.Ordem + " " + o.Data.ToString("dd/MM/yyyy") + " " + o.Texto + " " + o.Descricao));
             }
         }
 

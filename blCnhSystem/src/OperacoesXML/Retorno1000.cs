@@ -41,7 +41,7 @@ namespace blCnhSystem.OperacoesXML
         public String Hora { get; set; }
         public String Mensagem { get; set; }
 
-        private List<OcorrenciaRet1000> Ocorrencias { get; set; }
+        public List<OcorrenciaRet1000> Ocorrencias { get; set; }
         #endregion
 
         #region Implementação da Interface
