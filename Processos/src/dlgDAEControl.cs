@@ -166,8 +166,8 @@ namespace Processos
         void BtnBuscarHorarios_Click(object sender, EventArgs e)
         {
             // Search needs the same fields as confirm, except the hour, which is what the search
-            // returns.
-            if (ValidaCamposBuscar())
+            // returns. As with confirm, it starts only when none of the six workers is busy.
+            if (frmEsp.bgWorkDetran.IsBusy == false && frmEsp.bgWork18.IsBusy == false && frmEsp.bgWork23.IsBusy == false && frmEsp.bgWork26.IsBusy == false && frmEsp.bgWork15.IsBusy == false && frmEsp.bgWork16.IsBusy == false && ValidaCamposBuscar())
             {
                 ldgDetran = Loading.ShowLoading(frmEsp.groupBox1, LoadingType.DoubleRing);
                 string cod_municipio = frmEsp.ldrMunicipio16.Codigo.ToString();

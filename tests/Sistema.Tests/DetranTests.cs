@@ -286,6 +286,8 @@ namespace Sistema.Tests
                     dlg.ldrMunicipio16.SetaValor(new MunicipiosControl().getById(aluno.EndCompleto.IDMunicipios));
                     dlg.mskDataDae16.Text = DateTime.Today.AddDays(7).ToString("dd/MM/yyyy");
                     dlg.btnBuscarHorarios.PerformClick();
+                    // Pressed again while the search still runs, the button does nothing.
+                    dlg.btnBuscarHorarios.PerformClick();
                     // Once the E034 reply's message is answered, the day's first free hour is chosen and
                     // booked; a dialog still open after 15 s is closed and the test fails.
                     var passo = new System.Windows.Forms.Timer { Interval = 100 };
