@@ -10,14 +10,15 @@ namespace BlModuloFinanceiro
             get { return this.retorno; }
         }
         /// <summary>
-        /// retorno keeps the last library return value; a thrown exception shows an error dialog
-        /// instead.
+        /// retorno keeps the last library return value; a failure code, like a thrown exception,
+        /// shows an error dialog.
         /// </summary>
         public void Imprimir(string texto)
         {
             try
             {
                 this.retorno = ImpressoraFiscalNew.BematechTX(texto);
+                this.VerificaRetornoImpressora(this.retorno);
             }
             catch 
             {
@@ -30,6 +31,7 @@ namespace BlModuloFinanceiro
             try
             {
                 this.retorno = ImpressoraFiscalNew.ConfiguraModeloImpressora(Modelo);
+                this.VerificaRetornoImpressora(this.retorno);
             }
             catch 
             {
@@ -42,6 +44,7 @@ namespace BlModuloFinanceiro
             try
             {
                 this.retorno = ImpressoraFiscalNew.IniciaPorta(porta);
+                this.VerificaRetornoImpressora(this.retorno);
             }
             catch 
             {
@@ -50,8 +53,7 @@ namespace BlModuloFinanceiro
         }
 
         /// <summary>
-        /// Callers pass 0, so the dialog always appears when reached; the positive return values
-        /// stored in retorno are not checked here.
+        /// Takes the library's return value (0 when it threw); zero or less shows the dialog.
         /// </summary>
         private void VerificaRetornoImpressora(int retorno)
         {
