@@ -224,6 +224,10 @@ namespace Sistema.Tests
                 });
                 Assert.Equal(new[] { "1 01/02/2024 A", "1 01/03/2024 R", "2 01/04/2024 A" },
                     ((BindingList<ProcessosExames>)frm.dgvExames.DataSource).Select(p => p.Tentativa + " " + p.DataHoraRealizacao.ToString("dd/MM/yyyy") + " " + p.Situacao));
+                // A reply's occurrences are read into the list the caller is given.
+                var lido = new Retorno1000();
+                lido.Read("<operacao codigo=\"1000\"><ocorrencia><ordem>1</ordem><data>01/03/2024</data><texto>Reprovado</texto><descricao>Exame teórico</descricao></ocorrencia></operacao>");
+                Assert.Equal(new[] { "1 01/03/2024 Reprovado Exame teórico" }, lido.Ocorrencias.Select(o => o.Ordem + " " + o.Data.ToString("dd/MM/yyyy") + " " + o.Texto + " " + o.Descricao));
             }
         }
 
@@ -281,6 +285,8 @@ namespace Sistema.Tests
                     dlg.mskDataNascimento.Text = "04/03/1995";
                     dlg.ldrMunicipio16.SetaValor(new MunicipiosControl().getById(aluno.EndCompleto.IDMunicipios));
                     dlg.mskDataDae16.Text = DateTime.Today.AddDays(7).ToString("dd/MM/yyyy");
+                    dlg.btnBuscarHorarios.PerformClick();
+                    // Pressed again while the search still runs, the button does nothing.
                     dlg.btnBuscarHorarios.PerformClick();
                     // Once the E034 reply's message is answered, the day's first free hour is chosen and
                     // booked; a dialog still open after 15 s is closed and the test fails.
