@@ -221,6 +221,7 @@ namespace blCnhSystem
                 {
                     retorno = ImpressoraFiscal32.BematechTX(texto);
                 }
+                VerificaRetornoImpressora(retorno);
             }
             catch
             {
@@ -241,6 +242,7 @@ namespace blCnhSystem
                 {
                     retorno = ImpressoraFiscal32.ConfiguraModeloImpressora(Modelo);
                 }
+                VerificaRetornoImpressora(retorno);
             }
             catch
             {
@@ -260,6 +262,7 @@ namespace blCnhSystem
                 {
                     retorno = ImpressoraFiscal32.IniciaPorta(porta);
                 }
+                VerificaRetornoImpressora(retorno);
             }
             catch
             {
@@ -291,6 +294,7 @@ namespace blCnhSystem
                 {
                     retorno = ImpressoraFiscal32.AcionaGuilhotina(modo);
                 }
+                VerificaRetornoImpressora(retorno);
             }
             catch
             {
@@ -310,6 +314,7 @@ namespace blCnhSystem
                 {
                     retorno = ImpressoraFiscal32.FechaPorta();
                 }
+                VerificaRetornoImpressora(retorno);
             }
             catch
             {
