@@ -196,8 +196,12 @@ namespace Sistema.Tests
         public void ParcelasAbertasSaoSoAsDoAluno()
         {
             const int usuario = 9793;
-            foreach (string t in new[] { "titulos_tbl", "agentes_tbl", "clientes_tbl" })
-                SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + usuario, false);
+            Action limpa = () =>
+            {
+                foreach (string t in new[] { "titulos_tbl", "agentes_tbl", "clientes_tbl" })
+                    SingleConnect.ExecuteCMDLivreUnhandled("delete from " + t + " where id_usuarios = " + usuario, false);
+            };
+            limpa();
             Func<string, int> insere = sql => Convert.ToInt32(SingleConnect.ExecuteCMDLivreEscalar(sql + "; select last_insert_id()"));
             Func<string, int> titulo = cpf => insere("insert into titulos_tbl (id_agentes, id_usuarios, situacao) values (" +
                 insere("insert into agentes_tbl (nome, cnpj_cpf, id_usuarios) values ('Dados Agente', '" + cpf + "', " + usuario + ")") + ", " + usuario + ", 'A')");
@@ -205,7 +209,9 @@ namespace Sistema.Tests
             insere("insert into clientes_tbl (nome, inscricao, id_usuarios) values ('Dados Outro', '52998224725', " + usuario + ")");
             int doAluno = titulo("11144477735");
             titulo("52998224725");
-            Assert.Equal(new[] { doAluno }, dbCnhSystem.dbClientes.dbGetVerificaParcelasAbertas(aluno).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+            try { Assert.Equal(new[] { doAluno }, dbCnhSystem.dbClientes.dbGetVerificaParcelasAbertas(aluno).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0]))); }
+            // The student's CPF is the one other tests register, so it is not left behind.
+            finally { limpa(); }
         }
 
         /// <summary>
