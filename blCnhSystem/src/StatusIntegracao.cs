@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using NorviTro;
 using Dialogos;
@@ -103,9 +102,9 @@ namespace blCnhSystem
             {
                 var Ret = false;
                 // Verifica se existe os serviços ativos, se não o tag ficará false
-                foreach (Process p in Process.GetProcessesByName("javaw").Where(EhServicoIntegracao))
+                foreach (Process p in Process.GetProcessesByName("javaw"))
                 {
-                    if (p.Id > 0)
+                    if (p.Id > 0 && EhServicoIntegracao(p))
                     {
                         // Ret is overwritten on every pass, so the last process checked decides
                         // the result. With no sndsvc process, Ret keeps its earlier value, which

@@ -47,7 +47,7 @@ namespace Sistema.Tests
             timer.Start();
         }
 
-        private static IEnumerable<Control> Todos(Control c)
+        internal static IEnumerable<Control> Todos(Control c)
         {
             foreach (Control filho in c.Controls)
             {

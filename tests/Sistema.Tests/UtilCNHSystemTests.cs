@@ -36,11 +36,6 @@ namespace Sistema.Tests
             return (T)pai.Controls.Find(nome, true).First();
         }
 
-        private static IEnumerable<Control> Descendentes(Control pai)
-        {
-            return pai.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendentes(c)));
-        }
-
         // ---- text and validation helpers ----
 
         [Fact]
@@ -373,7 +368,7 @@ namespace Sistema.Tests
             Assert.Equal(77, aulasAlunos[0].IDProcessos);
             // The student's info form counts the lessons of the student's own process.
             using (var info = new frmInfoAlunos(new List<Clientes> { new Clientes { IDClientes = clientes[0], Nome = "UtilCNH Ana", IdProcesso = 77 } }))
-                Assert.Contains(Descendentes(info).OfType<Label>(), l => l.Text == "O aluno realizou 1 aulas de 15.");
+                Assert.Contains(DialogWatcher.Todos(info).OfType<Label>(), l => l.Text == "O aluno realizou 1 aulas de 15.");
 
             using (var dlg = Dialogo(mapaAula))
             {
